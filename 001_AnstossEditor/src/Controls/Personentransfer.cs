@@ -1,0 +1,155 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Pridenor.AEControls;
+
+using AnstossEditor;
+using AnstossEditor.Codes;
+
+namespace AnstossEditor.Controls
+{
+	/// <summary>
+	/// Zusammenfassung für Personentransfer.
+	/// </summary>
+	public partial class Personentransfer : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Dialog that picks a country, a club and optionally a person. OK sets DialogResult to OK,
+		/// and Cancel hides the dialog without setting it.
+		/// </summary>
+		public Personentransfer()
+		{
+			//
+			// Erforderlich für die Unterstützung des Windows Form-Designers
+			//
+			components = null;
+			myLandAL = new ArrayList();
+			myVereinAL = new ArrayList();
+			myPersAL = new ArrayList();
+			cDBMisc = new DBMisc();
+			cDBTables = new DBTables();
+			cUtils = new Utils();
+			bInitMode = false;
+			// An empty array, so Berufe never returns null.
+			berufe = new int[0];
+			bShowPersonen = true;
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Die verwendeten Ressourcen bereinigen.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing)
+			{
+				if (components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose(disposing);
+		}
+		public int[] Berufe
+		{
+			get { return berufe; }
+		}
+
+		/// <summary>
+		/// Hiding persons also skips filling the person dropdown, both at start and when the club
+		/// changes.
+		/// </summary>
+		public bool ShowPersonen
+		{
+			get { return bShowPersonen; }
+			set
+			{
+				bShowPersonen = value;
+				labelPerson.Visible = bShowPersonen;
+				cbPerson.Visible = bShowPersonen;
+			}
+		}
+
+		public string Land
+		{
+			get { return cbLand.Text; }
+		}
+
+		public string Verein
+		{
+			get { return cbVerein.Text; }
+		}
+
+		public string Person
+		{
+			get { return cbPerson.Text; }
+		}
+
+
+		public void ErstelleDDs()
+		{
+			// Init mode blocks the country and club change handlers, so the club and person lists
+			// are each built once in order.
+			bInitMode = true;
+			BuildLaenderDD();
+			BuildVereineDD();
+			// nur aufrufen, wenn benötigt
+			if( ShowPersonen)
+			{
+				BuildPersonenDD();
+			}
+			bInitMode = false;
+		}
+
+		void BuildLaenderDD()
+		{
+			myLandAL = cDBMisc.ReadLaender( 1);
+			cDBMisc.FillCB( cbLand, myLandAL, "n/a");
+			// das aktuelle Land vorbelegen
+			int iDefaultLand = 12;
+			cbLand.Text = cDBMisc.GetLandName( iDefaultLand);
+		}
+
+		void BuildVereineDD()
+		{
+			int iLandId = cDBMisc.GetLandID( cbLand.Text);
+			myVereinAL = cDBMisc.ReadVereine( iLandId);
+			// This extra entry is passed with the club list when the club dropdown is filled.
+			string sVerein = "vereinslose";
+			cDBMisc.FillCB( cbVerein, sVerein, myVereinAL);
+		}
+	
+		private void cbLand_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if( bInitMode == false)
+			{
+				BuildVereineDD();
+			}
+		}
+
+		private void cbVerein_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			if( bInitMode == false && ShowPersonen)
+			{
+				BuildPersonenDD();
+			}
+		}
+
+		private void buttonCancel_Click(object sender, System.EventArgs e)
+		{
+			this.Hide();
+		}
+
+		private void buttonOK_Click(object sender, System.EventArgs e)
+		{
+			this.DialogResult = DialogResult.OK;
+			this.Hide();
+		}
+
+		private void Personentransfer_Load(object sender, System.EventArgs e)
+		{
+			ErstelleDDs();
+		}
+
+	 }
+}

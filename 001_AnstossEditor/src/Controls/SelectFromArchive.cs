@@ -1,0 +1,91 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using Pridenor;
+
+namespace AnstossEditor.Controls
+{
+	/// <summary>
+	/// Summary description for SelectFromArchive.
+	/// </summary>
+	public partial class SelectFromArchive : System.Windows.Forms.Form
+	{
+		public SelectFromArchive()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			images = new SortedList();
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if( components != null )
+					components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Misc
+		private void SelectFromArchive_Activated(object sender, System.EventArgs e)
+		{
+			// The list is rebuilt on every activation, and the image list keeps growing because it
+			// is never cleared.
+			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+			listView1.BeginUpdate();
+			listView1.Items.Clear();
+
+			progressBar1.Minimum = 0;
+			// The maximum is one higher than the number of entries, so the bar never reaches its
+			// end before it is hidden.
+			progressBar1.Maximum = images.Count + 1;
+			progressBar1.Value = 0;
+			progressBar1.Visible = true;
+			label1.Visible = true;
+			button1.Enabled = false;
+			button2.Enabled = false;
+			// Lets the progress bar and label paint before the loop blocks the UI thread.
+			Application.DoEvents();
+
+			foreach (DictionaryEntry de in images)
+			{	
+				// An entry that fails to load is skipped, and the bar still advances for it.
+				try
+				{
+					string sFlippFile = (string) de.Value;
+					string sName = (string) de.Key;
+					Bitmap b = CFlipper.GetBitmap( sFlippFile);
+					if( b != null)
+					{
+						int iOffset = imageList1.Images.Add( b, Color.Transparent);
+						ListViewItem aItem = new ListViewItem( sName, iOffset);
+						listView1.Items.Add( aItem);                
+					}
+				}
+				catch
+				{
+				}	
+				progressBar1.Value ++; 		
+			}
+			progressBar1.Visible = false;
+			button1.Enabled = true;
+			button2.Enabled = true;
+			label1.Visible = false;
+			if( listView1.Items.Count > 0 )
+				listView1.Items[0].Selected = true;
+			listView1.EndUpdate();
+			this.Cursor = System.Windows.Forms.Cursors.Default;
+		}
+
+		#endregion
+	}
+}
