@@ -6,8 +6,6 @@ using System.Drawing.Imaging;
 using System.Text;
 using System.Windows.Forms;
 using AnstossEditor.Controls;
-using Pridenor.AEControls;
-using Pridenor.ZensaVio.Database;
 
 namespace AnstossEditor.Codes
 {
@@ -1458,6 +1456,38 @@ namespace AnstossEditor.Codes
 
 			// Spieler erzeugen
 			GenSpielerFuerKaderschema(iLandId, iVereinId, iTeamId, iKaderSchema, iKulturkreis);
+		}
+
+
+
+		/// <summary>
+		/// Generiert die Weltstars des Teams und den Kader laut Kaderschema.
+		/// </summary>
+		/// <param name="iKaderSchema">Je Mannschaftsteil die Anzahl Spieler je Status.</param>
+		protected void GenSpielerFuerKaderschema(int iLandId, int iVereinId, int iTeamId, int[][] iKaderSchema, int iKulturkreis)
+		{
+			// Ein Weltstar ersetzt den stärksten Spieler seines Mannschaftsteils im Schema
+			for(int i=0; i < GetAnzahlWeltstars(iTeamId); i++)
+			{
+				int iArIP = GeneriereSpielerWeltstar(iLandId, iVereinId, GetWeltstarData(iTeamId, i), iKulturkreis);
+				int[] iStatusAnzahl = iKaderSchema[cAutoGen.GetMannschaftsteil(iArIP)];
+				int iStatus = Array.FindIndex(iStatusAnzahl, n => n > 0);
+				if (iStatus >= 0)
+				{
+					iStatusAnzahl[iStatus]--;
+				}
+			}
+
+			for(int iMT=0; iMT < iKaderSchema.Length; iMT++)
+			{
+				for(int iStatus=0; iStatus < iKaderSchema[iMT].Length; iStatus++)
+				{
+					for(int i=0; i < iKaderSchema[iMT][iStatus]; i++)
+					{
+						GenSpielerMitVorgaben(iLandId, iVereinId, iTeamId, iMT, iStatus, iKulturkreis);
+					}
+				}
+			}
 		}
 
 

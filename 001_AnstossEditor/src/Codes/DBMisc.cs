@@ -18,6 +18,14 @@ namespace AnstossEditor.Codes
 
 		private DBTables cDBTables = new DBTables();
 		private System.Random cRandom = new System.Random();
+
+		// Berufe (PERSON.BERUF) des Vorstands, wie in Utils
+		private enum ePersonBeruf
+		{
+			Praesident = Utils.PRAESIDENT,
+			GegenPraesidentKandidat = Utils.GEGENKANDIDAT
+		}
+
 		public DBMisc()
 		{
 		}

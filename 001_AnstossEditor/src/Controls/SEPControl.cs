@@ -470,7 +470,7 @@ namespace AnstossEditor.Controls
 			cbSEPBeraterEigenschaft.SelectedIndex = 0;
 			// One sort mode per visible column. The skill column sorts numerically, so 10 comes
 			// after 9 and not after 1.
-			lvSEPBerater.SetSort(new Sort[] {Sort.Alpha, Sort.Alpha, Sort.Numeric, Sort.Alpha, Sort.Alpha});
+			lvSEPBerater.SetSort(new Sort[] {Sort.String, Sort.String, Sort.Int, Sort.String, Sort.String});
 		}
 		#endregion
         

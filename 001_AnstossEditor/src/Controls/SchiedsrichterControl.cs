@@ -502,9 +502,9 @@ namespace AnstossEditor.Controls
 
 			// One sort mode per visible column, in column order. The hidden ID column has no
 			// entry.
-			lvSchiedsrichter.SetSort( new Pridenor.Controls.Sort[] { Pridenor.Controls.Sort.alpha, Pridenor.Controls.Sort.alpha,
-																	  Pridenor.Controls.Sort.number, Pridenor.Controls.Sort.number,
-																	  Pridenor.Controls.Sort.date });
+			lvSchiedsrichter.SetSort( new Pridenor.Controls.Sort[] { Pridenor.Controls.Sort.String, Pridenor.Controls.Sort.String,
+																	  Pridenor.Controls.Sort.Int, Pridenor.Controls.Sort.Int,
+																	  Pridenor.Controls.Sort.Date });
 		}
 
 		public bool LoadDatas( int iLand_ID)
