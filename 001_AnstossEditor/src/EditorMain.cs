@@ -14,6 +14,7 @@ using System.Security.Cryptography;
 using System.IO;
 using System.Diagnostics;
 using Microsoft.Win32;
+using System.Collections;
 
 namespace AnstossEditor
 {
@@ -21,330 +22,294 @@ namespace AnstossEditor
     [Loka( 1, "", "" )]
     public partial class EditorMain : Form
     {
-        #region loka
-        /// <summary>
-        /// 	Holt die entsprechenden Resourcen aus dem Speicher
-        /// </summary>
-        private void SetupLokalisation()
-        {
-        }
-        #endregion //loka
-        #region filemenu
-        /// <summary>
-        /// 	lädt die Daten in die Controls
-        /// </summary>
-        public void ReadMyDataDropdown(){
-            myLanguageAL.Add("Deutsch");
-        }
-        #region events
-        /// <summary>
-        /// Closing resets the league, closes child forms, then closes the database, so child forms
-        /// can still use the connection while they close.
-        /// </summary>
-        private void EditorMain_Closing(object sender, CancelEventArgs e){
-            //Reset selected League
-            ReloadLiga();
-            CloseAll();
-            DBConnection.Close();
-        }
-        /// <summary>
-        /// 	Event um Datei zu laden
-        /// </summary>
-        private void menuItemDateiLaden_Click(object sender, EventArgs e){
-            // Child forms are closed before opening, so none keeps data from the previous file.
-            CloseAll();
-            DBConnection.Open();
-            // On a version mismatch, anything opened is closed again and the connection is
-            // dropped.
-            if(!DBConnection.CheckVersion()){
-                CloseAll();
-                DBConnection.Close();
-            }
-        }
-        /// <summary>
-        /// 	Event um die Datei zu speichern
-        /// </summary>
-        private void menuItemDateiSpeichern_Click(object sender, EventArgs e){
-            // The league is reset and child forms are closed before saving, so their pending edits
-            // are written before the database is saved.
-            ReloadLiga();
-            this.CloseAll();
-            DBConnection.Save();
-        }
-        /// <summary>
-        /// 	Event um die Datei unter anderem Name zu speichern
-        /// </summary>
-        private void menuItemDateiSpeichernUnter_Click(object sender, EventArgs e){
-            // Unlike plain save, this neither resets the league nor closes child forms first.
-            DBConnection.SaveAs();
-        }
-        /// <summary>
-        /// 	Event um das Programm zu beenden
-        /// </summary>
-        private void menuItemDateiExit_Click(object sender, EventArgs e){
-            // Same order as on closing: reset league, close children, close the database, then
-            // quit.
-            ReloadLiga();
-            CloseAll();
-            DBConnection.Close();
-            Application.Exit();
-        }
-        /// <summary>
-        /// 	überprüft ob der Display DPI wert 96 ist
-        /// </summary>
-        private void CheckDPI(){
-            IntPtr windowh = new IntPtr();
-            windowh = this.Handle;
-            Graphics myGraphics;
-            myGraphics = Graphics.FromHwnd(windowh);
-            // Only the horizontal DPI is checked. Any value other than 96 gives a warning but does
-            // not block the program.
-            int myDPI = Convert.ToInt32(myGraphics.DpiX);
-            if(myDPI != 96){
-               MessageBox.Show(this,
-                    "Bitte ändern Sie Ihren DPI Wert auf \"Normalgröße (96 " +
-                    "DPI)\". \n\nAndernfalls kann es zu einer fehlerhaften " +
-                    "Darstellung der Bildschirminhalte kommen. \n\nWie Sie den" +
-                    " DPI Wert ändern, entnehmen Sie bitte der README Datei.",
-                    "Bildschirmeinstellungen");
-            }
-        }
+        #region fields
+        private ArrayList childforms = new ArrayList();
+        private Form ctrlVerbaende = null;
+        private LV_Form ctrlEuroLaender = null;
+        private LV_Form ctrlVereine = null;
+        private LV_Form ctrlNonEuroLaender = null;
+        private LV_Form ctrlNonEuroVereine = null;
+        private LLV_Auswahl ctrlLLVAuswahl = null;
+        private Verein_Loeschen ctrlVerein_Loeschen = null;
+        private Waitform ctrlWaitform = null;
+        private DBTables cDBTables = new DBTables();
+        private ExcelXML cExcelXML = new ExcelXML();
+        private TxtFile cTextFile = new TxtFile();
+        private ArrayList myLanguageAL = new ArrayList();
+        private bool m_bCheckImages = false;
+        private static EditorMain hauptfenster = null;
 
         /// <summary>
-        /// 	erstellt zwei Menüs
+        /// 	Tabellen, die exportiert und importiert werden können
         /// </summary>
-        private void CreateMenus(){
-            // The export-all and import-all XML entries are hidden. The export and import menus
-            // get XML and TXT handlers below.
-            menuItemDateiExportALLES_XML.Visible = false;
-            menuItemDateiImportALLES_XML.Visible = false;
-            CreateMenus(menuItemDateiExport, new System.EventHandler(menuExport_xml_Click), new System.EventHandler(menuExport_txt_Click));
-            CreateMenus(menuItemDateiImport, new System.EventHandler(menuImport_xml_Click), new System.EventHandler(menuImport_txt_Click));
-        }
-        /// <summary>
-        /// Erstellt ein Menü
-        /// </summary>
-        /// <param name="sText">Die Aufschrift</param>
-        /// <param name="OnClick">Das clickevent</param>
-        /// <param name="nTag">The Tag</param>
-        /// <returns></returns>
-        private EditorMenuItem CreateMenu(string sText, System.EventHandler OnClick, int nTag){
-            EditorMenuItem mi = new EditorMenuItem(sText, OnClick, nTag);  
-            return mi;
-        }
-
-        /// <summary>
-        /// 	zeigt eine MessageBox
-        /// </summary>
-        /// <param name="bSuccess">Succsess-Boolean welcher der verschiedene Texten bestimmt</param>
-        private void ShowImportMB(bool bSuccess){
-            if (bSuccess){
-                MessageBox.Show(this,"Daten wurden eingelesen.","Datenimport");
-            }else{
-                MessageBox.Show(this,"Import-Datei nicht vorhanden!","Datenimport",MessageBoxButtons.OK,MessageBoxIcon.Warning);
-            }
-        }
-        /// <summary>
-        /// 	exportiert in eine xml-Datei
-        /// </summary>
-        /// <param name="_zielpfad">Der Pfad für das Zielverzeichnis</param>
-        /// <param name="strTabelle">Der Tabellen-Name</param>
-        private void ExportXML(string _zielpfad, string strTabelle){
-            // "*" selects all columns; empty order and limit strings mean no sorting or row limit.
-            string strFelder          = "*";
-            string strOrder           = "";
-            string strLimit           = "";
-            bool   bok                = false;
-            
-            string xlsFilename        = this.CreateExportXmlFilename(_zielpfad, strTabelle);
-
-            DataSet dsExport = cDBTables.TabelleSelect(strTabelle, strFelder, strOrder, strLimit, bok);
-            cExcelXML.WriteToFile(dsExport, xlsFilename);
-        }
-        /// <summary>
-        /// 	exportiert in eine txt-Datei
-        /// </summary>
-        /// <param name="_zielpfad">Der Pfad für das Zielverzeichnis</param>
-        /// <param name="strTabelle">Der Tabellen-Name</param>
-        private void ExportTXT(string _zielpfad, string strTabelle){
-            string strFelder = "*";
-            string strOrder = "";
-            string strLimit = "";
-            bool bok = false;
-
-            string txtFilename = this.CreateExportTxtFilename(_zielpfad, strTabelle);
-
-            DataSet dsExport = cDBTables.TabelleSelect(strTabelle, strFelder, strOrder, strLimit, bok);
-            cTextFile.WriteToFile(dsExport, txtFilename);
-        }
-        /// <summary>
-        /// 	exportiert in eine xml-Datei
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void menuItemDateiExportBereich_XML_Click(object sender, EventArgs e){
-            if(ctrlLLVAuswahl == null) ctrlLLVAuswahl = new LLV_Auswahl();
-            if(DialogResult.OK == ctrlLLVAuswahl.ShowDialog(this)){
-                int iLand = ctrlLLVAuswahl.GetBereichLand();
-                int iLiga = ctrlLLVAuswahl.GetBereichLiga(iLand);
-                int iVerein = ctrlLLVAuswahl.GetBereichVerein(iLand);
-                // Level 1 is country, 2 is country plus league, and 3 is country, league and club.
-                // A club counts only if a league is also chosen.
-                int iBereichEbene = 0;
-                if (iLand > 0){
-                    iBereichEbene++;
-                    if (iLiga > 0){
-                        iBereichEbene++;
-                        if (iVerein > 0){
-                            iBereichEbene++;
-                        }
-                    }
-                }
-                // If no country was chosen, the level stays 0 and nothing is exported.
-                if (iBereichEbene > 0){
-                    switch (iBereichEbene){
-                        case 0:
-                        case 1:
-                            ExportALLESLandBereich_XML(iLand);
-                            break;
-                        case 2:
-                            ExportALLESLandLigaBereich_XML(iLand, iLiga);
-                            break;
-                        case 3:
-                            ExportALLESLandLigaVereinBereich_XML(iVerein);
-                            break;
-                        default:
-                            break;
-                    }
-                }
-                iBereichEbene = 0;
-            }
-        }
-        /// <summary>
-        /// 	exportiert in eine txt-Datei
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void menuItemDateiExportBereich_TXT_Click(object sender, EventArgs e){
-            if(ctrlLLVAuswahl == null) ctrlLLVAuswahl = new LLV_Auswahl();
-            if(DialogResult.OK == ctrlLLVAuswahl.ShowDialog(this)){
-                int iLand = ctrlLLVAuswahl.GetBereichLand();
-                int iLiga = ctrlLLVAuswahl.GetBereichLiga(iLand);
-                int iVerein = ctrlLLVAuswahl.GetBereichVerein(iLand);
-                int iBereichEbene = 0;
-                // Unlike the XML path, a selected club gives a club export even without a country
-                // or league.
-                if (iVerein > 0){
-                    iBereichEbene = 3;
-                }else{
-                    if (iLand > 0){
-                        iBereichEbene++;
-                        if (iLiga > 0){
-                            iBereichEbene++;
-                            if (iVerein > 0){
-                                iBereichEbene++;
-                            }
-                        }
-                    }
-                }
-                if (iBereichEbene > 0){
-                    switch (iBereichEbene){
-                        case 0:
-                        case 1:
-                            ExportALLESLandBereich_TXT(iLand);
-                            break;
-                        case 2:
-                            ExportALLESLandLigaBereich_TXT(iLand, iLiga);
-                            break;
-                        case 3:
-                            ExportALLESLandLigaVereinBereich_TXT(iVerein);
-                            break;
-                    }
-                    // A confirmation is shown only when something was exported.
-                    ShowExportMB();
-                }
-                iBereichEbene = 0;
-            }
-        }
+        private static readonly string[] Tabellen = { "AUSRICHTER", "cities", "gelaende", "JUGENDPOOL", "EHEMALIGEPOOL",
+            "LAND", "LIGA", "LIGATYP", "MISC", "NACHNAMEN", "PERS_STATIONEN", "PERSON", "SPIELER", "spielerkarriere",
+            "SPIELERSTATIONEN", "SPIELPLAN", "SPONSOR", "STADION", "TEAM", "TURNIER", "turnierhistory", "VERBAND", "VEREIN",
+            "VEREIN_HIST", "VEREIN_HIST10", "VEREIN_SAISON_HIST", "verletzungen", "VORNAMEN", "fuenfjahre" };
         #endregion
-        #endregion
-        #region second call functions
-        #region childforms operation
-        /// <summary>
-        /// 	Versteckt alle weiteren Fenster, außer dem übergebenen Fenster
-        /// </summary>
-        /// <param name="form">Fenster welches NICHT versteckt werden soll</param>
-        private void HideAll(Form form){
-            // Forms are only hidden, not closed, so their state stays for the next time they are
-            // shown.
-            foreach (Form f in childforms){
-                if(!f.Equals(form)){
-                    f.Hide();
-                }
-            }
-            // Pending paint messages are processed so the hidden windows disappear before the next
-            // form is shown.
-            Application.DoEvents();
-        }
-        /// <summary>
-        /// 	Schließt alle Kindfenster
-        /// </summary>
-        private void CloseAll()
+
+        #region Initialisieren
+        public EditorMain()
         {
-            foreach (Form f in childforms)
+            hauptfenster = this;
+            InitializeComponent();
+            SetupLokalisation();
+            ReadMyDataDropdown();
+            cbLanguage.DataSource = myLanguageAL;
+            SetCBLanguage(1);
+            CreateMenus();
+            CheckDPI();
+            CheckImages();
+        }
+
+        /// <summary>
+        /// 	Die Daten werden ohne Rückfrage übernommen, solange "Automatisch übernehmen" abgehakt ist
+        /// </summary>
+        public static bool AutoUebernehmen
+        {
+            get { return hauptfenster != null && hauptfenster.menuItem48.Checked; }
+        }
+
+        /// <summary>
+        /// 	Zeigt das Fenster, legt es beim ersten Aufruf als MDI-Kind an
+        /// </summary>
+        private Form CreateOrShow(Form form, Type type)
+        {
+            if(form == null)
             {
-                // Every child form is closed before the list is cleared. The fields are set to
-                // null so the menu handlers create new instances and subscribe again.
-                f.Close();
+                form = (Form)Activator.CreateInstance(type);
+                form.MdiParent = this;
+                childforms.Add(form);
             }
-            this.childforms.Clear();
-
-            this.ctrlVerbaende = null;
-            this.ctrlEuroLaender = null;
-            this.ctrlVereine = null;
-            this.ctrlNonEuroLaender = null;
-            this.ctrlNonEuroVereine = null;
+            form.Show();
+            form.Activate();
+            return form;
         }
-        #endregion
-        #region LigaChanged
+
         /// <summary>
-        /// 	OnLigaChanged
+        /// 	Setzt die gewählte Liga zurück: die offenen Editoren laden ihre Liga neu
         /// </summary>
-        /// <param name="iLandId">The country ID</param>
-        /// <param name="iLigaId">The league ID</param>
-        private void OnLigaChanged(int iLandId, int iLigaId){
-            // The league change is sent to every open form; forms not yet created are skipped.
-            if(this.ctrlEuroLaender != null) this.ctrlEuroLaender.LigaChanged(iLandId, iLigaId);
-            if(this.ctrlVereine != null) this.ctrlVereine.LigaChanged(iLandId, iLigaId);
-            if(this.ctrlNonEuroLaender != null) this.ctrlNonEuroLaender.LigaChanged(iLandId, iLigaId);
-            if(this.ctrlNonEuroVereine != null) this.ctrlNonEuroVereine.LigaChanged(iLandId, iLigaId);
-        }
-
-        private void OnVereinChanged(int iLandId, int iVereinId){
-            if(this.ctrlEuroLaender != null) this.ctrlEuroLaender.VereinChanged(iLandId, iVereinId);
-            if(this.ctrlVereine != null) this.ctrlVereine.VereinChanged(iLandId, iVereinId);
-            if(this.ctrlNonEuroLaender != null) this.ctrlNonEuroLaender.VereinChanged(iLandId, iVereinId);
-            if(this.ctrlNonEuroVereine != null) this.ctrlNonEuroVereine.VereinChanged(iLandId, iVereinId);
+        private void ReloadLiga()
+        {
+            OnLigaChanged(0, 0);
         }
         #endregion
-        #endregion 
+
+        #region Export / Import
+        /// <summary>
+        /// 	Erstellt unter dem Export- und dem Import-Menü je ein Untermenü XML und TXT mit allen Tabellen
+        /// </summary>
+        private void CreateMenus(MenuItem menu, EventHandler OnXmlClick, EventHandler OnTxtClick)
+        {
+            MenuItem xml = new MenuItem("XML");
+            MenuItem txt = new MenuItem("TXT");
+            for(int i = 0; i < Tabellen.Length; i++)
+            {
+                xml.MenuItems.Add(CreateMenu(Tabellen[i], OnXmlClick, i));
+                txt.MenuItems.Add(CreateMenu(Tabellen[i], OnTxtClick, i));
+            }
+            menu.MenuItems.Add(xml);
+            menu.MenuItems.Add(txt);
+        }
+
+        private string Transferordner()
+        {
+            string strOrdner = Path.Combine(Directory.GetCurrentDirectory(), Path.Combine("Data.A2006", "Transfer"));
+            Directory.CreateDirectory(strOrdner);
+            return strOrdner;
+        }
+
+        private string CreateExportXmlFilename(string _zielpfad, string strTabelle)
+        {
+            return Path.Combine(_zielpfad, strTabelle + ".xml");
+        }
+
+        private string CreateExportTxtFilename(string _zielpfad, string strTabelle)
+        {
+            return Path.Combine(_zielpfad, strTabelle + ".txt");
+        }
+
+        private void menuExport_xml_Click(object sender, EventArgs e)
+        {
+            ExportXML(Transferordner(), Tabellen[(int)((MenuItem)sender).Tag]);
+            ShowExportMB();
+        }
+
+        private void menuExport_txt_Click(object sender, EventArgs e)
+        {
+            ExportTXT(Transferordner(), Tabellen[(int)((MenuItem)sender).Tag]);
+            ShowExportMB();
+        }
+
+        private void menuImport_xml_Click(object sender, EventArgs e)
+        {
+            string strTabelle = Tabellen[(int)((MenuItem)sender).Tag];
+            DataSet ds = LeereTabelle(strTabelle);
+            bool bOk = cExcelXML.ReadFromFile(ds, CreateExportXmlFilename(Transferordner(), strTabelle));
+            if(bOk) LoadFromDS(strTabelle, ds);
+            ShowImportMB(bOk);
+        }
+
+        private void menuImport_txt_Click(object sender, EventArgs e)
+        {
+            string strTabelle = Tabellen[(int)((MenuItem)sender).Tag];
+            DataSet ds = LeereTabelle(strTabelle);
+            bool bOk = cTextFile.ReadFromFile(ds, CreateExportTxtFilename(Transferordner(), strTabelle));
+            if(bOk) LoadFromDS(strTabelle, ds);
+            ShowImportMB(bOk);
+        }
+
+        /// <summary>
+        /// 	Die Spalten der Tabelle, ohne Zeilen, zum Einlesen einer Import-Datei
+        /// </summary>
+        private DataSet LeereTabelle(string strTabelle)
+        {
+            DataSet ds = cDBTables.TabelleSelect(strTabelle, "*", "", "", false);
+            ds.Tables[0].Rows.Clear();
+            return ds;
+        }
+
+        private void LoadFromDS(string strTabelle, DataSet ds)
+        {
+            DBConnection.BeginBusy();
+            switch(strTabelle)
+            {
+                case "AUSRICHTER": cDBTables.LoadAusrichterFromDS(ds, false); break;
+                case "cities": cDBTables.LoadCitiesFromDS(ds, false); break;
+                case "gelaende": cDBTables.LoadGelaendeFromDS(ds, false); break;
+                case "JUGENDPOOL": cDBTables.LoadJugendFromDS(ds, false); break;
+                case "EHEMALIGEPOOL": cDBTables.LoadEhemaligeFromDS(ds, false); break;
+                case "LAND": cDBTables.LoadLandFromDS(ds, false); break;
+                case "LIGA": cDBTables.LoadLigaFromDS(ds, false); break;
+                case "LIGATYP": cDBTables.LoadLigaTypFromDS(ds, false); break;
+                case "MISC": cDBTables.LoadMiscFromDS(ds); break;
+                case "NACHNAMEN": cDBTables.LoadNachnamenFromDS(ds, false); break;
+                case "PERS_STATIONEN": cDBTables.LoadPersStationenFromDS(ds, false); break;
+                case "PERSON": cDBTables.LoadPersonFromDS(ds, false); break;
+                case "SPIELER": cDBTables.LoadSpielerFromDS(ds, false); break;
+                case "spielerkarriere": cDBTables.LoadSpielerKarriereFromDS(ds, false); break;
+                case "SPIELERSTATIONEN": cDBTables.LoadSpielerStationenFromDS(ds, false); break;
+                case "SPIELPLAN": cDBTables.LoadSpielplanFromDS(ds, false); break;
+                case "SPONSOR": cDBTables.LoadSponsorFromDS(ds, false); break;
+                case "STADION": cDBTables.LoadStadionFromDS(ds, false); break;
+                case "TEAM": cDBTables.LoadTeamFromDS(ds, false); break;
+                case "TURNIER": cDBTables.LoadTurnierFromDS(ds, false); break;
+                case "turnierhistory": cDBTables.LoadTurnierHistFromDS(ds, false); break;
+                case "VERBAND": cDBTables.LoadVerbandFromDS(ds, false); break;
+                case "VEREIN": cDBTables.LoadVereinFromDS(ds, false); break;
+                case "VEREIN_HIST": cDBTables.LoadVereinHistFromDS(ds, false); break;
+                case "VEREIN_HIST10": cDBTables.LoadVereinHist10FromDS(ds, false); break;
+                case "VEREIN_SAISON_HIST": cDBTables.LoadVereinSaisonHistFromDS(ds, false); break;
+                case "verletzungen": cDBTables.LoadVerletzungenFromDS(ds, false); break;
+                case "VORNAMEN": cDBTables.LoadVornamenFromDS(ds, false); break;
+                case "fuenfjahre": cDBTables.LoadFuenfJahreFromDS(ds, false); break;
+            }
+            DBConnection.EndBusy();
+            DBConnection.Dirty = true;
+        }
+
+        /// <summary>
+        /// 	Schreibt jede Tabelle des Bereichs in eine eigene Datei des Transfer-Ordners
+        /// </summary>
+        private void ExportBereich(DataSet[] daten, string[] tabellen, bool bXml)
+        {
+            string strOrdner = Transferordner();
+            DBConnection.BeginBusy();
+            for(int i = 0; i < daten.Length; i++)
+            {
+                if(daten[i].Tables.Count == 0) continue;
+                if(bXml)
+                    cExcelXML.WriteToFile(daten[i], CreateExportXmlFilename(strOrdner, tabellen[i]));
+                else
+                    cTextFile.WriteToFile(daten[i], CreateExportTxtFilename(strOrdner, tabellen[i]));
+            }
+            DBConnection.EndBusy();
+        }
+
+        private static readonly string[] LandTabellen = { "VEREIN", "VEREIN_HIST", "VEREIN_HIST10", "VEREIN_SAISON_HIST", "verletzungen", "spielerkarriere", "SPIELERSTATIONEN" };
+        private static readonly string[] LandLigaTabellen = { "VEREIN", "VEREIN_HIST", "VEREIN_HIST10", "VEREIN_SAISON_HIST", "verletzungen", "spielerkarriere", "SPIELERSTATIONEN", "gelaende", "PERSON", "SPIELER" };
+        private static readonly string[] VereinTabellen = { "verletzungen", "spielerkarriere", "SPIELERSTATIONEN", "PERS_STATIONEN" };
+
+        private DataSet[] LandDaten(int iLand)
+        {
+            return new DataSet[] { cDBTables.SelectLand_VEREIN(iLand), cDBTables.SelectLand_VEREIN_HIST(iLand), cDBTables.SelectLand_VEREIN_HIST10(iLand),
+                cDBTables.SelectLand_VEREIN_SAISON_HIST(iLand), cDBTables.SelectLand_verletzungen(iLand), cDBTables.SelectLand_spielerkarriere(iLand),
+                cDBTables.SelectLand_spielerstationen(iLand) };
+        }
+
+        private DataSet[] LandLigaDaten(int iLand, int iLiga)
+        {
+            return new DataSet[] { cDBTables.SelectLandLiga_VEREIN(iLand, iLiga), cDBTables.SelectLandLiga_VEREIN_HIST(iLand, iLiga),
+                cDBTables.SelectLandLiga_VEREIN_HIST10(iLand, iLiga), cDBTables.SelectLandLiga_VEREIN_SAISON_HIST(iLand, iLiga),
+                cDBTables.SelectLandLiga_verletzungen(iLand, iLiga), cDBTables.SelectLandLiga_spielerkarriere(iLand, iLiga),
+                cDBTables.SelectLandLiga_spielerstationen(iLand, iLiga), cDBTables.SelectLandLiga_gelaende(iLand, iLiga),
+                cDBTables.SelectLandLiga_PERSON(iLand, iLiga), cDBTables.SelectLandLiga_SPIELER(iLand, iLiga) };
+        }
+
+        private DataSet[] VereinDaten(int iVerein)
+        {
+            return new DataSet[] { cDBTables.SelectVerein_verletzungen(iVerein), cDBTables.SelectVerein_spielerkarriere(iVerein),
+                cDBTables.SelectVerein_spielerstationen(iVerein), cDBTables.SelectVerein_PERS_STATIONEN(iVerein) };
+        }
+
+        private void ExportALLESLandBereich_XML(int iLand) { ExportBereich(LandDaten(iLand), LandTabellen, true); }
+        private void ExportALLESLandLigaBereich_XML(int iLand, int iLiga) { ExportBereich(LandLigaDaten(iLand, iLiga), LandLigaTabellen, true); }
+        private void ExportALLESLandLigaVereinBereich_XML(int iVerein) { ExportBereich(VereinDaten(iVerein), VereinTabellen, true); }
+        private void ExportALLESLandBereich_TXT(int iLand) { ExportBereich(LandDaten(iLand), LandTabellen, false); }
+        private void ExportALLESLandLigaBereich_TXT(int iLand, int iLiga) { ExportBereich(LandLigaDaten(iLand, iLiga), LandLigaTabellen, false); }
+        private void ExportALLESLandLigaVereinBereich_TXT(int iVerein) { ExportBereich(VereinDaten(iVerein), VereinTabellen, false); }
+
+        /// <summary>
+        /// 	Löscht die Zeilen eines Landes und einer Liga aus einer Tabelle
+        /// </summary>
+        private void DeleteLandLiga(int iLandID, int iLigaID, string strTabelle, string strLandFeld, string strLigaFeld)
+        {
+            cDBTables.TabelleDeleteRow(strTabelle, strLandFeld + "=" + iLandID.ToString() + " AND " + strLigaFeld + "=" + iLigaID.ToString());
+        }
+        #endregion
+
+        #region Bilderimport
+        /// <summary>
+        /// 	Liest die Bilddateien einer Spalte aus dem Ordner und schreibt sie als Bild-Stream in die Datenbank
+        /// </summary>
+        private void CheckImages(string strTabelle, string strIdFeld, string strFeld, string strBinFeld, string strOrdner)
+        {
+            DataSet ds = cDBTables.TabelleSelect(strTabelle, strIdFeld + ", " + strFeld, "");
+            if(ds.Tables.Count == 0) return;
+            foreach(DataRow row in ds.Tables[0].Rows)
+            {
+                string strDatei = strOrdner + Convert.ToString(row[1]);
+                if(Convert.ToString(row[1]) == "" || !File.Exists(strDatei)) continue;
+                OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+                cmd.CommandText = "UPDATE " + strTabelle + " SET " + strBinFeld + " = ? WHERE " + strIdFeld + " = ?";
+                cmd.Parameters.AddWithValue("?", ImagePicker.ConvertFileToImageStream(strDatei, strOrdner));
+                cmd.Parameters.AddWithValue("?", row[0]);
+                cmd.ExecuteNonQuery();
+            }
+        }
+        #endregion
+
+        #region Sonstiges
+        //Auslieferungszustand der Datenbank
+        private void menuItemReload_Click(object sender, System.EventArgs e)
+        {
+            CloseAll();
+            DBConnection.Reset();
+        }
+
+        //Verein hinzufügen
+        private void menuItemSonst04_Click(object sender, System.EventArgs e)
+        {
+            Verein_Zufuegen dlg = new Verein_Zufuegen();
+            if(DialogResult.OK == dlg.ShowDialog(this))
+            {
+                this.CloseAll();
+                cDBTables.Verein_Zufuegen(dlg.GetBereichLand(), dlg.GetVereinsname());
+            }
+        }
+        #endregion
+
         #region events
-        //Allgemein - Verbände
-        private void menuItemIntVerbaende_Click(object sender, System.EventArgs e){
-            HideAll(this.ctrlVerbaende);
-            this.ctrlVerbaende = CreateOrShow(this.ctrlVerbaende, typeof(AnstossEditor.Controls.Int_Verbaende));
-        }
-
-        //EuroCups - Länder
-        private void menuItemLand_Click(object sender, System.EventArgs e){
-            // The handler is attached only when the form is newly created, so it is never
-            // subscribed twice.
-            bool bCreateNew = (this.ctrlEuroLaender == null);
-            HideAll(this.ctrlEuroLaender);
-            this.ctrlEuroLaender = (LV_Form)CreateOrShow(this.ctrlEuroLaender, typeof(AnstossEditor.Controls.EuroLaender));
-            if(bCreateNew) ((EuroLaender)this.ctrlEuroLaender).OnLigaChanged += new OnLigaChangedHandler(OnLigaChanged);
-        }
-
         private void menuItemVerein_Click(object sender, System.EventArgs e){
             // Subscribing only on creation avoids attaching the handler twice.
             bool bCreateNew = (this.ctrlVereine == null);
@@ -353,116 +318,11 @@ namespace AnstossEditor
             if(bCreateNew) ((Vereine)this.ctrlVereine).OnVereinChanged += new OnVereinChangedHandler(OnVereinChanged);
         }
 
-        //Non-Euro
-        private void menuItemNonEuroAllgemein_Click(object sender, System.EventArgs e){
-            bool bCreateNew = (this.ctrlNonEuroLaender == null);
-            HideAll(this.ctrlNonEuroLaender);
-            this.ctrlNonEuroLaender = (LV_Form)CreateOrShow(this.ctrlNonEuroLaender,
-                                                              typeof(Controls.NonEuroLaender));
-            if(bCreateNew) ((NonEuroLaender)this.ctrlNonEuroLaender).OnLigaChanged += new OnLigaChangedHandler(OnLigaChanged);
-        }
-
-        private void menuItemNonEuroVereine_Click(object sender, System.EventArgs e){
-            bool bCreateNew = (this.ctrlNonEuroVereine == null);
-            HideAll(this.ctrlNonEuroVereine);
-            this.ctrlNonEuroVereine = (LV_Form)CreateOrShow(this.ctrlNonEuroVereine,
-                                                              typeof(Controls.NonEuroVereine));
-            if(bCreateNew) ((NonEuroVereine)this.ctrlNonEuroVereine).OnVereinChanged += new OnVereinChangedHandler(OnVereinChanged);
-        }
-
-        private void menuItemTrikotEd_Click(object sender, System.EventArgs e){
-        }
-        private void menuItemHelp_Click(object sender, System.EventArgs e){
-            About helpAbout = new About();
-            helpAbout.ShowDialog(this);
-        }
-
-        private void open_forum_Click(object sender, System.EventArgs e){
-            Process.Start("https://forum.example/betatestforum/viewforum.php?f=54");
-        }
-
-        private void open_wiki_Click(object sender, System.EventArgs e){
-        }
-
-        private void menuItem48_Click(object sender, System.EventArgs e){
-            menuItem48.Checked = !menuItem48.Checked;
-        }
-
-        private void menuItem60_Click(object sender, System.EventArgs e){
-            LokaTool.Show();
-        }
-        private void menuItemSupport1_Click(object sender, System.EventArgs e){
-            Support.Update();
-        }
-
-        private void menuItemSupport2_Click(object sender, System.EventArgs e){
-            Support.Fehler();
-        }
-
-        private void menuItemSupport3_Click(object sender, System.EventArgs e){
-            Support.Manual();
-        }
-
-        private void CreateImagesConvertTable(){
-            try{
-                System.Data.OleDb.OleDbCommand myCommand = DBConnection.Connection.CreateCommand();
-                // Fails if the table already exists; the exception is swallowed, so calling this
-                // twice is harmless.
-                myCommand.CommandText = "CREATE TABLE ImagesConverted(id int)";
-                myCommand.ExecuteNonQuery();
-            }catch { }
-        }
-        private bool ExistsImagesConvertTable(){
-            try{
-                System.Data.OleDb.OleDbCommand myCommand = DBConnection.Connection.CreateCommand();
-                // Any failure, including a missing table, is reported as "table does not exist".
-                myCommand.CommandText = "SELECT count(*) FROM ImagesConverted";
-                myCommand.ExecuteScalar();
-            }catch{ return false; }
-
-            return true;
-        }
-
-        private void menuItemSonst03_Click(object sender, System.EventArgs e) {
-            if(ctrlVerein_Loeschen == null) ctrlVerein_Loeschen = new Verein_Loeschen();
-            if(DialogResult.OK == ctrlVerein_Loeschen.ShowDialog(this)){
-                // Child forms are closed before deleting, so none still shows the removed club.
-                this.CloseAll();
-                int iLand = ctrlVerein_Loeschen.GetBereichLand();
-                int iVerein = ctrlVerein_Loeschen.GetBereichVerein(iLand);
-
-                this.cDBTables.Loesche_Verein(iLand, iVerein);
-            }
-        }
-
-        private class ImageEntry
-        {
-            public ImageEntry()
-            {
-            }
-        }
-
         private void menuItemUndo_Click(object sender, System.EventArgs e) {
             // Child forms are closed before undoing, so none shows data the undo replaces.
             CloseAll();
             DBConnection.dbUndo();
         }
-        /// <summary>
-        /// Generates test players.
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        private void menuItem11_Click(object sender, System.EventArgs e)
-        {
-            // BeginBusy and EndBusy are not in try/finally, so an exception in generation leaves
-            // the busy state set.
-            DBConnection.BeginBusy(); //Shows the hourglass
-            AutoGen autogen = new AutoGen();
-            autogen.TestGenSpieler();
-
-            DBConnection.EndBusy(); //Removes the hourglass
-        }
-
         private void menuItemEncryptDB_Click(object sender, System.EventArgs e)
         {
         }
