@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Pridenor.AEControls;
 using AnstossEditor.Codes;
 
 namespace AnstossEditor.Controls
