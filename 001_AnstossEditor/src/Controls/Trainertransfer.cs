@@ -255,6 +255,24 @@ namespace AnstossEditor.Controls
       set
       { iLand_ID = value; }
     }
+
+    /// <summary>
+    /// The coaching roles the coach list offers, as BERUF codes of PERSON. Together they are the
+    /// club and national coach roles the generator creates (DBGenDatas.Vereinstrainer and
+    /// Nationaltrainer); the roles Codes.Utils has no name for take the remaining codes.
+    /// </summary>
+    public enum Berufe
+    {
+      Cheftrainer        = Codes.Utils.CHEFTRAINER,
+      Torwarttrainer     = Codes.Utils.TORWARTTRAINER,
+      Konditionstrainer  = Codes.Utils.KONDITIONS_TRAINER,
+      Spielaufbautrainer = Codes.Utils.COTRAINER,
+      Offensivtrainer    = Codes.Utils.U21TRAINER,
+      U18Trainer         = Codes.Utils.U18TRAINER,
+      U16Trainer         = Codes.Utils.BJUGEND_TRAINER,
+      AmateurTrainer     = Codes.Utils.AMATEUR_TRAINER,
+      AzubiCoach         = Codes.Utils.AJUGEND_TRAINER
+    }
     #endregion
     #region DropDowns
     /// <summary>

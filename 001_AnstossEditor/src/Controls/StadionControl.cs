@@ -12,7 +12,7 @@ namespace AnstossEditor.Controls
 
 
 	
-	public class GelaendeControl : System.Windows.Forms.UserControl
+	public class StadionControl : System.Windows.Forms.UserControl
 	{
 
 		#region Member
@@ -111,9 +111,9 @@ namespace AnstossEditor.Controls
 
 		#endregion
 		/// <summary>
-		/// Initialisiert eine neue Instanz der <see cref="GelaendeControl"/>-Klasse.
+		/// Initialisiert eine neue Instanz der <see cref="StadionControl"/>-Klasse.
 		/// </summary>
-		public GelaendeControl()
+		public StadionControl()
 		{
 			// Dieser Aufruf ist für den Windows Form-Designer erforderlich.
 			InitializeComponent();
@@ -837,12 +837,12 @@ namespace AnstossEditor.Controls
 			this.cboxGelaendeSet.Size = new System.Drawing.Size(272, 21);
 			this.cboxGelaendeSet.TabIndex = 1;
 			// 
-			// GelaendeControl
+			// StadionControl
 			// 
 			this.Controls.Add(this.groupBox22);
 			this.Controls.Add(this.groupBox20);
 			this.Controls.Add(this.groupBox15);
-			this.Name = "GelaendeControl";
+			this.Name = "StadionControl";
 			this.Size = new System.Drawing.Size(944, 536);
 			this.groupBox22.ResumeLayout(false);
 			this.groupBox20.ResumeLayout(false);
@@ -865,9 +865,10 @@ namespace AnstossEditor.Controls
 
 		/// <summary>
 		/// The country id is stored only so that it can be written into the inserted rows; rows are
-		/// read and deleted by club id alone.
+		/// read and deleted by club id alone. The buildings belong to the club, so the stadium id
+		/// the callers pass selects nothing here.
 		/// </summary>
-		public bool LoadDatas(int iLandId, int iVereinId)
+		public bool LoadDatas(int iLandId, int iVereinId, int iStadionId)
 		{
 			iLand_ID=iLandId;
 			iVerein_ID=iVereinId;
