@@ -526,7 +526,8 @@ namespace AnstossEditor.Controls
 		}
 
 		/// <summary>
-		/// The posts of a national team (DBGenDatas.Nationaltrainer) instead of a club's.
+		/// The posts of a national team (Nationaltrainer and DBGenDatas.Nationaltrainer) instead of
+		/// a club's (DBGenDatas.Vereinstrainer).
 		/// </summary>
 		public bool NationalTrainer
 		{
@@ -574,7 +575,9 @@ namespace AnstossEditor.Controls
 			iLand_ID = iLandId;
 			iTeam_ID = iTeamId;
 			liAktuell = null;
-			int[] aBerufe = bNationalTrainer ? DBGenDatas.Nationaltrainer : DBGenDatas.Vereinstrainer;
+			// A national team also has the Nationaltrainer post besides the roles the generator fills.
+			int[] aNational = Verbinde(new int[] { Utils.NATIONAL_TRAINER }, DBGenDatas.Nationaltrainer);
+			int[] aBerufe = bNationalTrainer ? aNational : DBGenDatas.Vereinstrainer;
 
 			lvTrainer.BeginUpdate();
 			lvTrainer.Items.Clear();
@@ -582,9 +585,7 @@ namespace AnstossEditor.Controls
 			if (bVereinslos)
 			{
 				// Coaches without a club may hold any club or national post.
-				aBerufe = new int[DBGenDatas.Vereinstrainer.Length + DBGenDatas.Nationaltrainer.Length];
-				DBGenDatas.Vereinstrainer.CopyTo(aBerufe, 0);
-				DBGenDatas.Nationaltrainer.CopyTo(aBerufe, DBGenDatas.Vereinstrainer.Length);
+				aBerufe = Verbinde(DBGenDatas.Vereinstrainer, aNational);
 				cmd.CommandText = "SELECT " + TrainerListViewItem.Fields + " FROM PERSON WHERE LAND_ID=:LAND_ID AND VEREIN=0 AND "
 					+ cDBTables.OrStr("BERUF", aBerufe) + " ORDER BY BERUF, NAME, VORNAME";
 				cmd.Parameters.Add("LAND_ID", iLand_ID);
@@ -618,10 +619,10 @@ namespace AnstossEditor.Controls
 			}
 			lvTrainer.EndUpdate();
 
+			// The first line is shown even where selecting it raises no event (no window yet).
 			if (lvTrainer.Items.Count > 0)
 				lvTrainer.Items[0].Selected = true;
-			else
-				ZeigeTrainer(null);
+			ZeigeTrainer(lvTrainer.Items.Count > 0 ? (TrainerListViewItem)lvTrainer.Items[0] : null);
 		}
 
 		public void SaveData()
@@ -634,6 +635,14 @@ namespace AnstossEditor.Controls
 			}
 		}
 		#endregion
+
+		private static int[] Verbinde(int[] a, int[] b)
+		{
+			int[] c = new int[a.Length + b.Length];
+			a.CopyTo(c, 0);
+			b.CopyTo(c, a.Length);
+			return c;
+		}
 
 		private TrainerListViewItem FindeFreienPosten(int iBeruf)
 		{
