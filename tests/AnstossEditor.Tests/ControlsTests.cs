@@ -1,0 +1,183 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using AnstossEditor.Codes;
+using AnstossEditor.Controls;
+using Xunit;
+
+namespace AnstossEditor.Tests
+{
+	/// <summary>
+	/// TrainerControl, StadionControl, Vorstand, OkCancel and Spielerkarriere through the forms
+	/// that hold them, on a fresh copy of the seeded database (Data/Anstoss2007.sql).
+	/// </summary>
+	[Collection("Datenbank")]
+	public class ControlsTests
+	{
+		const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+		static object Feld(object o, string name)
+		{
+			return o.GetType().GetField(name, Privat).GetValue(o);
+		}
+
+		static object Rufe(object o, string name, params object[] args)
+		{
+			return o.GetType().GetMethod(name, Privat).Invoke(o, args);
+		}
+
+		static void NeueDatenbank()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(dir, "001_AnstossEditor/Data/Anstoss2007.sql")))
+				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+			string dat = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
+			ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "-bail \"" + dat + "\"");
+			psi.UseShellExecute = false;
+			psi.RedirectStandardInput = true;
+			Process p = Process.Start(psi);
+			p.StandardInput.Write(File.ReadAllText(Path.Combine(dir, "001_AnstossEditor/Data/Anstoss2007.sql")));
+			p.StandardInput.Close();
+			p.WaitForExit();
+			OleDbConnection c = new OleDbConnection("Data Source=" + dat);
+			c.Open();
+			DBConnection.Connection = c;
+		}
+
+		static object Wert(string sql)
+		{
+			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+			cmd.CommandText = sql;
+			return cmd.ExecuteScalar();
+		}
+
+		/// <summary>
+		/// Runs aktion on the first visible form of type T once a modal loop is running.
+		/// </summary>
+		static void BeiDialog<T>(Action<T> aktion) where T : Form
+		{
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (f is T && f.Visible)
+					{
+						timer.Stop();
+						aktion((T)f);
+						return;
+					}
+				}
+			};
+			timer.Start();
+		}
+
+		static Vereine LadeVerein(int iVerein)
+		{
+			NeueDatenbank();
+			Vereine vereine = new Vereine();
+			vereine.iLand_ID = 12;
+			vereine.iVerein_ID = iVerein;
+			Rufe(vereine, "LoadData");
+			return vereine;
+		}
+
+		[Fact]
+		public void VereineShowsTheClubCoachAndSavesAnEdit()
+		{
+			Vereine vereine = LadeVerein(101);
+			TrainerControl trainer = (TrainerControl)Feld(vereine, "trainerControl");
+
+			Assert.Equal("Hans Müller", ((ListView)Feld(trainer, "lvTrainer")).Items[0].SubItems[1].Text);
+			Assert.Equal(1, ((ListView)Feld(trainer, "lvStationen")).Items.Count);
+			((NumericUpDown)Feld(trainer, "numTraining")).Value = 9;
+			Rufe(vereine, "SaveData");
+			Rufe(vereine, "LoadData");
+
+			Assert.Equal(9m, ((NumericUpDown)Feld(trainer, "numTraining")).Value);
+		}
+
+		[Fact]
+		public void FetchingACoachIntoAFilledPostLeavesTheFormerHolderWithoutAClub()
+		{
+			Vereine vereine = LadeVerein(101);
+			TrainerControl trainer = (TrainerControl)Feld(vereine, "trainerControl");
+			BeiDialog<Trainertransfer>(delegate(Trainertransfer dlg)
+			{
+				dlg.cbNTHolenVerein.Text = "SV Isar München";
+				dlg.cbNTHolenTrainer.SelectedIndex = 0;
+				Rufe(dlg, "buttonNTHolenOK_Click", null, EventArgs.Empty);
+			});
+
+			Rufe(trainer, "buttonTrainerHolen_Click", null, EventArgs.Empty);
+
+			Assert.Equal("Stefan Becker", ((ListView)Feld(trainer, "lvTrainer")).Items[0].SubItems[1].Text);
+			Assert.Equal(101L, Convert.ToInt64(Wert("SELECT VEREIN FROM PERSON WHERE PERSON_ID=3")));
+			Assert.Equal(0L, Convert.ToInt64(Wert("SELECT VEREIN FROM PERSON WHERE PERSON_ID=1")));
+		}
+
+		[Fact]
+		public void VereineShowsTheBoardAndSavesTheInfluence()
+		{
+			Vereine vereine = LadeVerein(101);
+			Vorstand praesident = (Vorstand)Feld(vereine, "vorstand1");
+
+			Assert.Equal("Schmidt", ((Person)Feld(praesident, "personVorstand")).Nachname.Text);
+			Assert.False(((Vorstand)Feld(vereine, "vorstand2")).Enabled);
+			((NumericUpDown)Feld(praesident, "numEinfluss")).Value = 4;
+			Rufe(vereine, "SaveData");
+
+			Assert.Equal(4L, Convert.ToInt64(Wert("SELECT EINFLUSS FROM PERSON WHERE PERSON_ID=2")));
+		}
+
+		[Fact]
+		public void VereineShowsTheGroundsAndSavesAnAddedBuilding()
+		{
+			Vereine vereine = LadeVerein(101);
+			StadionControl stadion = (StadionControl)Feld(vereine, "stadionControl");
+
+			Assert.Equal("Fanshop", ((ComboBox)Feld(stadion, "cboxVereinsGebaeude01")).Text);
+			((ComboBox)Feld(stadion, "cboxVereinsGebaeude02")).Text = "Vereinsheim";
+			Rufe(vereine, "SaveData");
+			Rufe(vereine, "LoadData");
+
+			Assert.Equal("Vereinsheim", ((ComboBox)Feld(stadion, "cboxVereinsGebaeude02")).Text);
+		}
+
+		[Fact]
+		public void OkOfTheButtonBarClosesOptionenWithOk()
+		{
+			Optionen optionen = new Optionen();
+			BeiDialog<Optionen>(delegate(Optionen f)
+			{
+				((Button)Feld(Feld(f, "okCancel1"), "buttonOK")).PerformClick();
+			});
+
+			Assert.Equal(DialogResult.OK, optionen.ShowDialog());
+		}
+
+		[Fact]
+		public void KarriereButtonShowsAndSavesTheCareerRow()
+		{
+			NeueDatenbank();
+			VereinSpielerControl spieler = new VereinSpielerControl();
+			spieler.GetType().GetField("iSpieler_ID", Privat).SetValue(spieler, 4);
+			BeiDialog<Spielerkarriere>(delegate(Spielerkarriere dlg)
+			{
+				foreach (DataGridViewRow row in ((DataGridView)Feld(dlg, "dgvKarriere")).Rows)
+					if ((string)row.Cells[0].Value == "tore_ateam")
+						row.Cells[1].Value = "5";
+				Rufe(dlg, "buttonKarriereOK_Click", null, EventArgs.Empty);
+			});
+
+			Rufe(spieler, "buttonASpielerKarriere_Click", null, EventArgs.Empty);
+
+			Assert.Equal(5L, Convert.ToInt64(Wert("SELECT tore_ateam FROM spielerkarriere WHERE spieler_id=4")));
+		}
+	}
+}
