@@ -67,7 +67,7 @@ namespace System.Data.OleDb
 
 		/// <summary>
 		/// Jet SQL to SQLite: DateAdd('yyyy', n, col), #m/d/yyyy# dates, @@IDENTITY, parameter
-		/// markers, and UPDATE over joined tables (SQLite updates one table, so the joined rows are
+		/// markers, names that start with a digit, and UPDATE over joined tables (SQLite updates one table, so the joined rows are
 		/// picked by rowid). [names], True/False and nested joins SQLite reads as they are.
 		/// </summary>
 		internal static string Translate(string sql)
@@ -82,6 +82,8 @@ namespace System.Data.OleDb
 					int.Parse(m.Groups[3].Value), int.Parse(m.Groups[1].Value), int.Parse(m.Groups[2].Value)));
 				parts[i] = Regex.Replace(parts[i], @"@@IDENTITY", "last_insert_rowid()", RegexOptions.IgnoreCase);
 				parts[i] = Regex.Replace(parts[i], @":[A-Za-z_][A-Za-z_0-9]*", "?");
+				// Jet takes names that start with a digit (3PUNKTEREGEL); SQLite needs them bracketed.
+				parts[i] = Regex.Replace(parts[i], @"\b\d+[A-Za-z_]\w*", "[$0]");
 			}
 			sql = string.Join("'", parts);
 

@@ -1,6 +1,6 @@
 // Stand-in for System.Data.OleDb.OleDbDataReader over Mono.Data.Sqlite's reader. Values come back
-// as Jet gives them: whole numbers as Int32 (Jet has no 64-bit integer), and dates stored as
-// text in another form are read in the current culture.
+// as Jet gives them: whole numbers as Int32 (Jet has no 64-bit integer), and numbers or dates
+// stored as text are read in the current culture.
 using System;
 using System.Globalization;
 using Mono.Data.Sqlite;
@@ -46,12 +46,14 @@ namespace System.Data.OleDb
 			}
 			catch (FormatException)
 			{
-				// A date written as text in the current culture (e.g. ToShortDateString).
-				return DateTime.Parse(Convert.ToString(inner.GetString(i)), CultureInfo.CurrentCulture);
+				value = inner.GetString(i);
 			}
-			if (value is long)
-				return Convert.ToInt32(value);
-			return value;
+			// Jet turns text written into a number or date column into that type in the current
+			// culture (e.g. ToShortDateString); SQLite keeps the text.
+			Type type = GetFieldType(i);
+			if (value is DBNull || type == typeof(object) || value.GetType() == type)
+				return value;
+			return Convert.ChangeType(value, type, CultureInfo.CurrentCulture);
 		}
 
 		public void Close()
