@@ -93,7 +93,10 @@ namespace System.Data.OleDb
 			{
 				string table = Regex.Match(u.Groups[2].Value, @"^\s*([A-Za-z_0-9]+)\.").Groups[1].Value;
 				string set = Regex.Replace(u.Groups[2].Value, @"\b" + table + @"\.", "", RegexOptions.IgnoreCase);
-				sql = "UPDATE " + table + " SET " + set + " WHERE rowid IN (SELECT " + table + ".rowid FROM " + u.Groups[1].Value
+				// rowid does not pass through a bracketed join, so the table brings it as a column.
+				string join = Regex.Replace(u.Groups[1].Value, @"\b" + table + @"\b(?=\s+(INNER|LEFT|RIGHT|ON)\b)",
+					"(SELECT rowid AS rowid_, * FROM " + table + ") AS " + table, RegexOptions.IgnoreCase);
+				sql = "UPDATE " + table + " SET " + set + " WHERE rowid IN (SELECT " + table + ".rowid_ FROM " + join
 					+ (u.Groups[4].Success ? " WHERE " + u.Groups[4].Value : "") + ")";
 			}
 			return sql;

@@ -16,11 +16,12 @@ namespace AnstossEditor.Codes
 			"Provider=\"Microsoft.Jet.OLEDB.4.0\";Jet OLEDB:System database=;Jet OLEDB:SFP=False;Extended Properties=;Mode=Share Deny None;"+
 			"Jet OLEDB:New Database Password=;Jet OLEDB:Create System Database=False;Jet OLEDB:Don't Copy Locale on Compact=False;"+
 			"Jet OLEDB:Compact Without Replica Repair=False;User ID=Admin;Jet OLEDB:Encrypt Database=False";
-		const string ORIGINAL_FILE = @"Data.A2006\Orig\Anstoss2007.dat";
-		const string WORKING_FILE  = @"Data.A2006\Anstoss2007.bak";
+		// Forward slashes: Mono (6.x has no MONO_IOMAP) takes no backslash as a path separator.
+		const string ORIGINAL_FILE = @"Data.A2006/Orig/Anstoss2007.dat";
+		const string WORKING_FILE  = @"Data.A2006/Anstoss2007.bak";
 
         private static OleDbConnection connection = null;
-		public static string DATABASE_FILE = @"Data.A2006\Anstoss2007.dat";
+		public static string DATABASE_FILE = @"Data.A2006/Anstoss2007.dat";
 
         public static bool Dirty  = false;
 		public static bool NonInteractive = false;
