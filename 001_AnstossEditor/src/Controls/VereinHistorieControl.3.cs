@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using System.Data.OleDb;
 
-using Anstoss3EditorForms;
 using AnstossEditor.Codes;
 
 namespace AnstossEditor.Controls
@@ -325,6 +324,154 @@ namespace AnstossEditor.Controls
             if (cbUefaSieger08.Checked) iRes++;
             if (cbUefaSieger09.Checked) iRes++;
             return iRes;
+        }
+
+        /// <summary>
+        /// Füllt die Gegner-Comboboxen mit den Vereinen aus myVereinAL und die Jahres-Comboboxen
+        /// mit den Jahren vom Startjahr rückwärts bis 1900, jeweils mit strNone als erstem Eintrag.
+        /// </summary>
+        void BuildDDs()
+        {
+            cbGegnerVereine = new System.Windows.Forms.ComboBox[] { cbHistVereinGegen1, cbHistVereinGegen2,
+                cbHistVereinGegen3, cbHistVereinGegen4, cbHistVereinZuschauerGegen };
+            foreach (System.Windows.Forms.ComboBox cb in cbGegnerVereine)
+                cDBMisc.FillCB(cb, strNone, myVereinAL);
+
+            ArrayList alJahre = new ArrayList();
+            for (int i = cDBMisc.GetStartJahr(); i >= 1900; i--)
+                alJahre.Add(i.ToString());
+            foreach (System.Windows.Forms.ComboBox cb in new System.Windows.Forms.ComboBox[] { cbHistVereinJahr1,
+                cbHistVereinJahr2, cbHistVereinJahr3, cbHistVereinJahr4, cbHistVereinZuschauerJahr })
+                cDBMisc.FillCB(cb, strNone, alJahre);
+        }
+
+        /// <summary>
+        /// Leert alle Felder: erst Haken weg und bei den Auswahlknöpfen "nichts" (…Nix…), danach
+        /// Zähler auf ihr Minimum und Comboboxen auf den ersten Eintrag. Die Zähler kommen zuletzt,
+        /// weil die Haken-Handler sie beim Leeren verändern.
+        /// </summary>
+        void ClearFields()
+        {
+            ClearFields(this, false);
+            ClearFields(this, true);
+        }
+
+        void ClearFields(System.Windows.Forms.Control parent, bool bWerte)
+        {
+            foreach (System.Windows.Forms.Control c in parent.Controls)
+            {
+                if (!bWerte && c is System.Windows.Forms.CheckBox)
+                    ((System.Windows.Forms.CheckBox)c).Checked = false;
+                else if (!bWerte && c is System.Windows.Forms.RadioButton && c.Name.IndexOf("Nix") >= 0)
+                    ((System.Windows.Forms.RadioButton)c).Checked = true;
+                else if (bWerte && c is System.Windows.Forms.NumericUpDown)
+                    ((System.Windows.Forms.NumericUpDown)c).Value = ((System.Windows.Forms.NumericUpDown)c).Minimum;
+                else if (bWerte && c is System.Windows.Forms.ComboBox && ((System.Windows.Forms.ComboBox)c).Items.Count > 0)
+                    ((System.Windows.Forms.ComboBox)c).SelectedIndex = 0;
+                ClearFields(c, bWerte);
+            }
+        }
+
+        /// <summary>
+        /// Liest die VEREIN_HIST-Zeile des Vereins in die Felder, die LoadDatas anzeigt. Gibt false
+        /// zurück, wenn der Verein keine Zeile hat.
+        /// </summary>
+        bool LeseVereinHist()
+        {
+            string strFelder = "HEIMSIEGERGEBNISS_FIRST, HEIMSIEGERGEBNISS_SECOND, HEIMSIEGGEGNER, HEIMSIEGSAISON_JAHR," +
+                " HEIMNIEDERLAGEERGEBNISS_FIRST, HEIMNIEDERLAGEERGEBNISS_SECOND, HEIMNIEDERLAGEGEGNER, HEIMNIEDERLAGESAISON_JAHR," +
+                " AUSWAERTSSIEGERGEBNISS_FIRST, AUSWAERTSSIEGERGEBNISS_SECOND, AUSWAERTSSIEGGEGNER, AUSWAERTSSIEGSAISON_JAHR," +
+                " AUSWAERTSNIEDERLAGEERGEBNISS_FIRST, AUSWAERTSNIEDERLAGEERGEBNISS_SECOND, AUSWAERTSNIEDERLAGEGEGNER," +
+                " AUSWAERTSNIEDERLAGESAISON_JAHR, ZUSCHAUERANZAHL, ZUSCHAUERGEGNER, ZUSCHAUERSAISON_JAHR," +
+                " MEISTERSCHAFTEN_In10, POKALSIEGE_In10, TRADITIONSVEREIN, ZWEITEGEIGE, WARERSTELIGA, WANNERSTELIGA," +
+                " WARZWEITELIGA, WANNZWEITELIGA, INT_MEISTER_In10, INT_POKAL_In10";
+            System.Data.DataTable dt = cDBTables.TabelleSelect("VEREIN_HIST", strFelder, "VEREIN_ID=" + iVerein_ID.ToString(), "", false).Tables[0];
+            if (dt.Rows.Count < 1) return false;
+            object[] o = dt.Rows[0].ItemArray;
+
+            // Die Positionen folgen der Feldliste oben.
+            iHeimsiegFuerTore = Convert.ToInt32(o[0]);
+            iHeimsiegGegenTore = Convert.ToInt32(o[1]);
+            iHeimsiegGegner = Convert.ToInt32(o[2]);
+            iHeimsiegJahr = Convert.ToInt32(o[3]);
+            iHeimniederlageFuerTore = Convert.ToInt32(o[4]);
+            iHeimniederlageGegenTore = Convert.ToInt32(o[5]);
+            iHeimniederlageGegner = Convert.ToInt32(o[6]);
+            iHeimniederlageJahr = Convert.ToInt32(o[7]);
+            iAuswaertssiegFuerTore = Convert.ToInt32(o[8]);
+            iAuswaertssiegGegenTore = Convert.ToInt32(o[9]);
+            iAuswaertssieggGegner = Convert.ToInt32(o[10]);
+            iAuswaertssiegJahr = Convert.ToInt32(o[11]);
+            iAuswaertsniederlageFuerTore = Convert.ToInt32(o[12]);
+            iAuswaertsniederlageGegenTore = Convert.ToInt32(o[13]);
+            iAuswaertsniederlageGegner = Convert.ToInt32(o[14]);
+            iAuswaertsniederlageJahr = Convert.ToInt32(o[15]);
+            iZuschauer = Convert.ToInt32(o[16]);
+            iZuschauerGegen = Convert.ToInt32(o[17]);
+            iZuschauerJahr = Convert.ToInt32(o[18]);
+            iAnzahlMeisterschaftenIn10 = Convert.ToInt32(o[19]);
+            iAnzahlPokaleIn10 = Convert.ToInt32(o[20]);
+            bTradition = Convert.ToBoolean(o[21]);
+            bZweiteGeige = Convert.ToBoolean(o[22]);
+            bWarErsteLiga = Convert.ToBoolean(o[23]);
+            iErsteLigaVorJahren = Convert.ToInt32(o[24]);
+            bWarZweiteLiga = Convert.ToBoolean(o[25]);
+            iZweiteLigaVorJahren = Convert.ToInt32(o[26]);
+            iAnzIntMeisterPokale = Convert.ToInt32(o[27]);
+            iAnzIntVereinsPokale = Convert.ToInt32(o[28]);
+            return true;
+        }
+
+        /// <summary>
+        /// Liest die Saisonhistorien (VEREIN_HIST10, Saison -1 bis -10) in die Felder der letzten
+        /// 10 Jahre; Gegenstück zu SchreibeVereinSaisonHist. Saison -1 gehört zu den Feldern mit
+        /// Endung 00, Saison -10 zu 09. Die Haken-Handler zählen dabei die markierten Titel zu den
+        /// gespeicherten Titelsummen (Gegenstück zu VermindereTitelsummen).
+        /// </summary>
+        bool LeseVereinSaisonHist()
+        {
+            System.Data.DataTable dt = cDBTables.TabelleSelect("VEREIN_HIST10", "*", "verein_id=" + iVerein_ID.ToString(), "", false).Tables[0];
+            foreach (System.Data.DataRow dr in dt.Rows)
+            {
+                int i = -Convert.ToInt32(dr["saison"]) - 1;
+                if (i < 0 || i > 9) continue;
+                // Bis 04 Auswahlknöpfe (rb…), ab 05 Haken (cb…); Vize, Finalisten, Halbfinalisten,
+                // Teilnehmer und Platz gibt es nur für einen Teil der Jahre.
+                string p = (i < 5) ? "rb" : "cb";
+                SetzeHaken(p + "10JahreMeister", i, dr["meister"]);
+                SetzeHaken("rb10JahreVize", i, dr["vize"]);
+                SetzeHaken("cb10JahrePokalsieger", i, dr["pokalsieger"]);
+                SetzeHaken(p + "CLSieger", i, dr["imp_sieger"]);
+                SetzeHaken("rbCLFinalist", i, dr["imp_finalist"]);
+                SetzeHaken("rbCLHalbfinalist", i, dr["imp_halbf"]);
+                SetzeHaken("rbCLTeilnehmer", i, dr["imp_teiln"]);
+                SetzeHaken(p + "UefaSieger", i, dr["ivp_sieger"]);
+                SetzeHaken("rbUefaFinalist", i, dr["ivp_finalist"]);
+                SetzeHaken("rbUefaTeilnehmer", i, dr["ivp_teiln"]);
+                SetzeHaken("cbWeltpokalSieger", i, dr["wp_gewinner"]);
+                SetzeHaken("cbSiegerpokalSieger", i, dr["sp_gewinner"]);
+                System.Windows.Forms.Control[] ac = Controls.Find("numeric10JahrePlatz" + i.ToString("00"), true);
+                if (ac.Length > 0)
+                    ((System.Windows.Forms.NumericUpDown)ac[0]).Value = (decimal)cDBMisc.MakeIndexValid(Convert.ToInt32(dr["liga1platz"]),
+                        (int)((System.Windows.Forms.NumericUpDown)ac[0]).Maximum);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Setzt den Haken oder Auswahlknopf strName mit Endung i (00–09), falls es ihn gibt. Ein
+        /// Auswahlknopf wird nur eingeschaltet, nie aus; "nichts" hat ClearFields gesetzt.
+        /// </summary>
+        void SetzeHaken(string strName, int i, object oWert)
+        {
+            System.Windows.Forms.Control[] ac = Controls.Find(strName + i.ToString("00"), true);
+            if (ac.Length == 0) return;
+            if (ac[0] is System.Windows.Forms.RadioButton)
+            {
+                if (Convert.ToBoolean(oWert)) ((System.Windows.Forms.RadioButton)ac[0]).Checked = true;
+            }
+            else
+                ((System.Windows.Forms.CheckBox)ac[0]).Checked = Convert.ToBoolean(oWert);
         }
 
         /// <summary>

@@ -259,12 +259,12 @@ namespace AnstossEditor.Controls
         {
             if (numericHistMeisterPokaleInter.Value < numericHistMeisterPokaleInter.Maximum)
             {
-                if (rbCLSieger00.Checked)
+                if (rbCLSieger04.Checked)
                     numericHistMeisterPokaleInter.Value++;
                 else if (numericHistMeisterPokaleInter.Value > numericHistMeisterPokaleInter.Minimum)
                     numericHistMeisterPokaleInter.Value--;
             }
-            else if (!rbCLSieger00.Checked)
+            else if (!rbCLSieger04.Checked)
                 numericHistMeisterPokaleInter.Value--;
         }
 
@@ -318,12 +318,12 @@ namespace AnstossEditor.Controls
         {
             if (numericHistMeisterPokaleInter.Value < numericHistMeisterPokaleInter.Maximum)
             {
-                if (cbCLSieger09.Checked)
+                if (cbCLSieger08.Checked)
                     numericHistMeisterPokaleInter.Value++;
                 else if (numericHistMeisterPokaleInter.Value > numericHistMeisterPokaleInter.Minimum)
                     numericHistMeisterPokaleInter.Value--;
             }
-            else if (!cbCLSieger09.Checked)
+            else if (!cbCLSieger08.Checked)
                 numericHistMeisterPokaleInter.Value--;
         }
 

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Pridenor.Controls;
-using Pridenor.Anstoss.Controller.Old.Freeplay;
-using Pridenor.Anstoss.Model.Config;
-using Pridenor.Anstoss.Controller.Old;
-using Pridenor.Anstoss.Model;
-using Pridenor.AEControls;
 
 namespace AnstossEditor.Controls
 {

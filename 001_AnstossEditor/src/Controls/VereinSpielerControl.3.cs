@@ -6,7 +6,6 @@ using System.Data;
 using Pridenor.Controls;
 
 using AnstossEditor.Codes;
-using AnstossEditor.Forms;
 
 namespace AnstossEditor.Controls
 {
@@ -407,7 +406,7 @@ namespace AnstossEditor.Controls
 
             // The sort array lists four columns, matching the visible ones. The ID and team-part
             // sub-items at indexes 4 and 5 get no sort mode.
-            this.lvVereinsASpieler.SetSort(new Pridenor.Controls.Sort[]{Sort.Nosort, Sort.Text, Sort.Text, Sort.Float});
+            this.lvVereinsASpieler.SetSort(new Pridenor.Controls.Sort[]{Sort.Custom, Sort.String, Sort.String, Sort.Float});
             // This event handler is added every time the method runs. Calling it twice registers
             // the sort handler twice.
             this.lvVereinsASpieler.OnSort += new AEListView.SortHandler(lvVereinsASpieler_OnSort);
@@ -429,7 +428,7 @@ namespace AnstossEditor.Controls
                 return result;
             }
             // Every other column returns 0 here, so the handler leaves those columns unordered.
-            // Columns 1 to 3 get their Text/Float sorting from the SetSort call in
+            // Columns 1 to 3 get their String/Float sorting from the SetSort call in
             // ReadMySpielerDD.
             return 0;
         }

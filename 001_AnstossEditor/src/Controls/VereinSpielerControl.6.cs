@@ -14,7 +14,6 @@ using AnstossEditor.Codes;
 #endregion
 
 using AnstossEditor.Codes;
-using AnstossEditor.AnstossGame;
 
 namespace AnstossEditor.Controls {
 	/// <summary>

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Pridenor.AE.Controls;
 using AnstossEditor.Codes;
-using math_sharp;
 
 namespace AnstossEditor.Controls
 {
@@ -39,7 +37,7 @@ namespace AnstossEditor.Controls
 					this.strPersName = sPersName.Substring(0, iPos);
 					iPos = iPos+2;
 					this.strPersVorname = sPersName.Substring(iPos,sPersName.Length-iPos);
-					this.iPersNr = this.ctrlDBMisc.GetPersonIDMitBeruf(this.SPIELERBERATER, this.strPersName, this.strPersVorname);
+					this.iPersNr = this.ctrlDBMisc.GetPersonIDMitBeruf(SPIELERBERATER, this.strPersName, this.strPersVorname);
 				}
 				this.SpielerBaseData["SPIELERBERATER"] = this.iPersNr;
 				// Foot code: 1 is left, 2 is right, and 0 stays when neither button is checked.

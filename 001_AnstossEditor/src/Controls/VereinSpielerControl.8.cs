@@ -8,9 +8,6 @@ using System.Windows.Forms;
 
 using Pridenor.Controls;
 using AnstossEditor.Codes;
-using AnstossEditor.Codes.Spiel;
-using AnstossEditor.Codes.DBGen;
-using AnstossEditor.Codes.Editoren;
 #endregion
 
 namespace AnstossEditor.Controls
