@@ -57,9 +57,10 @@ namespace AnstossEditor.Codes
 		/// </summary>
 		private const double MAX_GRUNDWERT = 12.0;
 		/// <summary>
-		/// Eine Nebenposition zählt nur, wenn sie höchstens so viel unter der IP liegt.
+		/// Eine Nebenposition zählt nur, wenn sie schwächer als die IP ist, aber höchstens so viel
+		/// darunter liegt.
 		/// </summary>
-		private const double NP_ABSTAND = 2.0;
+		private const double NP_ABSTAND = 1.0;
 		/// <summary>
 		/// Abzug auf der Seite des schwächeren Fußes.
 		/// </summary>
@@ -187,8 +188,8 @@ namespace AnstossEditor.Codes
 		}
 
 		/// <summary>
-		/// Stärkste erlaubte Nebenposition der IP, wenn sie höchstens NP_ABSTAND unter der IP liegt;
-		/// sonst -1.
+		/// Stärkste erlaubte Nebenposition der IP, wenn sie schwächer ist, aber höchstens NP_ABSTAND
+		/// unter der IP liegt; sonst -1.
 		/// </summary>
 		private int Nebenposition(int[] iWerte, int iIP)
 		{
@@ -197,7 +198,8 @@ namespace AnstossEditor.Codes
 			{
 				if (iBeste < 0 || Positionswert(p, iWerte) > Positionswert(iBeste, iWerte)) iBeste = p;
 			}
-			if (iBeste > 0 && Positionswert(iBeste, iWerte) < Positionswert(iIP, iWerte) - NP_ABSTAND) iBeste = -1;
+			double dIP = Positionswert(iIP, iWerte);
+			if (iBeste > 0 && (Positionswert(iBeste, iWerte) >= dIP || Positionswert(iBeste, iWerte) < dIP - NP_ABSTAND)) iBeste = -1;
 			return iBeste;
 		}
 
