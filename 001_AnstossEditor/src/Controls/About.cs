@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.ComponentModel;
 
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;

@@ -24,27 +24,6 @@ namespace AnstossEditor.Controls
         }
 
         /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose( bool disposing )
-        {
-            if( disposing )
-            {
-                if (components != null) 
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose( disposing );
-        }
-
-        public static string GetPerson()
-        {
-            // -1, -1 is passed as the default for both arguments.
-            return GetPerson(-1, -1);
-        }
-
-        /// <summary>
         /// Numberformat: i.e. 1 = Plateau
         /// </summary>
         public int Frisur
@@ -60,11 +39,6 @@ namespace AnstossEditor.Controls
                 cb_frisur.SelectedIndex = value;
                 Compose();
             }
-        }
-
-        private void cb_frisur_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            Compose();
         }
 
         /// <summary>
@@ -119,36 +93,6 @@ namespace AnstossEditor.Controls
                 cb_haarfarbe.SelectedIndex = value;
                 Compose();
             }
-        }
-
-        private void cb_haarfarbe_SelectedIndexChanged(object sender, System.EventArgs e)
-        {
-            Compose();
-        }
-
-        public int Variante
-        {
-            get
-            {
-                return (int)num_variante.Value;
-            }
-
-            set
-            {
-                // NumericUpDown rejects a Value above Maximum, so the maximum is raised first to
-                // accept variants beyond the type's count.
-                if (value > num_variante.Maximum)
-                {
-                    num_variante.Maximum = value;
-                }
-                num_variante.Value = value;
-                Compose();
-            }
-        }
-
-        private void num_variante_ValueChanged(object sender, System.EventArgs e)
-        {
-            Compose();
         }
 
         #region Properties
@@ -249,15 +193,6 @@ namespace AnstossEditor.Controls
 												"Mittellang (2)",
 												"kurze Locken"};
         #endregion
-    }
-
-    internal partial class IntMenuItem : MenuItem
-    {
-        public IntMenuItem(string name, int payload)
-        {
-            Text = name;
-            Nummer = payload;
-        }
     }
 
 }

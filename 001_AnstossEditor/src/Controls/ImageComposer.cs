@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
+using Pridenor;
 
 using AnstossEditor.Codes;
 
@@ -31,44 +33,24 @@ namespace AnstossEditor.Controls
 		
 #endregion
 		
-		/// <summary>
-		/// The File and Text arrays are parallel, and one index selects both. Keep their lengths
-		/// and order identical.
-		/// </summary>
-		static string[] HaarFarbeFile = {"Schwarz", "Braun", "Blond", "Rot"};
-		static string[] HaarFarbeText = {"Schwarz", "Braun", "Blond", "Rot"};
-		
-		static string[] BerufsgruppeName = 	{"manager", "praesident", "experte", "berater", "prominente", "arzt"};
-		/// <summary>
-		/// This holds the variant count per group, matched by index to BerufsgruppeName. For
-		/// example, "praesident" has 10.
-		/// </summary>
-		static int[] BerufsgruppeVariante =	{ 20,        10,           5,        8,         5,             16};
-		/// <summary>
-		/// One shared Random avoids repeated sequences from instances seeded close together in
-		/// time.
-		/// </summary>
-		static Random r =					new Random();
-		
-		// Typus
-		static string[] TypusFile		= {"mitteleuro", "mediterran", "asiatisch", "afrikanisch", "nordisch", "nordafrikanisch"};
-		static string[] TypusText		= {"Mitteleuropäisch", "Mediterran", "Asiatisch", "Afrikanisch", "Nordeuropäisch", "Nordafrikanisch"};
-		/// <summary>
-		/// This holds the variant count per type, matched by index to TypusFile. For example,
-		/// "mitteleuro" has 6.
-		/// </summary>
-		static int[] TypusVarianten		= {6, 3, 2, 2, 2, 2};
-		
-		// Frisur
-		static string[] FrisurFile = { "", "plateau", "mittelscheitel", "seitenscheitel", "geheimratsecken", "mittellang_1", "dreadlocks", "locken", "dreadlocks_zopf", "pferdeschwanz", "kurzrasiert", "mittellang_2", "locken_kurz" };
-		static string[] FrisurText = { "Glatze", "Plateau", "Mittelscheitel", "Seitenscheitel", "Geheimratsecken", "Mittellang (1)", "Rastalocken", "Locken", "Rastalocken mit Zopf", "Pferdeschwanz", "Kurzrasiert", "Mittellang (2)", "kurze Locken" };
-		
 		#region zufällige Person erstellen
 		
 		/// <summary>
 		/// Passing -1 for both arguments asks the overload for a random choice.
 		/// </summary>
 		public static string GetPerson() { return GetPerson(-1, -1); }
+		
+		/// <summary>
+		/// Bildname einer Person, z.B. "arzt_3.aim"; -1 wählt Berufsgruppe bzw. Variante zufällig.
+		/// </summary>
+		public static string GetPerson(int iBerufsgruppe, int iVariante)
+		{
+			if (iBerufsgruppe < 0)
+				iBerufsgruppe = r.Next(BerufsgruppeName.Length);
+			if (iVariante < 0)
+				iVariante = r.Next(BerufsgruppeVariante[iBerufsgruppe]);
+			return BerufsgruppeName[iBerufsgruppe] + "_" + iVariante.ToString() + ".aim";
+		}
 		
 #endregion
 		
@@ -106,14 +88,37 @@ namespace AnstossEditor.Controls
 		{
 			Compose();
 		}
-	}
-	
-	internal partial class IntMenuItem : System.Windows.Forms.MenuItem
-	{
-		public IntMenuItem(string name, int payload)
+		
+		/// <summary>
+		/// Das zuletzt zusammengesetzte Gesicht.
+		/// </summary>
+		public Bitmap Image
 		{
-			base.Text = name;
-			Nummer = payload;
+			get { return (Bitmap) pictureBoxImage.Image; }
+		}
+		
+		/// <summary>
+		/// Setzt das Gesicht aus den Teilbildern in Data.A2006/Faces zusammen: Kopf nach Typus und
+		/// Variante, darüber die Frisur in der Haarfarbe (Glatze: keine). Fehlende Teile bleiben leer.
+		/// </summary>
+		public void Compose()
+		{
+			Bitmap bmp = new Bitmap(128, 128);
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				if (cb_typus.SelectedIndex > -1)
+					DrawPart(g, TypusFile[cb_typus.SelectedIndex] + "_" + Variante.ToString());
+				if (cb_frisur.SelectedIndex > 0 && cb_haarfarbe.SelectedIndex > -1)
+					DrawPart(g, FrisurFile[cb_frisur.SelectedIndex] + "_" + HaarFarbeFile[cb_haarfarbe.SelectedIndex]);
+			}
+			pictureBoxImage.Image = bmp;
+		}
+		
+		private void DrawPart(Graphics g, string strName)
+		{
+			Bitmap bmpPart = CFlipper.GetBitmap(System.IO.Path.Combine("Data.A2006/Faces", strName.ToLower() + ".aim"));
+			if (bmpPart != null)
+				g.DrawImage(bmpPart, 0, 0, 128, 128);
 		}
 	}
 }

@@ -8,6 +8,8 @@ namespace AnstossEditor.Controls
 
 	public partial class LLV_Auswahl : System.Windows.Forms.Form
 	{
+		DBMisc cDBMisc;
+
 		public LLV_Auswahl()
 		{
 			components = null;
@@ -26,6 +28,30 @@ namespace AnstossEditor.Controls
 			landLigaVerein1.SetVereinDD(cDBMisc.ReadVereine(0, 0));
 		}
 
+
+		/// <summary>
+		/// Das gewählte Land, 0 wenn keins.
+		/// </summary>
+		public int GetBereichLand()
+		{
+			return cDBMisc.GetLandID(landLigaVerein1.Land);
+		}
+
+		/// <summary>
+		/// Die gewählte Liga des Landes, 0 wenn keine oder "ohne Liga".
+		/// </summary>
+		public int GetBereichLiga(int iLand)
+		{
+			return cDBMisc.GetLigaID(iLand, landLigaVerein1.Liga);
+		}
+
+		/// <summary>
+		/// Der gewählte Verein des Landes, 0 wenn keiner.
+		/// </summary>
+		public int GetBereichVerein(int iLand)
+		{
+			return cDBMisc.GetVereinID(iLand, landLigaVerein1.Verein);
+		}
 
 		protected override void Dispose(bool disposing)
 		{

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
+using System.Data.OleDb;
 using System.Windows.Forms;
-using Pridenor.AEControls;
 
 using AnstossEditor;
 using AnstossEditor.Codes;
@@ -13,6 +13,16 @@ namespace AnstossEditor.Controls
 	/// </summary>
 	public partial class Personentransfer : System.Windows.Forms.Form
 	{
+		public ArrayList myLandAL;
+		public ArrayList myVereinAL;
+		public ArrayList myPersAL;
+		DBMisc		cDBMisc;
+		DBTables	cDBTables;
+		Utils		cUtils;
+		bool		bInitMode;
+		int[]		berufe;
+		bool		bShowPersonen;
+
 		/// <summary>
 		/// Dialog that picks a country, a club and optionally a person. OK sets DialogResult to OK,
 		/// and Cancel hides the dialog without setting it.
@@ -50,11 +60,6 @@ namespace AnstossEditor.Controls
 			}
 			base.Dispose(disposing);
 		}
-		public int[] Berufe
-		{
-			get { return berufe; }
-		}
-
 		/// <summary>
 		/// Hiding persons also skips filling the person dropdown, both at start and when the club
 		/// changes.
@@ -119,6 +124,32 @@ namespace AnstossEditor.Controls
 			cDBMisc.FillCB( cbVerein, sVerein, myVereinAL);
 		}
 	
+		/// <summary>
+		/// Füllt die Personen des gewählten Vereins mit einem der Berufe als
+		/// "Name, Vorname  Amt (PERSON_ID)".
+		/// </summary>
+		void BuildPersonenDD()
+		{
+			int iLandId = cDBMisc.GetLandID( cbLand.Text);
+			int iVereinId = cDBMisc.GetVereinID( iLandId, cbVerein.Text);
+			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+			cmd.CommandText = "SELECT PERSON_ID, NAME, VORNAME, BERUF FROM PERSON WHERE VEREIN=? AND LAND_ID=? AND "
+				+ cDBTables.OrStr( "BERUF", berufe) + " ORDER BY BERUF, NAME, VORNAME";
+			cmd.Parameters.AddWithValue( "VEREIN", iVereinId);
+			cmd.Parameters.AddWithValue( "LAND_ID", iLandId);
+			myPersAL.Clear();
+			using( OleDbDataReader zeile = cmd.ExecuteReader())
+			{
+				while( zeile.Read())
+				{
+					myPersAL.Add( zeile["NAME"] + ", " + zeile["VORNAME"] + "  " + cUtils.GetAmt( Convert.ToInt32( zeile["BERUF"]))
+						+ new string( ' ', 60) + "(" + zeile["PERSON_ID"] + ")");
+				}
+			}
+			cDBMisc.FillCB( cbPerson, myPersAL, "-");
+			cbPerson.SelectedIndex = 0;
+		}
+
 		private void cbLand_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			if( bInitMode == false)

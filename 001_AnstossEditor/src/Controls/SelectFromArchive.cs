@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Text.RegularExpressions;
 
 using Pridenor;
 
@@ -13,6 +14,11 @@ namespace AnstossEditor.Controls
 	/// </summary>
 	public partial class SelectFromArchive : System.Windows.Forms.Form
 	{
+		/// <summary>
+		/// Dateiname -> voller Name der angebotenen Bilder.
+		/// </summary>
+		private SortedList images;
+
 		public SelectFromArchive()
 		{
 			//
@@ -87,5 +93,34 @@ namespace AnstossEditor.Controls
 		}
 
 		#endregion
+
+		/// <summary>
+		/// Zeigt die Bilder, deren Name mit strPrefix beginnt ('?' steht für ein beliebiges
+		/// Zeichen), aus dem Archiv und dem Ordner darunter in der Größe size und gibt den
+		/// Dateinamen des gewählten zurück; bei Abbruch null.
+		/// </summary>
+		public string Select(IWin32Window owner, Size size, string strPrefix)
+		{
+			imageList1.ImageSize = size;
+			Regex re = new Regex("^" + Regex.Escape(strPrefix.Replace('\\', '/')).Replace("\\?", "."), RegexOptions.IgnoreCase);
+			ArrayList names = new ArrayList();
+			Archiver archiv = new Archiver(CFlipper.GetArchiveContainer());
+			IntPtr p = archiv.GetFirstFileStart();
+			string s;
+			while ((s = archiv.GetNextFileName(p)) != null)
+				names.Add(s);
+			archiv.GetFileNameEnd(p);
+			string strOrdner = System.IO.Path.GetDirectoryName(strPrefix);
+			if (System.IO.Directory.Exists(strOrdner))
+				names.AddRange(System.IO.Directory.GetFiles(strOrdner));
+			foreach (string strName in names)
+			{
+				if (re.IsMatch(strName.Replace('\\', '/')))
+					images[System.IO.Path.GetFileName(strName)] = strName;
+			}
+			if (ShowDialog(owner) != DialogResult.OK || listView1.SelectedItems.Count == 0)
+				return null;
+			return listView1.SelectedItems[0].Text;
+		}
 	}
 }

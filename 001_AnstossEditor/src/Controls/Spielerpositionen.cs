@@ -342,6 +342,27 @@ public partial class Spielerpositionen : Form
     }
 
     /// <summary>
+    /// Schreibt die Stärke dStaerke unter den Namen der Position iPos (1 bis 12). Bei den
+    /// Positionen mit zwei Seiten gilt iFuss wie in setIdealPositions: 1 nur links, 2 nur rechts,
+    /// sonst beide.
+    /// </summary>
+    public void setPositionsStaerke(int iPos, double dStaerke, int iFuss)
+    {
+        Label[] aLinks = { null, this.labelLibero, this.labelInnenverteidiger, this.labelLinkerVerteidiger,
+            this.labelDefensivesMittelfeld, this.labelZentralesMittelfeld, this.labelLinkesMittelfeldDef,
+            this.labelLinkesMittelfeld, this.labelLinkesMittelfeldOff, this.labelOffensivesMittelfeld,
+            this.labelHaengendeSpitze, this.labelLinkerStuermer, this.labelStuermer };
+        Label[] aRechts = { null, this.labelLibero, this.labelInnenverteidiger, this.labelRechterVerteidiger,
+            this.labelDefensivesMittelfeld, this.labelZentralesMittelfeld, this.labelRechtesMittelfeldDef,
+            this.labelRechtesMittelfeld, this.labelRechtesMittelfeldOff, this.labelOffensivesMittelfeld,
+            this.labelHaengendeSpitze, this.labelRechterStuermer, this.labelStuermer };
+        if (iFuss != 2)
+            aLinks[iPos].Text = aLinks[iPos].Text.Split('\n')[0] + "\n" + dStaerke.ToString("#0.0");
+        if (iFuss != 1)
+            aRechts[iPos].Text = aRechts[iPos].Text.Split('\n')[0] + "\n" + dStaerke.ToString("#0.0");
+    }
+
+    /// <summary>
     /// Hides the form instead of closing it, so the caller can reuse the same instance for later
     /// calls.
     /// </summary>

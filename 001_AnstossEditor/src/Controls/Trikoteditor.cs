@@ -10,6 +10,18 @@ namespace AnstossEditor.Controls
 		public class TrikotSet
 		{
 			public TrikotSet(){}
+			public int iTrikotTyp, iHosenTyp, iStutzenTyp;
+			public int iShirtFarbe1, iShirtFarbe2, iHoseFarbe1, iHoseFarbe2, iStutzenFarbe1, iStutzenFarbe2;
+			public int iShirtARGBFarbe1, iShirtARGBFarbe2, iHoseARGBFarbe1, iHoseARGBFarbe2, iStutzenARGBFarbe1, iStutzenARGBFarbe2;
+		}
+
+		public TrikotSet Heim = new TrikotSet();
+		public TrikotSet Auswaerts = new TrikotSet();
+		private bool bHeimtrikot = true;
+
+		public Trikoteditor()
+		{
+			InitializeComponent();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -40,6 +52,45 @@ namespace AnstossEditor.Controls
 		{
 			ShowTrikotSet(AktuellesSet);
 		}
+
+		/// <summary>
+		/// Zeigt Typen und Farben des Sets in den Auswahlfeldern.
+		/// </summary>
+		private void ShowTrikotSet(TrikotSet set)
+		{
+			comboBoxTEShirt.SelectedIndex = set.iTrikotTyp;
+			cbTEShirtColor1.SelectedIndex = set.iShirtFarbe1;
+			comboBoxTEHose.SelectedIndex = set.iHosenTyp;
+			cbTEHoseColor1.SelectedIndex = set.iHoseFarbe1;
+			cbTEHoseColor2.SelectedIndex = set.iHoseFarbe2;
+			comboBoxTEStutzen.SelectedIndex = set.iStutzenTyp;
+			cbTEStutzenColor1.SelectedIndex = set.iStutzenFarbe1;
+			cbTEStutzenColor2.SelectedIndex = set.iStutzenFarbe2;
+		}
+
+		/// <summary>
+		/// Füllt die Typ- und Farbauswahl; die Farbnamen folgen der Reihenfolge von Farben.
+		/// </summary>
+		private void BuildDDs()
+		{
+			string[] aFarben = {"Gelb", "Hellblau", "Dunkelblau", "Grün", "Hellgrün", "Dunkelgrün", "Braun", "Orange", "Rot", "Lila", "Schwarz", "Weiß"};
+			foreach (ComboBox cb in new ComboBox[] {cbTEShirtColor1, cbTEHoseColor1, cbTEHoseColor2, cbTEStutzenColor1, cbTEStutzenColor2})
+			{
+				cb.Items.Clear();
+				cb.Items.AddRange(aFarben);
+			}
+			foreach (ComboBox cb in new ComboBox[] {comboBoxTEShirt, comboBoxTEHose, comboBoxTEStutzen})
+			{
+				cb.Items.Clear();
+				for (int i = 1; i <= ANZAHL_TYPEN; i++)
+					cb.Items.Add("Typ " + i.ToString());
+			}
+		}
+
+		/// <summary>
+		/// Anzahl der Schnitte je Trikot, Hose und Stutzen.
+		/// </summary>
+		const int ANZAHL_TYPEN = 10;
 
 		private void buttonTELeft_Click(object sender, EventArgs e)
 		{

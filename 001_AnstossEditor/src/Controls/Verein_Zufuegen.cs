@@ -6,6 +6,8 @@ namespace AnstossEditor.Controls
 {
     public partial class Verein_Zufuegen : System.Windows.Forms.Form
     {
+        DBMisc cDBMisc;
+
         /// <summary>
         /// Form for adding a club.
         /// </summary>
@@ -19,6 +21,28 @@ namespace AnstossEditor.Controls
             // designer-wired handlers run during initialization.
             cDBMisc = new DBMisc();
             InitializeComponent();
+        }
+
+        private void Verein_Zufuegen_Load(object sender, System.EventArgs e)
+        {
+            cDBMisc.FillCB(cbLand, cDBMisc.ReadLaender(0));
+            cDBMisc.SelectIndex(cbLand, 0);
+        }
+
+        /// <summary>
+        /// Das Land des neuen Vereins.
+        /// </summary>
+        public int GetBereichLand()
+        {
+            return cDBMisc.GetLandID(cbLand.Text);
+        }
+
+        /// <summary>
+        /// Der Name des neuen Vereins.
+        /// </summary>
+        public string GetVereinsname()
+        {
+            return textBoxVereinsname.Text;
         }
 
         /// <summary>

@@ -4,14 +4,6 @@ namespace AnstossEditor.Controls
 {
     public partial class Verletzungen : Form
     {
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
         private void BuildVonBisDD()
         {
             cbVerletzungen = new ComboBox[][] {                
@@ -41,26 +33,6 @@ namespace AnstossEditor.Controls
             // as ints, not strings.
             cbVerletzungBisJahr1.Items.Add(nStartJahr);
             cbVerletzungBisJahr1.Items.Add(nStartJahr + 1);
-        }
-        private void buttonVerletzungenCancel_Click(object sender, System.EventArgs e)
-        {
-            string sTitle = "Möchten Sie wirklich abbrechen?";
-            string sQuest = "Damit werden alle Änderungen verworfen?";
-            MessageBoxButtons buttons = MessageBoxButtons.YesNo;
-            DialogResult result = MessageBox.Show(this, sQuest, sTitle, buttons);
-            if (result == DialogResult.Yes)
-            {
-                DialogResult = DialogResult.Cancel;
-                Hide();
-            }
-            else
-                DialogResult = DialogResult.None;
-        }
-
-        private void buttonVerletzungenOk_Click(object sender, System.EventArgs e)
-        {
-            this.DialogResult = DialogResult.OK;
-            Hide();
         }
         private void ClearFields()
         {

@@ -17,6 +17,20 @@ namespace AnstossEditor.Controls
 		}
 
 		/// <summary>
+		/// Die Version der geöffneten Datenbank.
+		/// </summary>
+		public string Version
+		{
+			get { return version; }
+			set
+			{
+				version = value;
+				labelVersion.Text = "Die Datenbank hat die Version " + value + ", dieser Editor braucht Version " + AnstossEditor.Codes.DBConnection.VERSION + ".";
+			}
+		}
+		private string version;
+
+		/// <summary>
 		/// Clean up any resources being used.
 		/// </summary>
 		protected override void Dispose( bool disposing )
