@@ -102,7 +102,8 @@ namespace AnstossEditor.Controls
 		public string Select(IWin32Window owner, Size size, string strPrefix)
 		{
 			imageList1.ImageSize = size;
-			Regex re = new Regex("^" + Regex.Escape(strPrefix.Replace('\\', '/')).Replace("\\?", "."), RegexOptions.IgnoreCase);
+			strPrefix = strPrefix.Replace('\\', '/');
+			Regex re = new Regex("^" + Regex.Escape(strPrefix).Replace("\\?", "."), RegexOptions.IgnoreCase);
 			ArrayList names = new ArrayList();
 			Archiver archiv = new Archiver(CFlipper.GetArchiveContainer());
 			IntPtr p = archiv.GetFirstFileStart();
