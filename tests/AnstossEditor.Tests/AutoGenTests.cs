@@ -1,9 +1,9 @@
 using System;
-using System.Data.OleDb;
 using System.IO;
 using AnstossEditor.Codes;
 using AnstossEditor.Controls;
 using Xunit;
+using static AnstossEditor.Tests.Testumgebung;
 
 namespace AnstossEditor.Tests
 {
@@ -14,20 +14,7 @@ namespace AnstossEditor.Tests
 
 		public AutoGenTests()
 		{
-			// Every test starts from the shipped database in the test output folder.
-			Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(AutoGenTests).Assembly.Location));
-			DBConnection.Connection = null;
-			DBConnection.NonInteractive = true;
-			DBConnection.DATABASE_FILE = "Data.A2006/Anstoss2007.dat";
-			File.Delete("Data.A2006/Anstoss2007.dat");
-			File.Delete("Data.A2006/Anstoss2007.bak");
-		}
-
-		static object Wert(string sql)
-		{
-			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
-			cmd.CommandText = sql;
-			return cmd.ExecuteScalar();
+			Testumgebung.NeueDatenbank();
 		}
 
 		static Spieler Lade(int iId)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -8,6 +7,7 @@ using System.Windows.Forms;
 using AnstossEditor.Codes;
 using AnstossEditor.Controls;
 using Xunit;
+using static AnstossEditor.Tests.Testumgebung;
 
 namespace AnstossEditor.Tests
 {
@@ -15,68 +15,8 @@ namespace AnstossEditor.Tests
 	/// TrainerControl, StadionControl, Vorstand, OkCancel and Spielerkarriere through the forms
 	/// that hold them, on a fresh copy of the seeded database (Data/Anstoss2007.sql).
 	/// </summary>
-	[Collection("Datenbank")]
 	public class ControlsTests
 	{
-		const BindingFlags Privat = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
-		static object Feld(object o, string name)
-		{
-			return o.GetType().GetField(name, Privat).GetValue(o);
-		}
-
-		static object Rufe(object o, string name, params object[] args)
-		{
-			return o.GetType().GetMethod(name, Privat).Invoke(o, args);
-		}
-
-		static void NeueDatenbank()
-		{
-			string dir = AppDomain.CurrentDomain.BaseDirectory;
-			while (!File.Exists(Path.Combine(dir, "001_AnstossEditor/Data/Anstoss2007.sql")))
-				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-			string dat = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".dat");
-			ProcessStartInfo psi = new ProcessStartInfo("sqlite3", "-bail \"" + dat + "\"");
-			psi.UseShellExecute = false;
-			psi.RedirectStandardInput = true;
-			Process p = Process.Start(psi);
-			p.StandardInput.Write(File.ReadAllText(Path.Combine(dir, "001_AnstossEditor/Data/Anstoss2007.sql")));
-			p.StandardInput.Close();
-			p.WaitForExit();
-			OleDbConnection c = new OleDbConnection("Data Source=" + dat);
-			c.Open();
-			DBConnection.Connection = c;
-		}
-
-		static object Wert(string sql)
-		{
-			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
-			cmd.CommandText = sql;
-			return cmd.ExecuteScalar();
-		}
-
-		/// <summary>
-		/// Runs aktion on the first visible form of type T once a modal loop is running.
-		/// </summary>
-		static void BeiDialog<T>(Action<T> aktion) where T : Form
-		{
-			Timer timer = new Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-				{
-					if (f is T && f.Visible)
-					{
-						timer.Stop();
-						aktion((T)f);
-						return;
-					}
-				}
-			};
-			timer.Start();
-		}
-
 		static Vereine LadeVerein(int iVerein)
 		{
 			NeueDatenbank();

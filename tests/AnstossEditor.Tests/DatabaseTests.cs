@@ -1,11 +1,11 @@
 using System;
 using System.Data;
-using System.Data.OleDb;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AnstossEditor.Codes;
 using Xunit;
+using static AnstossEditor.Tests.Testumgebung;
 
 namespace AnstossEditor.Tests
 {
@@ -16,20 +16,7 @@ namespace AnstossEditor.Tests
 
 		public DatabaseTests()
 		{
-			// Every test starts from the shipped database in the test output folder.
-			Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(DatabaseTests).Assembly.Location));
-			DBConnection.Connection = null;
-			DBConnection.NonInteractive = true;
-			DBConnection.DATABASE_FILE = Datenbank;
-			File.Delete(Datenbank);
-			File.Delete(Arbeitskopie);
-		}
-
-		static object Wert(string sql)
-		{
-			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
-			cmd.CommandText = sql;
-			return cmd.ExecuteScalar();
+			Testumgebung.NeueDatenbank();
 		}
 
 		/// <summary>Answers the next file dialog with the given file name.</summary>
@@ -109,11 +96,11 @@ namespace AnstossEditor.Tests
 			Assert.Equal(1, tabellen.TabelleInsert("VORNAMEN", "LAND_ID, NAME, KULTURKREIS", "12, 'Lutz', 1"));
 			int id = tabellen.TabelleSelectId();
 
-			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+			var cmd = DBConnection.Connection.CreateCommand();
 			cmd.CommandText = "SELECT VNAMEN_ID, NAME FROM VORNAMEN WHERE NAME=:NAME AND KULTURKREIS=?";
 			cmd.Parameters.Add("NAME", "Lutz");
 			cmd.Parameters.AddWithValue("@kk", 1);
-			using (OleDbDataReader reader = cmd.ExecuteReader())
+			using (var reader = cmd.ExecuteReader())
 			{
 				Assert.True(reader.Read());
 				Assert.Equal(id, (int)reader.GetValue(0));
