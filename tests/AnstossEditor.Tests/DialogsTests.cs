@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using AnstossEditor.Codes;
 using AnstossEditor.Controls;
 using Xunit;
+using static AnstossEditor.Tests.Testumgebung;
 
 namespace AnstossEditor.Tests
 {
@@ -16,27 +17,8 @@ namespace AnstossEditor.Tests
 	{
 		public DialogsTests()
 		{
-			// BaseDirectory, not Assembly.Location: the test host runs a shadow copy elsewhere.
-			Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
-			DBConnection.Connection = null;
-			DBConnection.NonInteractive = true;
-			DBConnection.DATABASE_FILE = "Data.A2006/Anstoss2007.dat";
-			File.Delete("Data.A2006/Anstoss2007.dat");
-			File.Delete("Data.A2006/Anstoss2007.bak");
+			NeueDatenbank();
 			DBConnection.CheckVersion();
-		}
-
-		static object Wert(string sql)
-		{
-			// var: the OleDb stand-in in the program and System.Data share the type name.
-			var cmd = DBConnection.Connection.CreateCommand();
-			cmd.CommandText = sql;
-			return cmd.ExecuteScalar();
-		}
-
-		static T Feld<T>(object o, string name)
-		{
-			return (T) o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 		}
 
 		/// <summary>Does what the user does in the next modal dialog once it shows.</summary>

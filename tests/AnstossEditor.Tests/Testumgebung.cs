@@ -41,6 +41,11 @@ namespace AnstossEditor.Tests
 			return o.GetType().GetField(name, Privat).GetValue(o);
 		}
 
+		public static T Feld<T>(object o, string name)
+		{
+			return (T)Feld(o, name);
+		}
+
 		public static object Rufe(object o, string name, params object[] args)
 		{
 			return o.GetType().GetMethod(name, Privat).Invoke(o, args);
