@@ -36,6 +36,7 @@ namespace AnstossEditor.Controls
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
+			composer = new AnstossEditor.Controls.ImageComposer();
 		}
 
 		/// <summary> 
