@@ -813,14 +813,14 @@ INSERT INTO TEAM (TEAM_ID, LAND, VEREIN, LIGA, STATUS) VALUES
 	(112, 12, 12, 0, 0), (156, 56, 56, 0, 0);
 INSERT INTO gendata (TEAM_ID, NATIONALES_RENOMMEE, INTERNATIONALES_RENOMMEE, FINANZKRAFT, PREISKATEGORIE, TALENTKATEGORIE, LIGASTAERKE) VALUES
 	(101, 2, 2, 2, 2, 2, 1), (103, 3, 3, 3, 3, 3, 1);
-INSERT INTO VEREIN_HIST (VEREIN_ID, SPIELE, PUNKTE, TORE, GEGENTORE, MEISTERSCHAFTEN, POKALSIEGE) VALUES (101, 100, 150, 160, 120, 2, 1), (102, 120, 200, 210, 130, 5, 3);
-INSERT INTO VEREIN_HIST10 (verein_id, saison, liga1platz, meister, vize, pokalsieger) VALUES (101, 2005, 3, 0, 0, 0), (102, 2005, 1, 1, 0, 0);
+INSERT INTO VEREIN_HIST (VEREIN_ID, SPIELE, PUNKTE, TORE, GEGENTORE, MEISTERSCHAFTEN, POKALSIEGE, MEISTERSCHAFTEN_In10, POKALSIEGE_In10, TRADITIONSVEREIN) VALUES (101, 100, 150, 160, 120, 2, 1, 2, 1, 1), (102, 120, 200, 210, 130, 5, 3, 5, 3, 1);
+INSERT INTO VEREIN_HIST10 (verein_id, saison, liga1platz, meister, vize, pokalsieger) VALUES (101, -1, 3, 0, 0, 0), (102, -1, 1, 1, 0, 0);
 INSERT INTO VEREIN_SAISON_HIST (verein_id, saisonstart, saisonende, erste_platz, erste_meister, erste_vize) VALUES (101, 1990, 2005, 3, 2, 1);
 INSERT INTO gelaende (verein_id, land_id, bereich, gebaeude_id, stufe) VALUES (101, 12, 1, 1, 1);
 INSERT INTO fuenfjahre (lfnr, land, jahr01, jahr02, jahr03, jahr04, jahr05, summe) VALUES
 	(1, 'Spanien', 15.5, 14.0, 16.2, 13.1, 15.0, 12.0), (2, 'Deutschland', 12.0, 11.5, 13.0, 12.2, 10.0, 9.5), (3, 'Österreich', 5.0, 4.5, 6.0, 5.2, 4.0, 3.5);
 
--- Staff (BERUF: 16 Cheftrainer, 43 Präsident, 49 Nationaltrainer, 25 Schiedsrichter, 32 Spielerbeobachter).
+-- Staff (BERUF: 16 Cheftrainer, 43 Präsident, 49 Nationaltrainer, 25 Schiedsrichter, 32 Spielerbeobachter, 42 Manager, 38 Vereinsarzt).
 INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, KOMPETENZ, GEHALT, BERUF, VEREIN, TYPUS, FACETEXTUR, training, taktik, motivation, eurokontakt1, eurokontakt2, weltkontakt) VALUES
 	(1, 12, 'Müller', 'Hans', 12, '1955-03-01 00:00:00', 5, 50000, 16, 101, 1, 'manager_1.aim', 5, 5, 5, 1, 1, 1),
 	(2, 12, 'Schmidt', 'Peter', 12, '1950-06-15 00:00:00', 5, 0, 43, 101, 1, 'praesident_1.aim', 0, 0, 0, 1, 1, 1),
@@ -830,7 +830,9 @@ INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, KOMP
 	(6, 7, 'García', 'Pablo', 7, '1965-02-02 00:00:00', 6, 70000, 16, 106, 1, 'manager_5.aim', 6, 6, 6, 1, 1, 1),
 	(7, 30, 'Silva', 'João', 30, '1963-07-07 00:00:00', 6, 30000, 16, 108, 1, 'manager_6.aim', 6, 6, 6, 1, 1, 1),
 	(8, 40, 'Tanaka', 'Hiroshi', 40, '1961-11-11 00:00:00', 5, 30000, 16, 110, 1, 'manager_7.aim', 5, 5, 5, 1, 1, 1),
-	(9, 12, 'Schiri', 'Klaus', 12, '1970-05-05 00:00:00', 5, 0, 25, 0, 1, 'manager_8.aim', 0, 0, 0, 1, 1, 1);
+	(9, 12, 'Schiri', 'Klaus', 12, '1970-05-05 00:00:00', 5, 0, 25, 0, 1, 'manager_8.aim', 0, 0, 0, 1, 1, 1),
+	(10, 12, 'Koch', 'Rainer', 12, '1966-08-08 00:00:00', 4, 40000, 42, 101, 1, 'manager_9.aim', 0, 0, 0, 0, 0, 0),
+	(11, 12, 'Doktor', 'Eva', 12, '1970-10-10 00:00:00', 3, 30000, 38, 101, 1, 'manager_10.aim', 0, 0, 0, 0, 0, 0);
 INSERT INTO PERS_STATIONEN (pers_id, land_id, Liga_id, verein_id, team_id, von_jahr, bis_jahr) VALUES (1, 12, 1, 101, 101, 2000, 2006);
 
 -- Players (MANNSCHAFTSTEIL 1 Torwart .. 4 Sturm; IP/NP positions as text).
@@ -849,5 +851,5 @@ INSERT INTO verletzungen (spieler_id, lfnr, art, bismonat, bisjahr) VALUES (3, 1
 INSERT INTO JUGENDPOOL (JUGENDPOOL_ID, LAND_ID, VORNAME, NACHNAME, KUENSTLERNAME, NATIONALITAET, MANNSCHAFTSTEIL, VEREINID, FACETEXTUR) VALUES
 	(1, 12, 'Jonas', 'Klein', '', 12, 3, 101, 'jugend_1.aim');
 INSERT INTO EHEMALIGEPOOL (EHEMALIGEN_ID, LAND_ID, VORNAME, NACHNAME, KUENSTLERNAME, HERKUNFT, MANNSCHAFTSTEIL, VEREINID, FACETEXTUR, geburtstag, status, spiele_verein, tore_verein) VALUES
-	(1, 12, 'Uwe', 'Alt', '', 12, 4, 101, 'face_9.aim', '1950-01-01 00:00:00', 1, 300, 120);
+	(1, 12, 'Uwe', 'Alt', '', 12, 3, 101, 'face_9.aim', '1950-01-01 00:00:00', 1, 300, 120);
 INSERT INTO SPIELPLAN (LAND_ID, LIGA, STAFFEL, SPIELTAG, PAARUNG, MANNSCHAFT_ID1, MANNSCHAFT_ID2) VALUES (12, 1, 0, 1, 1, 101, 103);

@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+using AnstossEditor.Controls;
+using Xunit;
+using static AnstossEditor.Tests.Testumgebung;
+
+namespace AnstossEditor.Tests
+{
+	/// <summary>
+	/// The club editors "Euro Vereine" and "Non-Euro Vereine" on a fresh copy of the seeded database:
+	/// the tabs show the seeded club, an edit is saved when the window is left and read back.
+	/// </summary>
+	public class VereineTests
+	{
+		static string Zeile(object control, string liste)
+		{
+			return ((ListView)Feld(control, liste)).Items[0].SubItems[1].Text;
+		}
+
+		[Fact]
+		public void EuroVereineShowsTheSeededClubOnItsTabsAndReadsBackAnEdit()
+		{
+			NeueDatenbank();
+			Vereine vereine = new Vereine();
+			object verein = Feld(vereine, "vereinControl");
+			object historie = Feld(vereine, "vereinHistorieControl");
+			object jugend = Feld(vereine, "jugendEhemaligeControl");
+
+			Assert.Equal("FC Spree Berlin", ((TextBox)Feld(verein, "textBoxName")).Text);
+			Assert.Equal(2m, ((NumericUpDown)Feld(historie, "numericHistMeisterschaften")).Value);
+			Assert.Equal(3m, ((NumericUpDown)Feld(historie, "numeric10JahrePlatz00")).Value);
+			Assert.Equal("Koch", Zeile(Feld(vereine, "angestellteControl"), "lvVereinManager"));
+			Assert.Equal("Doktor", Zeile(Feld(vereine, "angestellte2Control"), "lvMedPers"));
+			Assert.Equal("Klein", Zeile(jugend, "lvJugendpool"));
+			Assert.Equal("Alt", Zeile(jugend, "lvEhemalige"));
+			((TextBox)Feld(verein, "textBoxKurzname")).Text = "Spree 1900";
+			((NumericUpDown)Feld(historie, "numeric10JahrePlatz00")).Value = 5;
+			Rufe(vereine, "Vereine_Deactivate", null, EventArgs.Empty);
+			Rufe(vereine, "LoadData");
+
+			Assert.Equal("Spree 1900", ((TextBox)Feld(verein, "textBoxKurzname")).Text);
+			Assert.Equal(5m, ((NumericUpDown)Feld(historie, "numeric10JahrePlatz00")).Value);
+			Assert.Equal(5L, Convert.ToInt64(Wert("SELECT liga1platz FROM VEREIN_HIST10 WHERE verein_id=101 AND saison=-1")));
+		}
+
+		[Fact]
+		public void NonEuroVereineLoadsTheChosenCountrysClubAndReadsBackAnEdit()
+		{
+			NeueDatenbank();
+			NonEuroVereine vereine = new NonEuroVereine();
+			((ComboBox)Feld(vereine, "cbLand")).Text = "Brasilien";
+			object verein = Feld(vereine, "vereinControl");
+
+			Assert.Equal("EC Paulista", ((TextBox)Feld(verein, "textBoxName")).Text);
+			Assert.Equal("João Silva", Zeile(Feld(vereine, "trainerControl"), "lvTrainer"));
+			((TextBox)Feld(verein, "textBoxKurzname")).Text = "Paulistano";
+			Rufe(vereine, "NonEuroVereine_Deactivate", null, EventArgs.Empty);
+			Rufe(vereine, "LoadData");
+
+			Assert.Equal("Paulistano", ((TextBox)Feld(verein, "textBoxKurzname")).Text);
+			Assert.Equal("Paulistano", Wert("SELECT KURZFORM FROM VEREIN WHERE VEREIN_ID=108"));
+		}
+	}
+}
