@@ -835,14 +835,14 @@ INSERT INTO PERS_STATIONEN (pers_id, land_id, Liga_id, verein_id, team_id, von_j
 
 -- Players (MANNSCHAFTSTEIL 1 Torwart .. 4 Sturm; IP/NP positions as text).
 INSERT INTO SPIELER (SPIELER_ID, LAND_ID, NAME, VORNAME, GEBDAT, STAAT, VEREIN, KADER, EINTRITT, FUSS, MANNSCHAFTSTEIL, KOPFBALL, TECHNIK, SCHNELLIGKEIT, RUECKENNUMMER, IP, NP, NS, sprache1, FACETEXTUR) VALUES
-	(1, 12, 'Müller', 'Stefan', '1980-02-01 00:00:00', 12, 101, 1, '2003-07-01 00:00:00', 1, 1, 5, 5, 5, 1, 'TW', '', 7.5, 0, 'face_1.aim'),
-	(2, 12, 'Becker', 'Hans', '1982-05-10 00:00:00', 12, 101, 1, '2004-07-01 00:00:00', 1, 2, 6, 6, 6, 4, 'IV', 'LV', 8.0, 0, 'face_2.aim'),
-	(3, 12, 'Wagner', 'Peter', '1985-08-20 00:00:00', 12, 101, 0, '2005-07-01 00:00:00', 2, 3, 5, 7, 6, 8, 'ZM', '', 7.0, 0, 'face_3.aim'),
-	(4, 12, 'Schmidt', 'Jürgen', '1979-11-30 00:00:00', 12, 102, 1, '2002-07-01 00:00:00', 1, 4, 7, 6, 7, 9, 'MS', '', 9.0, 0, 'face_4.aim'),
-	(5, 56, 'Huber', 'Toni', '1983-03-03 00:00:00', 56, 104, 1, '2004-07-01 00:00:00', 1, 3, 5, 6, 5, 10, 'OM', '', 7.0, 0, 'face_5.aim'),
-	(6, 7, 'García', 'Carlos', '1981-04-04 00:00:00', 7, 106, 1, '2003-07-01 00:00:00', 2, 4, 6, 8, 8, 7, 'RA', '', 9.5, 1, 'face_6.aim'),
-	(7, 30, 'Santos', 'Ronaldo', '1984-06-06 00:00:00', 30, 108, 1, '2005-07-01 00:00:00', 1, 4, 6, 9, 9, 11, 'MS', '', 10.0, 2, 'face_7.aim'),
-	(8, 40, 'Suzuki', 'Takeshi', '1986-09-09 00:00:00', 40, 110, 1, '2005-07-01 00:00:00', 1, 3, 4, 7, 7, 6, 'DM', '', 7.0, 3, 'face_8.aim');
+	(1, 12, 'Müller', 'Stefan', '1980-02-01 00:00:00', 12, 101, 0, '2003-07-01 00:00:00', 1, 0, 5, 5, 5, 1, 'TW', '', 7.5, 0, 'face_1.aim'),
+	(2, 12, 'Becker', 'Hans', '1982-05-10 00:00:00', 12, 101, 1, '2004-07-01 00:00:00', 1, 1, 6, 6, 6, 4, 'IV', 'LV', 8.0, 0, 'face_2.aim'),
+	(3, 12, 'Wagner', 'Peter', '1985-08-20 00:00:00', 12, 101, 0, '2005-07-01 00:00:00', 2, 2, 5, 7, 6, 8, 'ZM', '', 7.0, 0, 'face_3.aim'),
+	(4, 12, 'Schmidt', 'Jürgen', '1979-11-30 00:00:00', 12, 102, 0, '2002-07-01 00:00:00', 1, 3, 7, 6, 7, 9, 'MS', '', 9.0, 0, 'face_4.aim'),
+	(5, 56, 'Huber', 'Toni', '1983-03-03 00:00:00', 56, 104, 0, '2004-07-01 00:00:00', 1, 2, 5, 6, 5, 10, 'OM', '', 7.0, 0, 'face_5.aim'),
+	(6, 7, 'García', 'Carlos', '1981-04-04 00:00:00', 7, 106, 0, '2003-07-01 00:00:00', 2, 3, 6, 8, 8, 7, 'RA', '', 9.5, 1, 'face_6.aim'),
+	(7, 30, 'Santos', 'Ronaldo', '1984-06-06 00:00:00', 30, 108, 0, '2005-07-01 00:00:00', 1, 3, 6, 9, 9, 11, 'MS', '', 10.0, 2, 'face_7.aim'),
+	(8, 40, 'Suzuki', 'Takeshi', '1986-09-09 00:00:00', 40, 110, 0, '2005-07-01 00:00:00', 1, 2, 4, 7, 7, 6, 'DM', '', 7.0, 3, 'face_8.aim');
 INSERT INTO spielerkarriere (spieler_id, spiele_ateam, tore_ateam) VALUES (4, 10, 3);
 INSERT INTO SPIELERSTATIONEN (spieler_id, land_id, Liga_id, verein_id, team_id, von_jahr, bis_jahr, spiele_liga1, tore_liga1) VALUES (4, 12, 1, 101, 101, 1998, 2002, 80, 20);
 INSERT INTO verletzungen (spieler_id, lfnr, art, bismonat, bisjahr) VALUES (3, 1, 1, 10, 2006);
