@@ -14,7 +14,7 @@ namespace AnstossEditor.Tests
 	/// fresh copy of the seeded database: club 101 has TW Müller (1) and ZM Wagner (3) in the first
 	/// team and IV Becker (2) in the reserve team.
 	/// </summary>
-	public class SpielerTests
+	public class SpielerTests : IDisposable
 	{
 		Vereine vereine;
 		VereinSpielerControl kader;
@@ -30,6 +30,11 @@ namespace AnstossEditor.Tests
 			Feld<TabControl>(vereine, "tabVerein").SelectedTab = Feld<TabPage>(vereine, "tabPageSpieler");
 			Rufe(vereine, "LoadData");
 			kader = Feld<VereinSpielerControl>(vereine, "vereinSpielerControl");
+		}
+
+		public void Dispose()
+		{
+			vereine.Close();
 		}
 
 		ListView Liste { get { return Feld<ListView>(kader, "lvVereinsASpieler"); } }
@@ -101,6 +106,25 @@ namespace AnstossEditor.Tests
 			Assert.Equal(101L, Convert.ToInt64(Spalte("VEREIN", id)));
 			Assert.Equal(0L, Convert.ToInt64(Spalte("KADER", id)));
 			Assert.InRange(Convert.ToDouble(Spalte("NS", id)), 5.0, 5.5);
+		}
+
+		[Fact]
+		public void LoeschenNachJaEntferntDenSpieler()
+		{
+			// The question box's first button is "Ja".
+			BeiDialog<Form>(delegate(Form f)
+			{
+				foreach (Form frage in Application.OpenForms)
+					if (frage.GetType().Name == "MessageBoxForm")
+					{
+						((Button)frage.Controls[0]).PerformClick();
+						return;
+					}
+			});
+			Klick(kader, "buttonASpielerLoeschen_Click");
+
+			Assert.Null(Spalte("NAME", 1));
+			Assert.Equal("Wagner", ((ListViewItem)Assert.Single(Liste.Items)).SubItems[1].Text);
 		}
 
 		[Fact]
@@ -212,6 +236,7 @@ namespace AnstossEditor.Tests
 
 			ListView lv = Feld<ListView>(Feld(ne, "vereinSpielerControl"), "lvVereinsASpieler");
 			Assert.Equal("Santos", ((ListViewItem)Assert.Single(lv.Items)).SubItems[1].Text);
+			ne.Close();
 		}
 	}
 }
