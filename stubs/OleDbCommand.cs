@@ -4,6 +4,7 @@
 // uses are turned into SQLite's first (see Translate).
 using System;
 using System.Collections;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -60,8 +61,11 @@ namespace System.Data.OleDb
 				throw new InvalidOperationException("Die Verbindung ist nicht geöffnet.");
 			SqliteCommand cmd = Connection.Inner.CreateCommand();
 			cmd.CommandText = Translate(CommandText);
+			DateTime datum;
+			// Jet stores a date given as text (ToString, ToShortDateString) as a date; SQLite would keep the text.
 			foreach (object value in parameters.Values)
-				cmd.Parameters.Add(new SqliteParameter { Value = value });
+				cmd.Parameters.Add(new SqliteParameter { Value = value is string && DateTime.TryParseExact((string)value,
+					new[] { "G", "d" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out datum) ? datum : value });
 			return cmd;
 		}
 

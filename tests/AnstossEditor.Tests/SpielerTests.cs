@@ -61,6 +61,8 @@ namespace AnstossEditor.Tests
 			Liste.Items[1].Selected = true;
 
 			Assert.Equal(9L, Convert.ToInt64(Spalte("TECHNIK", 3)));
+			// The birth date is written back as text; it stays a date the SQL can work with.
+			Assert.Equal("1985-08-20", Spalte("date(GEBDAT)", 3));
 			Assert.Equal(8, Feld<ComboBox>(kader, "cbASpielerTechnik").SelectedIndex);
 			Feld<RadioButton>(kader, "rbBTeam").Checked = true;
 			Assert.Equal("Becker", ((ListViewItem)Assert.Single(Liste.Items)).SubItems[1].Text);
