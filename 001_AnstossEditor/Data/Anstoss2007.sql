@@ -48,7 +48,7 @@ CREATE TABLE EHEMALIGEPOOL (
 );
 CREATE TABLE fuenfjahre (
 	lfnr INTEGER PRIMARY KEY,
-	land INTEGER DEFAULT 0,
+	land TEXT DEFAULT '',
 	jahr01 DOUBLE DEFAULT 0,
 	jahr02 DOUBLE DEFAULT 0,
 	jahr03 DOUBLE DEFAULT 0,
@@ -742,14 +742,27 @@ INSERT INTO scoutregionen (ID, BEZEICHNUNG, KONTINENT) VALUES (1, 'Mitteleuropa'
 -- International associations and the national ones (KONTINENT 1 = Europa).
 INSERT INTO VERBAND (VERBAND_ID, LAND_ID, INTERNATIONAL, ANREDE, NAME, LOGO, KONTINENT) VALUES
 	(1, 0, 1, 'die', 'UEFA', 'uefa.aim', 1),
-	(2, 0, 1, 'die', 'CONMEBOL', 'conmebol.aim', 3),
-	(3, 0, 1, 'die', 'AFC', 'afc.aim', 4),
+	(2, 0, 1, 'die', 'CONMEBOL', 'conmebol.aim', 4),
+	(3, 0, 1, 'die', 'AFC', 'afc.aim', 3),
 	(10, 12, 0, 'der', 'Norddeutscher Fußball-Verband', 'nfv.aim', 1),
 	(11, 12, 0, 'der', 'Süddeutscher Fußball-Verband', 'sfv.aim', 1),
 	(12, 56, 0, 'der', 'Wiener Fußball-Verband', 'wfv.aim', 1);
-INSERT INTO TURNIER (lfnr, kontinent_id, land_id, anrede, name, kuerzel) VALUES (1, 1, 0, 'die', 'Europameisterschaft', 'EM');
-INSERT INTO turnierhistory (turnier_id, jahr, land_id) VALUES (1, 2004, 7);
-INSERT INTO AUSRICHTER (TURNIER_ID, JAHR, VERBAND, LAND, CoVerband, CoLand) VALUES (1, 2008, 1, 56, 0, 0);
+-- Int. Verbände: KONTINENT 0 Welt, 1 Europa, 2 Afrika, 3 Asien, 4 Südamerika, 5 Nord- und Mittelamerika, 6 Ozeanien;
+-- TURNIER lfnr 2 WM, 4 EM (also TURNIER_ID in AUSRICHTER and turnierhistory).
+INSERT INTO VERBAND (VERBAND_ID, LAND_ID, INTERNATIONAL, ANREDE, NAME, LOGO, KONTINENT, PRAESIDENT_ID) VALUES
+	(4, 0, 1, 'die', 'FIFA', 'fifa.aim', 0, 20), (5, 0, 1, 'die', 'CAF', 'caf.aim', 2, 0),
+	(6, 0, 1, 'die', 'CONCACAF', 'concacaf.aim', 5, 0), (7, 0, 1, 'die', 'OFC', 'ofc.aim', 6, 0);
+UPDATE VERBAND SET PRAESIDENT_ID=21 WHERE VERBAND_ID=1;
+INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, BERUF, TYPUS, FACETEXTUR) VALUES
+	(20, 56, 'Berger', 'Franz', 56, '1940-08-08 00:00:00', 53, 1, 'praesident_2.aim'), (21, 7, 'López', 'Carlos', 7, '1945-12-12 00:00:00', 53, 1, 'praesident_3.aim');
+INSERT INTO TURNIER (lfnr, kontinent_id, land_id, anrede, name, kuerzel) VALUES (4, 1, 0, 'die', 'Europameisterschaft', 'EM'),
+	(2, 0, 0, 'die', 'Weltmeisterschaft', 'WM'), (18, 0, 0, 'der', 'Konföderationen-Pokal', 'KP'),
+	(11, 1, 0, 'die', 'Champions League', 'CL'), (12, 1, 0, 'der', 'UEFA-Pokal', 'UP'), (17, 1, 0, 'der', 'UI-Pokal', 'UI'),
+	(15, 1, 0, 'der', 'Supercup', 'SC'), (6, 2, 0, 'der', 'Afrika-Pokal', ''), (7, 3, 0, 'der', 'Asien-Pokal', ''),
+	(8, 4, 0, 'die', 'Copa Libertadores', ''), (9, 5, 0, 'der', 'CONCACAF-Pokal', ''), (10, 6, 0, 'der', 'Ozeanien-Pokal', '');
+INSERT INTO turnierhistory (turnier_id, jahr, land_id) VALUES (4, 2004, 7), (2, 2002, 30);
+INSERT INTO AUSRICHTER (TURNIER_ID, JAHR, VERBAND, LAND, CoVerband, CoLand) VALUES (4, 2008, 1, 56, 0, 0), (4, 2012, 1, 7, 0, 0),
+	(2, 2006, 4, 12, 0, 0), (2, 2010, 4, 30, 0, 0);
 
 INSERT INTO LAND (LAND_ID, LAND_NAME, KURZFORM, NORDHALBKUGEL, KONTINENT, LIGASTAERKE, VERBAND, VERBANDPOKALNAME, LIGAPOKALNAME, SPRACHE, INTVERBAND, anrede, anrede_hauptpokal, anrede_nebenpokal, hauptpokal_kuerzel, nebenpokal_kuerzel, kulturkreis, LOGO) VALUES
 	(7, 'Spanien', 'ESP', 1, 1, 1, 'RFEF', 'Copa del Rey', 'Supercopa', 1, 1, '', 'die', 'die', 'CdR', 'SC', 2, 'esp.aim'),
