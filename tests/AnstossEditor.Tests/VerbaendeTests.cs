@@ -33,5 +33,22 @@ namespace AnstossEditor.Tests
 			Assert.Equal(40L, Convert.ToInt64(Wert("SELECT CoLand FROM AUSRICHTER WHERE TURNIER_ID=2 AND JAHR=2006")));
 			Assert.Equal("Japan", Feld<ComboBox>(form, "cbWmCoAusrichter").Text);
 		}
+
+		[Fact]
+		public void FuenfJahresWertungNamesTheCountries()
+		{
+			NeueDatenbank();
+			Int_Verbaende form = new Int_Verbaende();
+			string strLand = null;
+			BeiDialog<FuenfJahre>(delegate(FuenfJahre dlg)
+			{
+				strLand = Feld<ListView>(dlg, "lvFuenfJahre").Items[0].SubItems[1].Text;
+				dlg.Close();
+			});
+
+			Rufe(form, "buttonem5Jahre_Click", null, EventArgs.Empty);
+
+			Assert.Equal("Spanien", strLand);
+		}
 	}
 }
