@@ -48,7 +48,7 @@ CREATE TABLE EHEMALIGEPOOL (
 );
 CREATE TABLE fuenfjahre (
 	lfnr INTEGER PRIMARY KEY,
-	land INTEGER DEFAULT 0,
+	land TEXT DEFAULT '' COLLATE NOCASE,
 	jahr01 DOUBLE DEFAULT 0,
 	jahr02 DOUBLE DEFAULT 0,
 	jahr03 DOUBLE DEFAULT 0,
@@ -755,6 +755,7 @@ INSERT INTO LAND (LAND_ID, LAND_NAME, KURZFORM, NORDHALBKUGEL, KONTINENT, LIGAST
 	(7, 'Spanien', 'ESP', 1, 1, 1, 'RFEF', 'Copa del Rey', 'Supercopa', 1, 1, '', 'die', 'die', 'CdR', 'SC', 2, 'esp.aim'),
 	(12, 'Deutschland', 'GER', 1, 1, 1, 'DFB', 'DFB-Pokal', 'Ligapokal', 0, 1, '', 'der', 'der', 'DFB', 'LP', 1, 'ger.aim'),
 	(56, 'Österreich', 'AUT', 1, 1, 2, 'ÖFB', 'ÖFB-Cup', 'Supercup', 0, 1, '', 'der', 'der', 'ÖFB', 'SC', 1, 'aut.aim'),
+	(3, 'Argentinien', 'ARG', 0, 3, 2, 'AFA', 'Copa Argentina', 'Supercopa', 2, 2, '', 'die', 'die', 'CA', 'SC', 3, 'arg.aim'),
 	(30, 'Brasilien', 'BRA', 0, 3, 1, 'CBF', 'Copa do Brasil', 'Supercopa', 2, 2, '', 'die', 'die', 'CdB', 'SC', 3, 'bra.aim'),
 	(40, 'Japan', 'JPN', 1, 4, 3, 'JFA', 'Kaiserpokal', 'J-League-Cup', 3, 3, '', 'der', 'der', 'KP', 'JLC', 4, 'jpn.aim');
 
@@ -787,11 +788,12 @@ INSERT INTO STADION (STADION_ID, LAND_ID, NAME, ATMOSPHERE, FLUTLICHT, BLOCK_A, 
 	(5, 7, 'Estadio Central', 1, 1, 1, 40000, 0, 1, 0), (6, 30, 'Estádio Paulista', 1, 1, 1, 35000, 0, 1, 0),
 	(7, 40, 'Tokio Stadion', 1, 1, 1, 30000, 0, 1, 0);
 INSERT INTO SPONSOR (SPONSOR_ID, LAND_ID, NAME, LOGO, BANDE, SPONSOR, GROESSE, Sparte, Engagement) VALUES
-	(1, 12, 'Autowerke Nord', 'corp_auto.aim', 1, 1, 1, 1, 1), (2, 12, 'Sportfernsehen', 'sport_tv.aim', 1, 0, 1, 2, 2),
-	(3, 56, 'Alpenbank', 'corp_bank.aim', 1, 1, 1, 1, 1), (4, 7, 'Solar S.A.', 'corp_solar.aim', 1, 1, 1, 1, 1);
+	(1, 12, 'Autowerke Nord', 'corp_auto.aim', 1, 1, 1, 1, 1), (2, 12, 'Sportfernsehen', 'sport_tv.aim', 1, 2, 1, 2, 2),
+	(3, 56, 'Alpenbank', 'corp_bank.aim', 1, 1, 1, 1, 1), (4, 7, 'Solar S.A.', 'corp_solar.aim', 1, 1, 1, 1, 1),
+	(5, 12, 'Sportdress', 'corp_dress.aim', 1, 0, 1, 1, 1);
 INSERT INTO gebaeude (ID, BEREICH, BEZEICHNUNG, AUSBAUSTUFE) VALUES (1, 1, 'Fanshop', 1), (2, 1, 'Vereinsheim', 1), (3, 2, 'Trainingsplatz', 1);
 
--- Clubs; a national team is the club whose VEREIN_ID is its LAND_ID.
+-- Clubs; a national team is the club whose VEREIN_ID is its LAND_ID. TEAM.STATUS holds the table place.
 INSERT INTO VEREIN (VEREIN_ID, LAND_ID, NAME, KURZFORM, KUERZEL, STADION, KONTINENT, AMATEURTEAM, ANREDE, PROFITEAM, LANDESVERBAND, SPONSOR, AUSRUESTER, FANAUFKOMMEN, STADTNAME, NATIONALMANNSCHAFT, GRAMMATIK, VEREINSVERMOEGEN, CITIES_ID) VALUES
 	(12, 12, 'Deutschland', 'Deutschland', 'GER', 3, 1, 0, 'die', 112, 0, 0, 0, 1, 'Berlin', 1, 'von', 0, 1),
 	(56, 56, 'Österreich', 'Österreich', 'AUT', 4, 1, 0, 'die', 156, 0, 0, 0, 1, 'Wien', 1, 'von', 0, 3),
@@ -807,9 +809,9 @@ INSERT INTO VEREIN (VEREIN_ID, LAND_ID, NAME, KURZFORM, KUERZEL, STADION, KONTIN
 	(110, 40, 'Tokio FC', 'Tokio', 'TFC', 7, 4, 0, 'der', 111, 0, 0, 0, 2, 'Tokio', 0, 'vom', 9000000, 6),
 	(111, 40, 'Kanto United', 'Kanto', 'KAU', 7, 4, 0, 'der', 113, 0, 0, 0, 1, 'Tokio', 0, 'vom', 6000000, 6);
 INSERT INTO TEAM (TEAM_ID, LAND, VEREIN, LIGA, STATUS) VALUES
-	(101, 12, 101, 1, 0), (102, 12, 101, 2, 1), (103, 12, 102, 1, 0), (104, 12, 103, 2, 0),
-	(105, 56, 104, 3, 0), (106, 56, 105, 3, 0), (107, 7, 106, 4, 0), (108, 7, 107, 4, 0),
-	(109, 30, 108, 5, 0), (110, 30, 109, 5, 0), (111, 40, 110, 6, 0), (113, 40, 111, 6, 0),
+	(101, 12, 101, 1, 1), (102, 12, 101, 2, 1), (103, 12, 102, 1, 2), (104, 12, 103, 2, 2),
+	(105, 56, 104, 3, 1), (106, 56, 105, 3, 2), (107, 7, 106, 4, 1), (108, 7, 107, 4, 2),
+	(109, 30, 108, 5, 1), (110, 30, 109, 5, 2), (111, 40, 110, 6, 1), (113, 40, 111, 6, 2),
 	(112, 12, 12, 0, 0), (156, 56, 56, 0, 0);
 INSERT INTO gendata (TEAM_ID, NATIONALES_RENOMMEE, INTERNATIONALES_RENOMMEE, FINANZKRAFT, PREISKATEGORIE, TALENTKATEGORIE, LIGASTAERKE) VALUES
 	(101, 2, 2, 2, 2, 2, 1), (103, 3, 3, 3, 3, 3, 1);
@@ -820,7 +822,8 @@ INSERT INTO gelaende (verein_id, land_id, bereich, gebaeude_id, stufe) VALUES (1
 INSERT INTO fuenfjahre (lfnr, land, jahr01, jahr02, jahr03, jahr04, jahr05, summe) VALUES
 	(1, 'Spanien', 15.5, 14.0, 16.2, 13.1, 15.0, 12.0), (2, 'Deutschland', 12.0, 11.5, 13.0, 12.2, 10.0, 9.5), (3, 'Österreich', 5.0, 4.5, 6.0, 5.2, 4.0, 3.5);
 
--- Staff (BERUF: 16 Cheftrainer, 43 Präsident, 49 Nationaltrainer, 25 Schiedsrichter, 32 Spielerbeobachter).
+-- Staff (BERUF: 16 Cheftrainer, 43 Präsident, 49 Nationaltrainer, 25 Schiedsrichter, 32 Spielerbeobachter,
+-- 24 Spielerberater, 30 Experte, 31 Prominenter; VEREIN 0: without a club).
 INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, KOMPETENZ, GEHALT, BERUF, VEREIN, TYPUS, FACETEXTUR, training, taktik, motivation, eurokontakt1, eurokontakt2, weltkontakt) VALUES
 	(1, 12, 'Müller', 'Hans', 12, '1955-03-01 00:00:00', 5, 50000, 16, 101, 1, 'manager_1.aim', 5, 5, 5, 1, 1, 1),
 	(2, 12, 'Schmidt', 'Peter', 12, '1950-06-15 00:00:00', 5, 0, 43, 101, 1, 'praesident_1.aim', 0, 0, 0, 1, 1, 1),
@@ -830,7 +833,11 @@ INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, KOMP
 	(6, 7, 'García', 'Pablo', 7, '1965-02-02 00:00:00', 6, 70000, 16, 106, 1, 'manager_5.aim', 6, 6, 6, 1, 1, 1),
 	(7, 30, 'Silva', 'João', 30, '1963-07-07 00:00:00', 6, 30000, 16, 108, 1, 'manager_6.aim', 6, 6, 6, 1, 1, 1),
 	(8, 40, 'Tanaka', 'Hiroshi', 40, '1961-11-11 00:00:00', 5, 30000, 16, 110, 1, 'manager_7.aim', 5, 5, 5, 1, 1, 1),
-	(9, 12, 'Schiri', 'Klaus', 12, '1970-05-05 00:00:00', 5, 0, 25, 0, 1, 'manager_8.aim', 0, 0, 0, 1, 1, 1);
+	(9, 12, 'Schiri', 'Klaus', 12, '1970-05-05 00:00:00', 5, 0, 25, 0, 1, 'manager_8.aim', 0, 0, 0, 1, 1, 1),
+	(10, 12, 'Berger', 'Klaus', 12, '1966-03-03 00:00:00', 3, 0, 24, 0, 1, 'manager_9.aim', 0, 0, 0, 1, 1, 1),
+	(11, 12, 'Vogel', 'Uwe', 12, '1959-08-08 00:00:00', 0, 0, 30, 0, 1, 'manager_10.aim', 0, 0, 0, 1, 1, 1),
+	(12, 12, 'Brandt', 'Rolf', 12, '1964-10-10 00:00:00', 0, 0, 31, 0, 1, 'manager_11.aim', 0, 0, 0, 1, 1, 1),
+	(13, 12, 'Zimmermann', 'Karl', 12, '1957-12-12 00:00:00', 4, 0, 16, 0, 1, 'manager_12.aim', 4, 4, 4, 1, 1, 1);
 INSERT INTO PERS_STATIONEN (pers_id, land_id, Liga_id, verein_id, team_id, von_jahr, bis_jahr) VALUES (1, 12, 1, 101, 101, 2000, 2006);
 
 -- Players (MANNSCHAFTSTEIL 1 Torwart .. 4 Sturm; IP/NP positions as text).

@@ -113,7 +113,7 @@ namespace AnstossEditor.Tests
 			new DBTables().UpdateLandLiga_PERSON(12, 1);
 
 			DataSet ds = new DBTables().TabelleSelect("PERSON", "PERSON_ID", "", "ORDER BY PERSON_ID", false);
-			Assert.Equal(new[] { 4, 5, 6, 7, 8, 9 }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => (int)r[0]));
+			Assert.Equal(new[] { 4, 5, 6, 7, 8, 9, 10, 11, 12, 13 }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => (int)r[0]));
 		}
 	}
 }

@@ -79,6 +79,10 @@ namespace AnstossEditor.Controls
 		public LigaControl()
 		{
 			InitializeComponent();
+			// The table-status pictures are not shipped: blank placeholders keep the image indexes
+			// of the buttons (up to 19) and the team flags valid.
+			while (imageListTabellenStatus.Images.Count < 20)
+				imageListTabellenStatus.Images.Add(new Bitmap(16, 16));
 			ErzeugeTeamXml();
 		}
 
