@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using AnstossEditor.Codes;
 using AnstossEditor.Controls;
 using Xunit;
 using static AnstossEditor.Tests.Testumgebung;
