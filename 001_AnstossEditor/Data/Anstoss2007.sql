@@ -752,19 +752,23 @@ INSERT INTO turnierhistory (turnier_id, jahr, land_id) VALUES (1, 2004, 7);
 INSERT INTO AUSRICHTER (TURNIER_ID, JAHR, VERBAND, LAND, CoVerband, CoLand) VALUES (1, 2008, 1, 56, 0, 0);
 
 INSERT INTO LAND (LAND_ID, LAND_NAME, KURZFORM, NORDHALBKUGEL, KONTINENT, LIGASTAERKE, VERBAND, VERBANDPOKALNAME, LIGAPOKALNAME, SPRACHE, INTVERBAND, anrede, anrede_hauptpokal, anrede_nebenpokal, hauptpokal_kuerzel, nebenpokal_kuerzel, kulturkreis, LOGO) VALUES
-	(7, 'Spanien', 'ESP', 1, 1, 1, 'RFEF', 'Copa del Rey', 'Supercopa', 1, 1, '', 'die', 'die', 'CdR', 'SC', 2, 'esp.aim'),
-	(12, 'Deutschland', 'GER', 1, 1, 1, 'DFB', 'DFB-Pokal', 'Ligapokal', 0, 1, '', 'der', 'der', 'DFB', 'LP', 1, 'ger.aim'),
-	(56, 'Österreich', 'AUT', 1, 1, 2, 'ÖFB', 'ÖFB-Cup', 'Supercup', 0, 1, '', 'der', 'der', 'ÖFB', 'SC', 1, 'aut.aim'),
-	(30, 'Brasilien', 'BRA', 0, 3, 1, 'CBF', 'Copa do Brasil', 'Supercopa', 2, 2, '', 'die', 'die', 'CdB', 'SC', 3, 'bra.aim'),
-	(40, 'Japan', 'JPN', 1, 4, 3, 'JFA', 'Kaiserpokal', 'J-League-Cup', 3, 3, '', 'der', 'der', 'KP', 'JLC', 4, 'jpn.aim');
+	(7, 'Spanien', 'ESP', 1, 1, 1, 'RFEF', 'Copa del Rey', 'Supercopa', 1, 1, '', 'die', 'die', 'CdR', 'SC', 10, 'esp.aim'),
+	(12, 'Deutschland', 'GER', 1, 1, 1, 'DFB', 'DFB-Pokal', 'Ligapokal', 0, 1, '', 'der', 'der', 'DFB', 'LP', 11, 'ger.aim'),
+	(56, 'Österreich', 'AUT', 1, 1, 2, 'ÖFB', 'ÖFB-Cup', 'Supercup', 0, 1, '', 'der', 'der', 'ÖFB', 'SC', 11, 'aut.aim'),
+	(30, 'Brasilien', 'BRA', 0, 3, 1, 'CBF', 'Copa do Brasil', 'Supercopa', 2, 2, '', 'die', 'die', 'CdB', 'SC', 10, 'bra.aim'),
+	(40, 'Japan', 'JPN', 1, 4, 3, 'JFA', 'Kaiserpokal', 'J-League-Cup', 3, 3, '', 'der', 'der', 'KP', 'JLC', 3, 'jpn.aim');
 
--- Name pool: one culture circle (KULTURKREIS) per country above.
+-- Name pool by culture circle (KULTURKREIS as Namenspool numbers them: 3 Asiatisch, 10 Spanisch, 11 Deutsch).
 INSERT INTO VORNAMEN (LAND_ID, NAME, KULTURKREIS) VALUES
-	(12, 'Hans', 1), (12, 'Peter', 1), (12, 'Jürgen', 1), (12, 'Stefan', 1), (56, 'Toni', 1),
-	(7, 'Pablo', 2), (7, 'Carlos', 2), (30, 'João', 3), (30, 'Ronaldo', 3), (40, 'Hiroshi', 4), (40, 'Takeshi', 4);
+	(12, 'Hans', 11), (12, 'Peter', 11), (12, 'Jürgen', 11), (12, 'Stefan', 11), (56, 'Toni', 11),
+	(12, 'Klaus', 11), (12, 'Uwe', 11), (12, 'Dieter', 11), (12, 'Frank', 11), (56, 'Franz', 11),
+	(7, 'Pablo', 10), (7, 'Carlos', 10), (30, 'João', 10), (30, 'Ronaldo', 10), (7, 'Luis', 10), (7, 'Miguel', 10), (30, 'Paulo', 10),
+	(40, 'Hiroshi', 3), (40, 'Takeshi', 3), (40, 'Kenji', 3), (40, 'Yuki', 3), (40, 'Daisuke', 3), (40, 'Shinji', 3);
 INSERT INTO NACHNAMEN (LAND_ID, NAME, KULTURKREIS) VALUES
-	(12, 'Müller', 1), (12, 'Schmidt', 1), (12, 'Becker', 1), (12, 'Wagner', 1), (56, 'Huber', 1),
-	(7, 'García', 2), (7, 'López', 2), (30, 'Silva', 3), (30, 'Santos', 3), (40, 'Tanaka', 4), (40, 'Suzuki', 4);
+	(12, 'Müller', 11), (12, 'Schmidt', 11), (12, 'Becker', 11), (12, 'Wagner', 11), (56, 'Huber', 11),
+	(12, 'Fischer', 11), (12, 'Weber', 11), (12, 'Meyer', 11), (12, 'Schulz', 11), (56, 'Gruber', 11),
+	(7, 'García', 10), (7, 'López', 10), (30, 'Silva', 10), (30, 'Santos', 10), (7, 'Torres', 10), (7, 'Ruiz', 10), (30, 'Costa', 10),
+	(40, 'Tanaka', 3), (40, 'Suzuki', 3), (40, 'Sato', 3), (40, 'Ito', 3), (40, 'Nakamura', 3), (40, 'Kato', 3);
 
 -- Leagues (LIGA = level) and their league types; TEAM.LIGA holds LIGA_ID.
 INSERT INTO LIGA (LIGA_ID, LAND, LIGA, STAFFEL, NAME, VERBAND_ID, HOEHERE_LIGA_ID, TEAMS) VALUES

@@ -1580,8 +1580,7 @@ namespace AnstossEditor.Codes
   {
    if (iLandId > 0)
    {
-    // The condition refers to VEREIN, which is not joined in this query.
-    string strCmd = "SELECT gelaende.* FROM TEAM INNER JOIN gelaende ON TEAM.VEREIN = gelaende.verein_id WHERE ((gelaende.land_id=" + iLandId.ToString()
+    string strCmd = "SELECT gelaende.* FROM (TEAM INNER JOIN gelaende ON TEAM.VEREIN = gelaende.verein_id) INNER JOIN VEREIN ON TEAM.VEREIN = VEREIN.VEREIN_ID WHERE ((gelaende.land_id=" + iLandId.ToString()
      + ") AND (TEAM.LIGA=" + iLigaID.ToString() + ") AND (VEREIN.PROFITEAM=TEAM.TEAM_ID))";
     return TabelleSelect(strCmd);
    }
