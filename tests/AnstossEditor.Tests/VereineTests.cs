@@ -48,6 +48,8 @@ namespace AnstossEditor.Tests
 		{
 			NeueDatenbank();
 			NonEuroVereine vereine = new NonEuroVereine();
+			// Leaving the first country asks whether to take over its data: "No".
+			BeiDialog<Form>(f => f.Close());
 			((ComboBox)Feld(vereine, "cbLand")).Text = "Brasilien";
 			object verein = Feld(vereine, "vereinControl");
 
