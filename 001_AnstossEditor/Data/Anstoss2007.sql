@@ -859,7 +859,7 @@ INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, KOMP
 	(15, 12, 'Zimmermann', 'Karl', 12, '1957-12-12 00:00:00', 4, 0, 16, 0, 1, 'manager_14.aim', 4, 4, 4, 1, 1, 1);
 INSERT INTO PERS_STATIONEN (pers_id, land_id, Liga_id, verein_id, team_id, von_jahr, bis_jahr) VALUES (1, 12, 1, 101, 101, 2000, 2006);
 
--- Players (MANNSCHAFTSTEIL 1 Torwart .. 4 Sturm; IP/NP positions as text).
+-- Players (MANNSCHAFTSTEIL 0 Torwart .. 3 Sturm; IP/NP positions as text).
 INSERT INTO SPIELER (SPIELER_ID, LAND_ID, NAME, VORNAME, GEBDAT, STAAT, VEREIN, KADER, EINTRITT, FUSS, MANNSCHAFTSTEIL, KOPFBALL, TECHNIK, SCHNELLIGKEIT, RUECKENNUMMER, IP, NP, NS, sprache1, FACETEXTUR) VALUES
 	(1, 12, 'Müller', 'Stefan', '1980-02-01 00:00:00', 12, 101, 0, '2003-07-01 00:00:00', 1, 0, 5, 5, 5, 1, 'TW', '', 7.5, 0, 'face_1.aim'),
 	(2, 12, 'Becker', 'Hans', '1982-05-10 00:00:00', 12, 101, 1, '2004-07-01 00:00:00', 1, 1, 6, 6, 6, 4, 'IV', 'LV', 8.0, 0, 'face_2.aim'),

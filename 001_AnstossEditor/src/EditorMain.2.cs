@@ -300,7 +300,7 @@ namespace AnstossEditor
 			// This check must come before CreateOrShow assigns the field. Otherwise the
 			// league-changed handler would be added again each time the window is reopened, and
 			// every change would be delivered more than once.
-			bool bFormCreated = null == this.ctrlEuroLaender;
+			bool bFormCreated = null == this.ctrlEuroLaender || this.ctrlEuroLaender.IsDisposed;
 			this.HideAll(this.ctrlEuroLaender);
 			this.ctrlEuroLaender = this.CreateOrShow(this.ctrlEuroLaender, typeof(Controls.EuroLaender)) as LV_Form;
 			if(bFormCreated)
@@ -312,7 +312,7 @@ namespace AnstossEditor
 			#region non-Euro Länder
 		private void menuItemNonEuroAllgemein_Click(object sender, System.EventArgs e)
 		{
-			bool bFormCreated = null == this.ctrlNonEuroLaender;
+			bool bFormCreated = null == this.ctrlNonEuroLaender || this.ctrlNonEuroLaender.IsDisposed;
 			this.HideAll(this.ctrlNonEuroLaender);
 			this.ctrlNonEuroLaender = this.CreateOrShow(this.ctrlNonEuroLaender, typeof(Controls.NonEuroLaender)) as LV_Form;
 			if(bFormCreated)
@@ -326,7 +326,7 @@ namespace AnstossEditor
 		{
 			// The club-changed handler is only subscribed when the window is first created, for
 			// the same reason as the country windows.
-			bool bFormCreated = null == this.ctrlNonEuroVereine;
+			bool bFormCreated = null == this.ctrlNonEuroVereine || this.ctrlNonEuroVereine.IsDisposed;
 			this.HideAll(this.ctrlNonEuroVereine);
 			this.ctrlNonEuroVereine = this.CreateOrShow(this.ctrlNonEuroVereine, typeof(Controls.NonEuroVereine)) as LV_Form;
 			if(bFormCreated)

@@ -75,8 +75,10 @@ namespace AnstossEditor
         /// </summary>
         private Form CreateOrShow(Form form, Type type)
         {
-            if(form == null)
+            if(form == null || form.IsDisposed)
             {
+                // A window closed with its X is disposed: it is replaced by a new one.
+                childforms.Remove(form);
                 form = (Form)Activator.CreateInstance(type);
                 form.MdiParent = this;
                 childforms.Add(form);
@@ -312,7 +314,7 @@ namespace AnstossEditor
         #region events
         private void menuItemVerein_Click(object sender, System.EventArgs e){
             // Subscribing only on creation avoids attaching the handler twice.
-            bool bCreateNew = (this.ctrlVereine == null);
+            bool bCreateNew = (this.ctrlVereine == null || this.ctrlVereine.IsDisposed);
             HideAll(this.ctrlVereine);
             this.ctrlVereine = (LV_Form)CreateOrShow(this.ctrlVereine, typeof(AnstossEditor.Controls.Vereine));
             if(bCreateNew) ((Vereine)this.ctrlVereine).OnVereinChanged += new OnVereinChangedHandler(OnVereinChanged);

@@ -182,5 +182,20 @@ namespace AnstossEditor.Tests
 			Klicke("Hilfe", "Über...");
 			Assert.True(bAbout);
 		}
+
+		[Fact]
+		public void AnEditorClosedWithItsCrossOpensAnewFromTheMenu()
+		{
+			fenster.Show();
+			Klicke("Bestehende Daten", "Int. Verbände");
+			Form erstes = fenster.MdiChildren.Single();
+			erstes.Close();
+
+			Klicke("Bestehende Daten", "Int. Verbände");
+
+			Form zweites = fenster.MdiChildren.Single();
+			Assert.NotSame(erstes, zweites);
+			Assert.True(zweites.Visible);
+		}
 	}
 }
