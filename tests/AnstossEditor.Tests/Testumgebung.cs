@@ -51,7 +51,7 @@ namespace AnstossEditor.Tests
 			return o.GetType().GetMethod(name, Privat).Invoke(o, args);
 		}
 
-		/// <summary>Runs aktion on the first visible form of type T once a modal loop is running.</summary>
+		/// <summary>Runs aktion on the first modal dialog of type T once it shows.</summary>
 		public static void BeiDialog<T>(Action<T> aktion) where T : Form
 		{
 			Timer timer = new Timer();
@@ -60,7 +60,7 @@ namespace AnstossEditor.Tests
 			{
 				foreach (Form f in Application.OpenForms)
 				{
-					if (f is T && f.Visible)
+					if (f is T && f.Visible && f.Modal)
 					{
 						timer.Stop();
 						aktion((T)f);
