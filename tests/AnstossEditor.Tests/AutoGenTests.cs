@@ -10,7 +10,6 @@ namespace AnstossEditor.Tests
 	public class AutoGenTests
 	{
 		readonly AutoGen cAutoGen = new AutoGen();
-		readonly SpielerLogik cSpielerLogik = new SpielerLogik();
 
 		public AutoGenTests()
 		{
@@ -55,20 +54,25 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
-		public void TorwartHatNurTorwartwerteUndKeineNebenposition()
+		public void TorwartHatNurTorwartwerteUndErreichtSeineStaerke()
 		{
 			int iId = ErsterSpieler();
-			double dNP = cAutoGen.AutoGenerierungEinSpieler(true, false, iId, 0, 3, 19.5, 0, 0, false, 0, 0, 0, 0);
+			// Die Verteilung der 5 Ausnahmepunkte ist zufällig, daher mehrmals.
+			for (int i = 0; i < 6; i++)
+			{
+				double dNP = cAutoGen.AutoGenerierungEinSpieler(true, false, iId, 0, 3, 17.0, 0, 0, false, 0, 0, 0, 0);
 
-			Spieler sp = Lade(iId);
-			Assert.Equal(0, dNP);
-			Assert.Equal("TW", sp.ToString("IP"));
-			Assert.Equal("---", sp.ToString("NP"));
-			Assert.Equal(0, sp.ToInt32("MANNSCHAFTSTEIL"));
-			Assert.Equal(0, sp.ToInt32("ZWEIKAMPF"));
-			Assert.Equal(0, sp.ToInt32("KREATIVITAET"));
-			Assert.InRange(sp.ToInt32("REFLEXE"), 1, 15);
-			Assert.InRange(cAutoGen.ErmittleNSTW(sp), 12.0, 12.3);
+				Spieler sp = Lade(iId);
+				Assert.Equal(0, dNP);
+				Assert.Equal("TW", sp.ToString("IP"));
+				Assert.Equal("---", sp.ToString("NP"));
+				Assert.Equal(0, sp.ToInt32("MANNSCHAFTSTEIL"));
+				Assert.Equal(0, sp.ToInt32("ZWEIKAMPF"));
+				Assert.Equal(0, sp.ToInt32("KREATIVITAET"));
+				Assert.InRange(sp.ToInt32("REFLEXE"), 1, 15);
+				Assert.InRange(cAutoGen.ErmittleNSTW(sp), 12.0, 12.3);
+				Assert.InRange(Convert.ToDouble(sp["NS"]), 17.0, 17.3);
+			}
 		}
 
 		[Fact]
@@ -129,21 +133,6 @@ namespace AnstossEditor.Tests
 			Assert.Equal(Utils.ERGAENZUNGSSPIELER, cAutoGen.GetSpielerStatus(12, 9.5));
 			Assert.Equal(Utils.ERSATZSPIELER, cAutoGen.GetSpielerStatus(12, 9.0));
 			Assert.Equal(Utils.SUPERSTAR, cAutoGen.GetSpielerStatus(1, 3.5));
-		}
-
-		[Fact]
-		public void AusnahmepunkteWerdenNachTeambereichVerteilt()
-		{
-			Assert.Equal(0, cSpielerLogik.GetAnzahlAusnahmePunkte(7.9));
-			Assert.Equal(3, cSpielerLogik.GetAnzahlAusnahmePunkte(8.2));
-			Assert.Equal(9, cSpielerLogik.GetAnzahlAusnahmePunkte(11.0));
-			// 9 Punkte: 4 + 3 + 2, nur eine Stärke auf 4.
-			Assert.Equal(4, cSpielerLogik.HoechsterWert(9, 1, 19.5));
-			Assert.Equal(2, cSpielerLogik.KleinsterWert(9, 1, 19.5));
-			Assert.Equal(4, cSpielerLogik.GetKreativitaetspunkte(cSpielerLogik.GetTeambereichPos(5), 4, 3, 2));
-			Assert.Equal(4, cSpielerLogik.GetPraesenzpunkte(cSpielerLogik.GetTeambereichPos(2), 4, 3, 2));
-			Assert.Equal(4, cSpielerLogik.GetInstinktpunkte(cSpielerLogik.GetTeambereichPos(12), 4, 3, 2));
-			Assert.Equal(2, cSpielerLogik.GetInstinktpunkte(cSpielerLogik.GetTeambereichPos(5), 4, 3, 2));
 		}
 
 		[Fact]

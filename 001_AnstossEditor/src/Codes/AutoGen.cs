@@ -413,7 +413,8 @@ namespace AnstossEditor.Codes
 			int iKonstanz, int iTraining, int iAnfaelligkeit)
 		{
 			// Ausnahmestärken: Kreativität im Mittelfeld, Präsenz in der Abwehr, Instinkt im
-			// Sturm; Torhüter haben nur Präsenz und Instinkt.
+			// Sturm; Torhüter haben nur Präsenz und Instinkt, die zweite trägt auch den kleinsten
+			// Wert (neben einer 4 höchstens 3).
 			int iPunkte = GetAusnahmePunkte(dStaerke);
 			int iFall = cRandom.Next(1, 4);
 			int iHoch = cSpielerLogik.HoechsterWert(iPunkte, iFall, dStaerke);
@@ -431,7 +432,7 @@ namespace AnstossEditor.Codes
 			{
 				int iErste = cRandom.Next(1, 3);
 				iStufe[iErste] = iHoch;
-				iStufe[3 - iErste] = iMitte;
+				iStufe[3 - iErste] = Math.Min(iMitte + iKlein, iHoch == 4 ? 3 : 4);
 			}
 			int iAusnahme = iStufe[0] + iStufe[1] + iStufe[2];
 			double dGrundwert = Math.Max(1.0, Math.Min(MAX_GRUNDWERT, dStaerke - iAusnahme));
