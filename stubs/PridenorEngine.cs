@@ -1,8 +1,7 @@
-// Stand-in for the game engine Pridenor.CFlipper (pictures from its archives, 3D renderer,
-// scenes, property system) and its archive reader Pridenor.Archiver, which cannot be had here.
+// Stand-in for the game engine Pridenor.CFlipper (pictures from its archives, 3D renderer) and its archive reader Pridenor.Archiver, which cannot be had here.
 // Pictures are read from and written to ordinary image files with System.Drawing (PNG data, also
 // under the engine's ".aim" names); a missing or unreadable file gives null. The archive holds no
-// files; renderer, scenes and property system do nothing.
+// files; the renderer does nothing.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -50,18 +49,6 @@ namespace Pridenor
 		}
 
 		public static void RenderViewProj(CMatrix view, CMatrix proj, IntPtr hWnd)
-		{
-		}
-
-		public static void InitPropertySystem(int iPort)
-		{
-		}
-
-		public static void PollPropertySystem()
-		{
-		}
-
-		public static void LoadScene(string strScene)
 		{
 		}
 

@@ -266,7 +266,11 @@ namespace AnstossEditor
         /// </summary>
         private void DeleteLandLiga(int iLandID, int iLigaID, string strTabelle, string strLandFeld, string strLigaFeld)
         {
-            cDBTables.TabelleDeleteRow(strTabelle, strLandFeld + "=" + iLandID.ToString() + " AND " + strLigaFeld + "=" + iLigaID.ToString());
+            OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+            cmd.CommandText = "DELETE FROM " + strTabelle + " WHERE " + strLandFeld + "=? AND " + strLigaFeld + "=?";
+            cmd.Parameters.AddWithValue("?", iLandID);
+            cmd.Parameters.AddWithValue("?", iLigaID);
+            cmd.ExecuteNonQuery();
         }
         #endregion
 

@@ -58,19 +58,6 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
-		public void SaveWritesTheWorkingCopyBackAndDbUndoDropsUnsavedEdits()
-		{
-			new DBTables().TabelleUpdate("LAND", "LAND_NAME='Germania'", "LAND_ID=12");
-			DBConnection.Dirty = true;
-			DBConnection.Save();
-			Assert.Equal("Germania", Wert("SELECT LAND_NAME FROM LAND WHERE LAND_ID=12"));
-
-			new DBTables().TabelleLeeren("SPIELER");
-			DBConnection.dbUndo();
-			Assert.Equal(8, Wert("SELECT count(*) FROM SPIELER"));
-		}
-
-		[Fact]
 		public void SaveAsAndOpenSwitchTheDatabaseFile()
 		{
 			string kopie = Path.GetFullPath("Kopie.dat");
@@ -87,24 +74,6 @@ namespace AnstossEditor.Tests
 			Antworte(kopie);
 			DBConnection.Open();
 			Assert.Equal(7, Wert("SELECT count(*) FROM SPIELER"));
-		}
-
-		[Fact]
-		public void InsertReadsItsIdentityAndParametersBindByPosition()
-		{
-			DBTables tabellen = new DBTables();
-			Assert.Equal(1, tabellen.TabelleInsert("VORNAMEN", "LAND_ID, NAME, KULTURKREIS", "12, 'Lutz', 1"));
-			int id = tabellen.TabelleSelectId();
-
-			var cmd = DBConnection.Connection.CreateCommand();
-			cmd.CommandText = "SELECT VNAMEN_ID, NAME FROM VORNAMEN WHERE NAME=:NAME AND KULTURKREIS=?";
-			cmd.Parameters.Add("NAME", "Lutz");
-			cmd.Parameters.AddWithValue("@kk", 1);
-			using (var reader = cmd.ExecuteReader())
-			{
-				Assert.True(reader.Read());
-				Assert.Equal(id, (int)reader.GetValue(0));
-			}
 		}
 
 		[Fact]

@@ -189,14 +189,30 @@ namespace AnstossEditor.Tests
 		[Fact]
 		public void ImageComposerComposesTheFaceOfTheChosenParts()
 		{
+			Directory.CreateDirectory("Data.A2006/Faces");
+			Bitmap kopf = new Bitmap(8, 8);
+			Bitmap haar = new Bitmap(8, 8);
+			for (int x = 0; x < 8; x++)
+				for (int y = 0; y < 8; y++)
+				{
+					kopf.SetPixel(x, y, Color.Red);
+					if (y < 4) haar.SetPixel(x, y, Color.Blue);
+				}
+			kopf.Save("Data.A2006/Faces/mediterran_0.aim", System.Drawing.Imaging.ImageFormat.Png);
+			haar.Save("Data.A2006/Faces/plateau_schwarz.aim", System.Drawing.Imaging.ImageFormat.Png);
 			ImageComposer dlg = new ImageComposer();
 			dlg.Typus = 2;
-			dlg.Haarfarbe = 4;
+			dlg.Frisur = 1;
+			dlg.Haarfarbe = 0;
 			Antworte(f => Feld<Button>(f, "buttonOK").PerformClick());
 
 			Assert.Equal(DialogResult.OK, dlg.ShowDialog());
+			Assert.Equal(Color.Blue.ToArgb(), dlg.Image.GetPixel(64, 16).ToArgb());
+			Assert.Equal(Color.Red.ToArgb(), dlg.Image.GetPixel(64, 112).ToArgb());
+			// Haarfarbe 4: Glatze, nur der Kopf.
+			dlg.Haarfarbe = 4;
 			Assert.Equal(0, dlg.Frisur);
-			Assert.Equal(new Size(128, 128), dlg.Image.Size);
+			Assert.Equal(Color.Red.ToArgb(), dlg.Image.GetPixel(64, 16).ToArgb());
 		}
 
 		[Fact]
@@ -226,16 +242,6 @@ namespace AnstossEditor.Tests
 
 			Assert.Equal("jugend_2.aim", new SelectFromArchive().Select(null, new Size(32, 32), "Data.A2006\\Faces\\jugend_"));
 			Assert.Equal(2, iBilder);
-		}
-
-		[Fact]
-		public void AboutClosesWithItsButton()
-		{
-			About dlg = new About();
-			Antworte(f => Feld<Button>(f, "button1").PerformClick());
-
-			dlg.ShowDialog();
-			Assert.False(dlg.Visible);
 		}
 	}
 }

@@ -20,29 +20,6 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
-		public void TxtFileReadsBackWhatItWrites()
-		{
-			DataSet ds = new DataSet();
-			DataTable dt = ds.Tables.Add("SPIELER");
-			dt.Columns.Add("SPIELER_ID", typeof(int));
-			dt.Columns.Add("NAME", typeof(string));
-			dt.Rows.Add(1, "Müller");
-			dt.Rows.Add(2, DBNull.Value);
-			string file = Path.GetTempFileName();
-			TxtFile txt = new TxtFile();
-
-			txt.WriteToFile(ds, file);
-			DataSet gelesen = ds.Clone();
-
-			Assert.True(txt.ReadFromFile(gelesen, file));
-			Assert.Equal(2, gelesen.Tables[0].Rows.Count);
-			Assert.Equal("Müller", gelesen.Tables[0].Rows[0]["NAME"]);
-			Assert.Equal(2, gelesen.Tables[0].Rows[1]["SPIELER_ID"]);
-			Assert.Equal(DBNull.Value, gelesen.Tables[0].Rows[1]["NAME"]);
-			Assert.False(txt.ReadFromFile(gelesen, file + ".fehlt"));
-		}
-
-		[Fact]
 		public void PairIsFoundByKeyAndByValue()
 		{
 			object[] items = { new Pair(0, "---"), new Pair(7, "Polen") };

@@ -385,7 +385,7 @@ namespace AnstossEditor.Controls
                 " AUSWAERTSNIEDERLAGESAISON_JAHR, ZUSCHAUERANZAHL, ZUSCHAUERGEGNER, ZUSCHAUERSAISON_JAHR," +
                 " MEISTERSCHAFTEN_In10, POKALSIEGE_In10, TRADITIONSVEREIN, ZWEITEGEIGE, WARERSTELIGA, WANNERSTELIGA," +
                 " WARZWEITELIGA, WANNZWEITELIGA, INT_MEISTER_In10, INT_POKAL_In10";
-            System.Data.DataTable dt = cDBTables.TabelleSelect("VEREIN_HIST", strFelder, "VEREIN_ID=" + iVerein_ID.ToString(), "", false).Tables[0];
+            System.Data.DataTable dt = LeseZeilen("VEREIN_HIST", strFelder);
             if (dt.Rows.Count < 1) return false;
             object[] o = dt.Rows[0].ItemArray;
 
@@ -423,6 +423,21 @@ namespace AnstossEditor.Controls
         }
 
         /// <summary>
+        /// Liest die Felder strFelder der Zeilen des Vereins aus strTabelle.
+        /// </summary>
+        System.Data.DataTable LeseZeilen(string strTabelle, string strFelder)
+        {
+            OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+            cmd.CommandText = "SELECT " + strFelder + " FROM " + strTabelle + " WHERE VEREIN_ID=?";
+            cmd.Parameters.AddWithValue("?", iVerein_ID);
+            OleDbDataAdapter adapter = new OleDbDataAdapter();
+            adapter.SelectCommand = cmd;
+            System.Data.DataSet ds = new System.Data.DataSet();
+            adapter.Fill(ds);
+            return ds.Tables[0];
+        }
+
+        /// <summary>
         /// Liest die Saisonhistorien (VEREIN_HIST10, Saison -1 bis -10) in die Felder der letzten
         /// 10 Jahre; Gegenstück zu SchreibeVereinSaisonHist. Saison -1 gehört zu den Feldern mit
         /// Endung 00, Saison -10 zu 09. Die Haken-Handler zählen dabei die markierten Titel zu den
@@ -430,7 +445,7 @@ namespace AnstossEditor.Controls
         /// </summary>
         bool LeseVereinSaisonHist()
         {
-            System.Data.DataTable dt = cDBTables.TabelleSelect("VEREIN_HIST10", "*", "verein_id=" + iVerein_ID.ToString(), "", false).Tables[0];
+            System.Data.DataTable dt = LeseZeilen("VEREIN_HIST10", "*");
             foreach (System.Data.DataRow dr in dt.Rows)
             {
                 int i = -Convert.ToInt32(dr["saison"]) - 1;

@@ -1,5 +1,7 @@
 using System;
+using System.Data.OleDb;
 using System.Windows.Forms;
+using AnstossEditor.Codes;
 
 namespace AnstossEditor.Controls
 {
@@ -149,7 +151,12 @@ namespace AnstossEditor.Controls
 		/// </summary>
 		public void LeseVorstand(int iLandId, int iVereinId, int iBeruf)
 		{
-			personVorstand.SqlSelect("VEREIN=" + iVereinId.ToString() + " AND BERUF=" + iBeruf.ToString());
+			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
+			cmd.CommandText = "SELECT PERSON_ID FROM PERSON WHERE VEREIN=? AND BERUF=?";
+			cmd.Parameters.AddWithValue("?", iVereinId);
+			cmd.Parameters.AddWithValue("?", iBeruf);
+			personVorstand.ID = Convert.ToInt32(cmd.ExecuteScalar());
+			personVorstand.SqlSelect();
 			tbPrivatberuf.Text = personVorstand.ToString("PRIVATBERUF");
 			SetzeWert(numVermoegen, personVorstand["VERMOEGEN"]);
 			SetzeWert(numEinfluss, personVorstand["EINFLUSS"]);
