@@ -81,6 +81,8 @@ namespace AnstossEditor
                 childforms.Remove(form);
                 form = (Form)Activator.CreateInstance(type);
                 form.MdiParent = this;
+                // Mono raises no MdiChildActivate when a child goes: its end sets the menus anew.
+                form.Disposed += new EventHandler(EditorMain_MdiChildActivate);
                 childforms.Add(form);
             }
             form.Show();

@@ -26,7 +26,7 @@ namespace AnstossEditor.Tests
 		}
 
 		/// <summary>Clicks the first button (Ok, Yes) of the next n message boxes.</summary>
-		static void Bestaetige(int n)
+		internal static void Bestaetige(int n)
 		{
 			if (n == 0)
 				return;

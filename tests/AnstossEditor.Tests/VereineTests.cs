@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AnstossEditor.Controls;
 using Xunit;
@@ -61,6 +62,28 @@ namespace AnstossEditor.Tests
 
 			Assert.Equal("Paulistano", ((TextBox)Feld(verein, "textBoxKurzname")).Text);
 			Assert.Equal("Paulistano", Wert("SELECT KURZFORM FROM VEREIN WHERE VEREIN_ID=108"));
+		}
+
+		[Fact]
+		public void AbbrechenClosesEuroVereineUnsavedAndOkClosesItSaved()
+		{
+			NeueDatenbank();
+			EditorMainTests.Bestaetige(2);
+			EditorMain fenster = new EditorMain();
+			fenster.Show();
+			MenuItem daten = fenster.Menu.MenuItems.Cast<MenuItem>().First(m => m.Text == "Bestehende &Daten");
+			foreach (string strKnopf in new[] { "buttonCancel", "buttonOK" })
+			{
+				daten.MenuItems.Cast<MenuItem>().First(m => m.Text == "Euro Vereine").PerformClick();
+				Form vereine = fenster.ActiveMdiChild;
+				Feld<TextBox>(Feld(vereine, "vereinControl"), "textBoxKurzname").Text = "Spree 1900";
+				Feld<Button>(Feld(vereine, "okCancel1"), strKnopf).PerformClick();
+
+				Assert.True(vereine.IsDisposed);
+				Assert.Empty(fenster.MdiChildren);
+				Assert.True(Feld<MenuItem>(fenster, "menuItemDateiLaden").Enabled);
+				Assert.Equal(strKnopf == "buttonOK" ? "Spree 1900" : "Spree Berlin", Wert("SELECT KURZFORM FROM VEREIN WHERE VEREIN_ID=101"));
+			}
 		}
 	}
 }

@@ -5,7 +5,8 @@ namespace AnstossEditor.Controls
 {
 	/// <summary>
 	/// Button bar docked at the bottom of a form: OK and Abbrechen set the form's DialogResult,
-	/// which closes a form shown with ShowDialog.
+	/// which closes a form shown with ShowDialog. A form shown otherwise (an editor window) is
+	/// closed by OK, which leaves it and so saves it; Abbrechen disposes it, which saves nothing.
 	/// </summary>
 	public class OkCancel : System.Windows.Forms.UserControl
 	{
@@ -17,6 +18,8 @@ namespace AnstossEditor.Controls
 		public OkCancel()
 		{
 			InitializeComponent();
+			buttonOK.Click += delegate { if(!FindForm().Modal) FindForm().Close(); };
+			buttonCancel.Click += delegate { if(!FindForm().Modal) FindForm().Dispose(); };
 		}
 
 		protected override void Dispose( bool disposing )
