@@ -1,7 +1,8 @@
 // Stand-in for System.Data.OleDb.OleDbCommand and its parameter collection. The command runs on
 // SQLite through Mono.Data.Sqlite. As with Jet, parameters are bound by position: every marker
 // ('?' or ':NAME') takes the next added value, whatever its name. The Jet forms the program's SQL
-// uses are turned into SQLite's first (see Translate).
+// uses are turned into SQLite's first (see Translate); quoted values written into a column take its
+// type (see Spaltenwerte).
 using System;
 using System.Collections;
 using System.Globalization;
@@ -60,13 +61,70 @@ namespace System.Data.OleDb
 			if (Connection == null || Connection.Inner == null)
 				throw new InvalidOperationException("Die Verbindung ist nicht geöffnet.");
 			SqliteCommand cmd = Connection.Inner.CreateCommand();
-			cmd.CommandText = Translate(CommandText);
-			DateTime datum;
-			// Jet stores a date given as text (ToString, ToShortDateString) as a date; SQLite would keep the text.
+			cmd.CommandText = Translate(Spaltenwerte(CommandText));
+			// A parameter's column is not known: it is taken as a date when it reads as one.
 			foreach (object value in parameters.Values)
-				cmd.Parameters.Add(new SqliteParameter { Value = value is string && DateTime.TryParseExact((string)value,
-					new[] { "G", "d" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out datum) ? datum : value });
+				cmd.Parameters.Add(new SqliteParameter { Value = Jet(value, "DATETIME") });
 			return cmd;
+		}
+
+		/// <summary>
+		/// Jet stores text written into a date or number column (typ, the declared type) as that date or
+		/// number, read in the current culture (ToString, ToShortDateString); SQLite would keep the text.
+		/// </summary>
+		static object Jet(object value, string typ)
+		{
+			string text = value as string;
+			DateTime datum;
+			double zahl;
+			if (text == null || typ == null || typ == "TEXT")
+				return value;
+			if (typ == "DATETIME")
+				return DateTime.TryParseExact(text, new[] { "G", "d" }, CultureInfo.CurrentCulture, DateTimeStyles.None, out datum) ? datum : value;
+			return double.TryParse(text, NumberStyles.Float, CultureInfo.CurrentCulture, out zahl) ? zahl : value;
+		}
+
+		/// <summary>
+		/// Quoted values that an INSERT ... VALUES or an UPDATE of one table writes into a date or number
+		/// column become SQLite's date text or number, by the column's type (PRAGMA table_info; see Jet).
+		/// </summary>
+		string Spaltenwerte(string sql)
+		{
+			Match m = Regex.Match(sql, @"^\s*(?:INSERT\s+INTO\s+(\w+)\s*\(([^)]*)\)\s*VALUES\s*\((.*)\)\s*$|UPDATE\s+(\w+)\s+SET\s)",
+				RegexOptions.IgnoreCase | RegexOptions.Singleline);
+			if (!m.Success)
+				return sql;
+			Hashtable typen = new Hashtable(StringComparer.OrdinalIgnoreCase);
+			using (SqliteCommand cmd = Connection.Inner.CreateCommand())
+			{
+				cmd.CommandText = "PRAGMA table_info(" + m.Groups[1].Value + m.Groups[4].Value + ")";
+				using (SqliteDataReader reader = cmd.ExecuteReader())
+					while (reader.Read())
+						typen[reader.GetString(1)] = reader.GetString(2).ToUpper();
+			}
+			const string literal = "'(?:[^']|'')*'";
+			// UPDATE: the literals after "SPALTE="; other literals pass as they are.
+			if (m.Groups[4].Success)
+				return Regex.Replace(sql, literal + @"|(\w+)\s*=\s*(" + literal + ")", w => !w.Groups[1].Success ? w.Value
+					: w.Groups[1].Value + "=" + Literal(w.Groups[2].Value, (string)typen[w.Groups[1].Value]));
+			// INSERT: the n-th value goes into the n-th column.
+			string[] spalten = m.Groups[2].Value.Split(',');
+			int n = 0;
+			string werte = Regex.Replace(m.Groups[3].Value, literal + "|,", w =>
+			{
+				if (w.Value == ",")
+					n++;
+				return w.Value == "," || n >= spalten.Length ? w.Value : Literal(w.Value, (string)typen[spalten[n].Trim()]);
+			});
+			return sql.Substring(0, m.Groups[3].Index) + werte + sql.Substring(m.Groups[3].Index + m.Groups[3].Length);
+		}
+
+		static string Literal(string literal, string typ)
+		{
+			object wert = Jet(literal.Substring(1, literal.Length - 2).Replace("''", "'"), typ);
+			if (wert is DateTime)
+				return "'" + ((DateTime)wert).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'";
+			return wert is double ? ((double)wert).ToString("R", CultureInfo.InvariantCulture) : literal;
 		}
 
 		/// <summary>

@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AnstossEditor.Codes;
+using AnstossEditor.Controls;
 using Xunit;
 using static AnstossEditor.Tests.Testumgebung;
 
@@ -104,6 +106,33 @@ namespace AnstossEditor.Tests
 			{
 				Assert.True(reader.Read());
 				Assert.Equal(id, (int)reader.GetValue(0));
+			}
+		}
+
+		[Fact]
+		public void ImportedPlayersHoldNumbersAndDatesThatTheStartYearMoves()
+		{
+			CultureInfo alt = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				DBTables tabellen = new DBTables();
+				DataSet ds = tabellen.TabelleSelect("SPIELER", "*", "", "", false);
+				ds.Tables[0].Rows[0]["NS"] = 7.25;
+				ds.Tables[0].Rows[0]["GEBDAT"] = new DateTime(1981, 3, 4);
+				new TxtFile().WriteToFile(ds, "SPIELER.txt");
+				ds.Tables[0].Rows.Clear();
+				new TxtFile().ReadFromFile(ds, "SPIELER.txt");
+				tabellen.LoadSpielerFromDS(ds, false);
+				Rufe(new Startjahr(), "StartjahrAendern", 3);
+
+				Assert.Equal(7.25, Wert("SELECT NS + 0 FROM SPIELER WHERE SPIELER_ID=1"));
+				Assert.Equal(new DateTime(1984, 3, 4), Wert("SELECT GEBDAT FROM SPIELER WHERE SPIELER_ID=1"));
+				Assert.Equal(new DateTime(2006, 7, 1), Wert("SELECT EINTRITT FROM SPIELER WHERE SPIELER_ID=1"));
+			}
+			finally
+			{
+				CultureInfo.CurrentCulture = alt;
 			}
 		}
 
