@@ -264,7 +264,7 @@ CREATE TABLE PERSON (
 	anspruch INTEGER DEFAULT 0,
 	vermoegen INTEGER DEFAULT 0,
 	einfluss INTEGER DEFAULT 0,
-	privatberuf INTEGER DEFAULT 0,
+	privatberuf TEXT DEFAULT '',
 	teamfaehigkeit INTEGER DEFAULT 0,
 	extra3 INTEGER DEFAULT 0,
 	extra4 INTEGER DEFAULT 0,
@@ -574,7 +574,7 @@ CREATE TABLE VEREIN (
 	KONTINENT INTEGER DEFAULT 0,
 	REGION INTEGER DEFAULT 0,
 	AMATEURTEAM INTEGER DEFAULT 0,
-	ANREDE TEXT DEFAULT '',
+	ANREDE INTEGER DEFAULT 1,
 	PROFITEAM INTEGER DEFAULT 0,
 	LANDESVERBAND INTEGER DEFAULT 0,
 	HEIMTRIKOTHAUPTFARBE INTEGER DEFAULT 0,
@@ -736,8 +736,8 @@ INSERT INTO MISC (VERSION, STARTJAHR) VALUES ('2', 2006);
 
 INSERT INTO ANREDEN (lfnr, anreden) VALUES (1, 'der'), (2, 'die'), (3, 'das');
 INSERT INTO EDITOR_LOKA_TRANS (resource_id, language_id, translation_text) VALUES ('ID_OK', 0, 'Übernehmen'), ('ID_OK', 1, 'Apply');
-INSERT INTO SPRACHEN (SP_ENUM, LAND_ID, SPRACHE) VALUES (0, 12, 'Deutsch'), (1, 7, 'Spanisch'), (2, 30, 'Portugiesisch'), (3, 40, 'Japanisch');
-INSERT INTO scoutregionen (ID, BEZEICHNUNG, KONTINENT) VALUES (1, 'Mitteleuropa', 1), (2, 'Südeuropa', 1), (3, 'Südamerika', 3), (4, 'Ostasien', 4);
+INSERT INTO SPRACHEN (SP_ENUM, LAND_ID, SPRACHE) VALUES (1, 12, 'Deutsch'), (2, 7, 'Spanisch'), (3, 30, 'Portugiesisch'), (4, 40, 'Japanisch');
+INSERT INTO scoutregionen (ID, BEZEICHNUNG, KONTINENT) VALUES (1, 'Mitteleuropa', 1), (2, 'Südeuropa', 1), (3, 'Südamerika', 4), (4, 'Ostasien', 3);
 
 -- International associations and the national ones (KONTINENT 1 = Europa).
 INSERT INTO VERBAND (VERBAND_ID, LAND_ID, INTERNATIONAL, ANREDE, NAME, LOGO, KONTINENT) VALUES
@@ -754,7 +754,10 @@ INSERT INTO VERBAND (VERBAND_ID, LAND_ID, INTERNATIONAL, ANREDE, NAME, LOGO, KON
 	(6, 0, 1, 'die', 'CONCACAF', 'concacaf.aim', 5, 0), (7, 0, 1, 'die', 'OFC', 'ofc.aim', 6, 0);
 UPDATE VERBAND SET PRAESIDENT_ID=21 WHERE VERBAND_ID=1;
 INSERT INTO PERSON (PERSON_ID, LAND_ID, NAME, VORNAME, STAAT, GEBURTSDATUM, BERUF, TYPUS, FACETEXTUR) VALUES
-	(20, 56, 'Berger', 'Franz', 56, '1940-08-08 00:00:00', 53, 1, 'praesident_2.aim'), (21, 7, 'López', 'Carlos', 7, '1945-12-12 00:00:00', 53, 1, 'praesident_3.aim');
+	(20, 56, 'Berger', 'Franz', 56, '1940-08-08 00:00:00', 53, 1, 'praesident_2.aim'), (21, 7, 'López', 'Carlos', 7, '1945-12-12 00:00:00', 53, 1, 'praesident_3.aim'),
+	(22, 7, 'Ruiz', 'Miguel', 7, '1948-02-02 00:00:00', 53, 1, 'praesident_4.aim'), (23, 12, 'Weber', 'Dieter', 12, '1946-04-04 00:00:00', 53, 1, 'praesident_5.aim'),
+	(24, 56, 'Gruber', 'Toni', 56, '1950-06-06 00:00:00', 53, 1, 'praesident_6.aim'), (25, 3, 'Torres', 'Luis', 3, '1947-09-09 00:00:00', 53, 1, 'praesident_7.aim'),
+	(26, 30, 'Costa', 'Paulo', 30, '1949-11-11 00:00:00', 53, 1, 'praesident_8.aim'), (27, 40, 'Sato', 'Kenji', 40, '1951-01-01 00:00:00', 53, 1, 'praesident_9.aim');
 INSERT INTO TURNIER (lfnr, kontinent_id, land_id, anrede, name, kuerzel) VALUES (4, 1, 0, 'die', 'Europameisterschaft', 'EM'),
 	(2, 0, 0, 'die', 'Weltmeisterschaft', 'WM'), (18, 0, 0, 'der', 'Konföderationen-Pokal', 'KP'),
 	(11, 1, 0, 'die', 'Champions League', 'CL'), (12, 1, 0, 'der', 'UEFA-Pokal', 'UP'), (17, 1, 0, 'der', 'UI-Pokal', 'UI'),
@@ -764,13 +767,13 @@ INSERT INTO turnierhistory (turnier_id, jahr, land_id) VALUES (4, 2004, 7), (2, 
 INSERT INTO AUSRICHTER (TURNIER_ID, JAHR, VERBAND, LAND, CoVerband, CoLand) VALUES (4, 2008, 1, 56, 0, 0), (4, 2012, 1, 7, 0, 0),
 	(2, 2006, 4, 12, 0, 0), (2, 2010, 4, 30, 0, 0);
 
-INSERT INTO LAND (LAND_ID, LAND_NAME, KURZFORM, NORDHALBKUGEL, KONTINENT, LIGASTAERKE, VERBAND, VERBANDPOKALNAME, LIGAPOKALNAME, SPRACHE, INTVERBAND, anrede, anrede_hauptpokal, anrede_nebenpokal, hauptpokal_kuerzel, nebenpokal_kuerzel, kulturkreis, LOGO) VALUES
-	(7, 'Spanien', 'ESP', 1, 1, 1, 'RFEF', 'Copa del Rey', 'Supercopa', 1, 1, '', 'die', 'die', 'CdR', 'SC', 10, 'esp.aim'),
-	(12, 'Deutschland', 'GER', 1, 1, 1, 'DFB', 'DFB-Pokal', 'Ligapokal', 0, 1, '', 'der', 'der', 'DFB', 'LP', 11, 'ger.aim'),
-	(56, 'Österreich', 'AUT', 1, 1, 2, 'ÖFB', 'ÖFB-Cup', 'Supercup', 0, 1, '', 'der', 'der', 'ÖFB', 'SC', 11, 'aut.aim'),
-	(3, 'Argentinien', 'ARG', 0, 3, 2, 'AFA', 'Copa Argentina', 'Supercopa', 2, 2, '', 'die', 'die', 'CA', 'SC', 10, 'arg.aim'),
-	(30, 'Brasilien', 'BRA', 0, 3, 1, 'CBF', 'Copa do Brasil', 'Supercopa', 2, 2, '', 'die', 'die', 'CdB', 'SC', 10, 'bra.aim'),
-	(40, 'Japan', 'JPN', 1, 4, 3, 'JFA', 'Kaiserpokal', 'J-League-Cup', 3, 3, '', 'der', 'der', 'KP', 'JLC', 3, 'jpn.aim');
+INSERT INTO LAND (LAND_ID, LAND_NAME, KURZFORM, NORDHALBKUGEL, KONTINENT, LIGASTAERKE, VERBAND, VERBANDPOKALNAME, LIGAPOKALNAME, SPRACHE, INTVERBAND, anrede, anrede_hauptpokal, anrede_nebenpokal, hauptpokal_kuerzel, nebenpokal_kuerzel, kulturkreis, LOGO, PRAESIDENT) VALUES
+	(7, 'Spanien', 'ESP', 1, 1, 1, 'RFEF', 'Copa del Rey', 'Supercopa', 2, 1, 'die', 'die', 'die', 'CdR', 'SC', 10, 'esp.aim', 22),
+	(12, 'Deutschland', 'GER', 1, 1, 1, 'DFB', 'DFB-Pokal', 'Ligapokal', 1, 1, 'der', 'der', 'der', 'DFB', 'LP', 11, 'ger.aim', 23),
+	(56, 'Österreich', 'AUT', 1, 1, 2, 'ÖFB', 'ÖFB-Cup', 'Supercup', 1, 1, 'der', 'der', 'der', 'ÖFB', 'SC', 11, 'aut.aim', 24),
+	(3, 'Argentinien', 'ARG', 0, 4, 2, 'AFA', 'Copa Argentina', 'Supercopa', 2, 2, 'die', 'die', 'die', 'CA', 'SC', 10, 'arg.aim', 25),
+	(30, 'Brasilien', 'BRA', 0, 4, 1, 'CBF', 'Copa do Brasil', 'Supercopa', 3, 2, 'die', 'die', 'die', 'CdB', 'SC', 10, 'bra.aim', 26),
+	(40, 'Japan', 'JPN', 1, 3, 3, 'JFA', 'Kaiserpokal', 'J-League-Cup', 4, 3, 'die', 'der', 'der', 'KP', 'JLC', 3, 'jpn.aim', 27);
 
 -- Name pool by culture circle (KULTURKREIS as Namenspool numbers them: 3 Asiatisch, 10 Spanisch, 11 Deutsch).
 INSERT INTO VORNAMEN (LAND_ID, NAME, KULTURKREIS) VALUES
@@ -784,17 +787,17 @@ INSERT INTO NACHNAMEN (LAND_ID, NAME, KULTURKREIS) VALUES
 	(7, 'García', 10), (7, 'López', 10), (30, 'Silva', 10), (30, 'Santos', 10), (7, 'Torres', 10), (7, 'Ruiz', 10), (30, 'Costa', 10),
 	(40, 'Tanaka', 3), (40, 'Suzuki', 3), (40, 'Sato', 3), (40, 'Ito', 3), (40, 'Nakamura', 3), (40, 'Kato', 3);
 
--- Leagues (LIGA = level) and their league types; TEAM.LIGA holds LIGA_ID.
+-- Leagues (LIGA = level, 0 for the first league) and their league types; TEAM.LIGA holds LIGA_ID.
 INSERT INTO LIGA (LIGA_ID, LAND, LIGA, STAFFEL, NAME, VERBAND_ID, HOEHERE_LIGA_ID, TEAMS) VALUES
-	(1, 12, 1, 0, 'Bundesliga', 0, 0, 2),
-	(2, 12, 2, 0, '2. Bundesliga', 0, 1, 2),
-	(3, 56, 1, 0, 'Bundesliga', 0, 0, 2),
-	(4, 7, 1, 0, 'Primera División', 0, 0, 2),
-	(5, 30, 1, 0, 'Série A', 0, 0, 2),
-	(6, 40, 1, 0, 'J-League', 0, 0, 2);
+	(1, 12, 0, 0, 'Bundesliga', 0, 0, 2),
+	(2, 12, 1, 0, '2. Bundesliga', 0, 1, 2),
+	(3, 56, 0, 0, 'Bundesliga', 0, 0, 2),
+	(4, 7, 0, 0, 'Primera División', 0, 0, 2),
+	(5, 30, 0, 0, 'Série A', 0, 0, 2),
+	(6, 40, 0, 0, 'J-League', 0, 0, 2);
 INSERT INTO LIGATYP (LIGATYP_ID, LAND, LIGA, MODUS, TEAMS, PARALLEL, ABSTEIGER, RELEGATIONSPLAETZE) VALUES
-	(1, 12, 1, 1, 2, 1, 1, 0), (2, 12, 2, 1, 2, 1, 0, 0), (3, 56, 1, 1, 2, 1, 0, 0),
-	(4, 7, 1, 1, 2, 1, 0, 0), (5, 30, 1, 1, 2, 1, 0, 0), (6, 40, 1, 1, 2, 1, 0, 0);
+	(1, 12, 0, 1, 2, 1, 1, 0), (2, 12, 1, 1, 2, 1, 0, 0), (3, 56, 0, 1, 2, 1, 0, 0),
+	(4, 7, 0, 1, 2, 1, 0, 0), (5, 30, 0, 1, 2, 1, 0, 0), (6, 40, 0, 1, 2, 1, 0, 0);
 
 INSERT INTO cities (id, stadtname, land_id, xkoordinate, ykoordinate, status, capital) VALUES
 	(1, 'Berlin', 12, 300, 120, 1, 1), (2, 'München', 12, 260, 330, 1, 0), (3, 'Wien', 56, 320, 140, 1, 1),
@@ -807,35 +810,44 @@ INSERT INTO STADION (STADION_ID, LAND_ID, NAME, ATMOSPHERE, FLUTLICHT, BLOCK_A, 
 INSERT INTO SPONSOR (SPONSOR_ID, LAND_ID, NAME, LOGO, BANDE, SPONSOR, GROESSE, Sparte, Engagement) VALUES
 	(1, 12, 'Autowerke Nord', 'corp_auto.aim', 1, 1, 1, 1, 1), (2, 12, 'Sportfernsehen', 'sport_tv.aim', 1, 2, 1, 2, 2),
 	(3, 56, 'Alpenbank', 'corp_bank.aim', 1, 1, 1, 1, 1), (4, 7, 'Solar S.A.', 'corp_solar.aim', 1, 1, 1, 1, 1),
-	(5, 12, 'Sportdress', 'corp_dress.aim', 1, 0, 1, 1, 1);
-INSERT INTO gebaeude (ID, BEREICH, BEZEICHNUNG, AUSBAUSTUFE) VALUES (1, 1, 'Fanshop', 1), (2, 1, 'Vereinsheim', 1), (3, 2, 'Trainingsplatz', 1);
+	(5, 12, 'Sportdress', 'corp_dress.aim', 1, 0, 1, 1, 1), (6, 12, 'Brauerei Süd', 'corp_brau.aim', 1, 1, 1, 1, 1);
+-- Buildings: BEREICH 0 stadium, 1 club grounds; the presets of "Generieren!" name them with levels up to AUSBAUSTUFE.
+INSERT INTO gebaeude (ID, BEREICH, BEZEICHNUNG, AUSBAUSTUFE) VALUES
+	(1, 1, 'Trainingsplatz', 2), (2, 1, 'Vereinsheim', 1), (3, 1, 'Geschäftsstelle', 3), (4, 1, 'Jugendinternat', 3),
+	(5, 1, 'Ärztehaus', 1), (6, 1, 'Sportschule', 2), (7, 0, 'Fanshop', 2), (8, 0, 'Kassenhaus', 2), (9, 0, 'Vereinsmuseum', 1),
+	(10, 0, 'Pizzeria', 2), (11, 0, 'Spielplatz', 1), (12, 0, 'Festplatz', 2), (13, 0, 'Restaurant', 2),
+	(14, 0, 'Parkplatz - Haus', 4), (15, 0, 'Fantreff', 1), (16, 0, 'Imbissbuden', 1);
 
--- Clubs; a national team is the club whose VEREIN_ID is its LAND_ID. TEAM.STATUS holds the table place.
+-- Clubs (ANREDE: lfnr in ANREDEN); a national team is the club whose VEREIN_ID is its LAND_ID. TEAM.STATUS holds the table place.
 INSERT INTO VEREIN (VEREIN_ID, LAND_ID, NAME, KURZFORM, KUERZEL, STADION, KONTINENT, AMATEURTEAM, ANREDE, PROFITEAM, LANDESVERBAND, SPONSOR, AUSRUESTER, FANAUFKOMMEN, STADTNAME, NATIONALMANNSCHAFT, GRAMMATIK, VEREINSVERMOEGEN, CITIES_ID) VALUES
-	(12, 12, 'Deutschland', 'Deutschland', 'GER', 3, 1, 0, 'die', 112, 0, 0, 0, 1, 'Berlin', 1, 'von', 0, 1),
-	(56, 56, 'Österreich', 'Österreich', 'AUT', 4, 1, 0, 'die', 156, 0, 0, 0, 1, 'Wien', 1, 'von', 0, 3),
-	(101, 12, 'FC Spree Berlin', 'Spree Berlin', 'FCS', 1, 1, 102, 'der', 101, 10, 1, 1, 2, 'Berlin', 0, 'vom', 10000000, 1),
-	(102, 12, 'SV Isar München', 'Isar München', 'SVI', 2, 1, 0, 'der', 103, 11, 2, 2, 2, 'München', 0, 'vom', 20000000, 2),
-	(103, 12, 'TuS Waldstadt', 'Waldstadt', 'TUS', 3, 1, 0, 'der', 104, 10, 0, 0, 1, 'Berlin', 0, 'vom', 1000000, 1),
-	(104, 56, 'SK Prater Wien', 'Prater Wien', 'SKP', 4, 1, 0, 'der', 105, 12, 3, 3, 2, 'Wien', 0, 'vom', 5000000, 3),
-	(105, 56, 'Austria Donau', 'Donau', 'AUD', 4, 1, 0, 'die', 106, 12, 0, 0, 1, 'Wien', 0, 'von', 3000000, 3),
-	(106, 7, 'Real Centro', 'Centro', 'RCE', 5, 1, 0, 'der', 107, 0, 4, 4, 3, 'Madrid', 0, 'vom', 30000000, 4),
-	(107, 7, 'Atlético Sur', 'Sur', 'ATS', 5, 1, 0, 'der', 108, 0, 0, 0, 2, 'Madrid', 0, 'vom', 15000000, 4),
-	(108, 30, 'EC Paulista', 'Paulista', 'ECP', 6, 3, 0, 'der', 109, 0, 0, 0, 2, 'São Paulo', 0, 'vom', 8000000, 5),
-	(109, 30, 'SC Litoral', 'Litoral', 'SCL', 6, 3, 0, 'der', 110, 0, 0, 0, 1, 'São Paulo', 0, 'vom', 4000000, 5),
-	(110, 40, 'Tokio FC', 'Tokio', 'TFC', 7, 4, 0, 'der', 111, 0, 0, 0, 2, 'Tokio', 0, 'vom', 9000000, 6),
-	(111, 40, 'Kanto United', 'Kanto', 'KAU', 7, 4, 0, 'der', 113, 0, 0, 0, 1, 'Tokio', 0, 'vom', 6000000, 6);
+	(12, 12, 'Deutschland', 'Deutschland', 'GER', 3, 1, 0, 2, 112, 0, 0, 0, 1, 'Berlin', 1, 'von', 0, 1),
+	(56, 56, 'Österreich', 'Österreich', 'AUT', 4, 1, 0, 2, 156, 0, 0, 0, 1, 'Wien', 1, 'von', 0, 3),
+	(7, 7, 'Spanien', 'Spanien', 'ESP', 5, 1, 0, 2, 114, 0, 0, 0, 1, 'Madrid', 1, 'von', 0, 4),
+	(3, 3, 'Argentinien', 'Argentinien', 'ARG', 0, 4, 0, 2, 115, 0, 0, 0, 1, '', 1, 'von', 0, 0),
+	(30, 30, 'Brasilien', 'Brasilien', 'BRA', 6, 4, 0, 2, 130, 0, 0, 0, 1, 'São Paulo', 1, 'von', 0, 5),
+	(40, 40, 'Japan', 'Japan', 'JPN', 7, 3, 0, 2, 140, 0, 0, 0, 1, 'Tokio', 1, 'von', 0, 6),
+	(101, 12, 'FC Spree Berlin', 'Spree Berlin', 'FCS', 1, 1, 102, 1, 101, 10, 1, 5, 2, 'Berlin', 0, 'vom', 10000000, 1),
+	(102, 12, 'SV Isar München', 'Isar München', 'SVI', 2, 1, 0, 1, 103, 11, 6, 5, 2, 'München', 0, 'vom', 20000000, 2),
+	(103, 12, 'TuS Waldstadt', 'Waldstadt', 'TUS', 3, 1, 0, 1, 104, 10, 0, 0, 1, 'Berlin', 0, 'vom', 1000000, 1),
+	(104, 56, 'SK Prater Wien', 'Prater Wien', 'SKP', 4, 1, 0, 1, 105, 12, 3, 0, 2, 'Wien', 0, 'vom', 5000000, 3),
+	(105, 56, 'Austria Donau', 'Donau', 'AUD', 4, 1, 0, 2, 106, 12, 0, 0, 1, 'Wien', 0, 'von', 3000000, 3),
+	(106, 7, 'Real Centro', 'Centro', 'RCE', 5, 1, 0, 1, 107, 0, 4, 0, 3, 'Madrid', 0, 'vom', 30000000, 4),
+	(107, 7, 'Atlético Sur', 'Sur', 'ATS', 5, 1, 0, 1, 108, 0, 0, 0, 2, 'Madrid', 0, 'vom', 15000000, 4),
+	(108, 30, 'EC Paulista', 'Paulista', 'ECP', 6, 4, 0, 1, 109, 0, 0, 0, 2, 'São Paulo', 0, 'vom', 8000000, 5),
+	(109, 30, 'SC Litoral', 'Litoral', 'SCL', 6, 4, 0, 1, 110, 0, 0, 0, 1, 'São Paulo', 0, 'vom', 4000000, 5),
+	(110, 40, 'Tokio FC', 'Tokio', 'TFC', 7, 3, 0, 1, 111, 0, 0, 0, 2, 'Tokio', 0, 'vom', 9000000, 6),
+	(111, 40, 'Kanto United', 'Kanto', 'KAU', 7, 3, 0, 1, 113, 0, 0, 0, 1, 'Tokio', 0, 'vom', 6000000, 6);
 INSERT INTO TEAM (TEAM_ID, LAND, VEREIN, LIGA, STATUS) VALUES
-	(101, 12, 101, 1, 1), (102, 12, 101, 2, 1), (103, 12, 102, 1, 2), (104, 12, 103, 2, 2),
+	(101, 12, 101, 1, 1), (102, 12, 101, 0, 0), (103, 12, 102, 1, 2), (104, 12, 103, 2, 1),
 	(105, 56, 104, 3, 1), (106, 56, 105, 3, 2), (107, 7, 106, 4, 1), (108, 7, 107, 4, 2),
 	(109, 30, 108, 5, 1), (110, 30, 109, 5, 2), (111, 40, 110, 6, 1), (113, 40, 111, 6, 2),
-	(112, 12, 12, 0, 0), (156, 56, 56, 0, 0);
+	(112, 12, 12, 0, 0), (156, 56, 56, 0, 0), (114, 7, 7, 0, 0), (115, 3, 3, 0, 0), (130, 30, 30, 0, 0), (140, 40, 40, 0, 0);
 INSERT INTO gendata (TEAM_ID, NATIONALES_RENOMMEE, INTERNATIONALES_RENOMMEE, FINANZKRAFT, PREISKATEGORIE, TALENTKATEGORIE, LIGASTAERKE) VALUES
 	(101, 2, 2, 2, 2, 2, 1), (103, 3, 3, 3, 3, 3, 1);
 INSERT INTO VEREIN_HIST (VEREIN_ID, SPIELE, PUNKTE, TORE, GEGENTORE, MEISTERSCHAFTEN, POKALSIEGE, MEISTERSCHAFTEN_In10, POKALSIEGE_In10, TRADITIONSVEREIN) VALUES (101, 100, 150, 160, 120, 2, 1, 2, 1, 1), (102, 120, 200, 210, 130, 5, 3, 5, 3, 1);
 INSERT INTO VEREIN_HIST10 (verein_id, saison, liga1platz, meister, vize, pokalsieger) VALUES (101, -1, 3, 0, 0, 0), (102, -1, 1, 1, 0, 0);
 INSERT INTO VEREIN_SAISON_HIST (verein_id, saisonstart, saisonende, erste_platz, erste_meister, erste_vize) VALUES (101, 1990, 2005, 3, 2, 1);
-INSERT INTO gelaende (verein_id, land_id, bereich, gebaeude_id, stufe) VALUES (101, 12, 1, 1, 1);
+INSERT INTO gelaende (verein_id, land_id, bereich, gebaeude_id, stufe) VALUES (101, 12, 1, 1, 1), (101, 12, 0, 7, 1);
 INSERT INTO fuenfjahre (lfnr, land, jahr01, jahr02, jahr03, jahr04, jahr05, summe) VALUES
 	(1, 'Spanien', 15.5, 14.0, 16.2, 13.1, 15.0, 12.0), (2, 'Deutschland', 12.0, 11.5, 13.0, 12.2, 10.0, 9.5), (3, 'Österreich', 5.0, 4.5, 6.0, 5.2, 4.0, 3.5);
 
@@ -861,14 +873,14 @@ INSERT INTO PERS_STATIONEN (pers_id, land_id, Liga_id, verein_id, team_id, von_j
 
 -- Players (MANNSCHAFTSTEIL 0 Torwart .. 3 Sturm; IP/NP positions as text).
 INSERT INTO SPIELER (SPIELER_ID, LAND_ID, NAME, VORNAME, GEBDAT, STAAT, VEREIN, KADER, EINTRITT, FUSS, MANNSCHAFTSTEIL, KOPFBALL, TECHNIK, SCHNELLIGKEIT, RUECKENNUMMER, IP, NP, NS, sprache1, FACETEXTUR) VALUES
-	(1, 12, 'Müller', 'Stefan', '1980-02-01 00:00:00', 12, 101, 0, '2003-07-01 00:00:00', 1, 0, 5, 5, 5, 1, 'TW', '', 7.5, 0, 'face_1.aim'),
-	(2, 12, 'Becker', 'Hans', '1982-05-10 00:00:00', 12, 101, 1, '2004-07-01 00:00:00', 1, 1, 6, 6, 6, 4, 'IV', 'LV', 8.0, 0, 'face_2.aim'),
-	(3, 12, 'Wagner', 'Peter', '1985-08-20 00:00:00', 12, 101, 0, '2005-07-01 00:00:00', 2, 2, 5, 7, 6, 8, 'ZM', '', 7.0, 0, 'face_3.aim'),
-	(4, 12, 'Schmidt', 'Jürgen', '1979-11-30 00:00:00', 12, 102, 0, '2002-07-01 00:00:00', 1, 3, 7, 6, 7, 9, 'MS', '', 9.0, 0, 'face_4.aim'),
-	(5, 56, 'Huber', 'Toni', '1983-03-03 00:00:00', 56, 104, 0, '2004-07-01 00:00:00', 1, 2, 5, 6, 5, 10, 'OM', '', 7.0, 0, 'face_5.aim'),
-	(6, 7, 'García', 'Carlos', '1981-04-04 00:00:00', 7, 106, 0, '2003-07-01 00:00:00', 2, 3, 6, 8, 8, 7, 'RA', '', 9.5, 1, 'face_6.aim'),
-	(7, 30, 'Santos', 'Ronaldo', '1984-06-06 00:00:00', 30, 108, 0, '2005-07-01 00:00:00', 1, 3, 6, 9, 9, 11, 'MS', '', 10.0, 2, 'face_7.aim'),
-	(8, 40, 'Suzuki', 'Takeshi', '1986-09-09 00:00:00', 40, 110, 0, '2005-07-01 00:00:00', 1, 2, 4, 7, 7, 6, 'DM', '', 7.0, 3, 'face_8.aim');
+	(1, 12, 'Müller', 'Stefan', '1980-02-01 00:00:00', 12, 101, 0, '2003-07-01 00:00:00', 1, 0, 5, 5, 5, 1, 'TW', '---', 7.5, 1, 'face_1.aim'),
+	(2, 12, 'Becker', 'Hans', '1982-05-10 00:00:00', 12, 101, 1, '2004-07-01 00:00:00', 1, 1, 6, 6, 6, 4, 'IV', 'LV', 8.0, 1, 'face_2.aim'),
+	(3, 12, 'Wagner', 'Peter', '1985-08-20 00:00:00', 12, 101, 0, '2005-07-01 00:00:00', 2, 2, 5, 7, 6, 8, 'ZM', '---', 7.0, 1, 'face_3.aim'),
+	(4, 12, 'Schmidt', 'Jürgen', '1979-11-30 00:00:00', 12, 102, 0, '2002-07-01 00:00:00', 1, 3, 7, 6, 7, 9, 'MS', '---', 9.0, 1, 'face_4.aim'),
+	(5, 56, 'Huber', 'Toni', '1983-03-03 00:00:00', 56, 104, 0, '2004-07-01 00:00:00', 1, 2, 5, 6, 5, 10, 'OM', '---', 7.0, 1, 'face_5.aim'),
+	(6, 7, 'García', 'Carlos', '1981-04-04 00:00:00', 7, 106, 0, '2003-07-01 00:00:00', 2, 3, 6, 8, 8, 7, 'RA', '---', 9.5, 2, 'face_6.aim'),
+	(7, 30, 'Santos', 'Ronaldo', '1984-06-06 00:00:00', 30, 108, 0, '2005-07-01 00:00:00', 1, 3, 6, 9, 9, 11, 'MS', '---', 10.0, 3, 'face_7.aim'),
+	(8, 40, 'Suzuki', 'Takeshi', '1986-09-09 00:00:00', 40, 110, 0, '2005-07-01 00:00:00', 1, 2, 4, 7, 7, 6, 'DM', '---', 7.0, 4, 'face_8.aim');
 INSERT INTO spielerkarriere (spieler_id, spiele_ateam, tore_ateam) VALUES (4, 10, 3);
 INSERT INTO SPIELERSTATIONEN (spieler_id, land_id, Liga_id, verein_id, team_id, von_jahr, bis_jahr, spiele_liga1, tore_liga1) VALUES (4, 12, 1, 101, 101, 1998, 2002, 80, 20);
 INSERT INTO verletzungen (spieler_id, lfnr, art, bismonat, bisjahr) VALUES (3, 1, 1, 10, 2006);
@@ -876,4 +888,4 @@ INSERT INTO JUGENDPOOL (JUGENDPOOL_ID, LAND_ID, VORNAME, NACHNAME, KUENSTLERNAME
 	(1, 12, 'Jonas', 'Klein', '', 12, 3, 101, 'jugend_1.aim');
 INSERT INTO EHEMALIGEPOOL (EHEMALIGEN_ID, LAND_ID, VORNAME, NACHNAME, KUENSTLERNAME, HERKUNFT, MANNSCHAFTSTEIL, VEREINID, FACETEXTUR, geburtstag, status, spiele_verein, tore_verein) VALUES
 	(1, 12, 'Uwe', 'Alt', '', 12, 3, 101, 'face_9.aim', '1950-01-01 00:00:00', 1, 300, 120);
-INSERT INTO SPIELPLAN (LAND_ID, LIGA, STAFFEL, SPIELTAG, PAARUNG, MANNSCHAFT_ID1, MANNSCHAFT_ID2) VALUES (12, 1, 0, 1, 1, 101, 103);
+INSERT INTO SPIELPLAN (LAND_ID, LIGA, STAFFEL, SPIELTAG, PAARUNG, MANNSCHAFT_ID1, MANNSCHAFT_ID2) VALUES (12, 0, 0, 1, 1, 101, 103);

@@ -81,7 +81,7 @@ namespace AnstossEditor.Tests
 			Vereine vereine = LadeVerein(101);
 			StadionControl stadion = (StadionControl)Feld(vereine, "stadionControl");
 
-			Assert.Equal("Fanshop", ((ComboBox)Feld(stadion, "cboxVereinsGebaeude01")).Text);
+			Assert.Equal("Trainingsplatz", ((ComboBox)Feld(stadion, "cboxVereinsGebaeude01")).Text);
 			((ComboBox)Feld(stadion, "cboxVereinsGebaeude02")).Text = "Vereinsheim";
 			Rufe(vereine, "SaveData");
 			Rufe(vereine, "LoadData");

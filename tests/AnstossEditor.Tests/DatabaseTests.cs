@@ -113,7 +113,7 @@ namespace AnstossEditor.Tests
 			new DBTables().UpdateLandLiga_PERSON(12, 1);
 
 			DataSet ds = new DBTables().TabelleSelect("PERSON", "PERSON_ID", "", "ORDER BY PERSON_ID", false);
-			Assert.Equal(new[] { 4, 5, 6, 7, 8, 9, 12, 13, 14, 15, 20, 21 }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => (int)r[0]));
+			Assert.Equal(new[] { 4, 5, 6, 7, 8, 9, 12, 13, 14, 15, 20, 21, 22, 23, 24, 25, 26, 27 }, ds.Tables[0].Rows.Cast<DataRow>().Select(r => (int)r[0]));
 		}
 	}
 }
