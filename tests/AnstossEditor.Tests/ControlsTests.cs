@@ -90,6 +90,37 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
+		public void StadionBoxesKeepTheirPicksWhileTheOthersExcludeThemAndSaveThemOverAClubSwitch()
+		{
+			Vereine vereine = LadeVerein(101);
+			StadionControl stadion = (StadionControl)Feld(vereine, "stadionControl");
+			ComboBox[] gelaende = Feld<ComboBox[]>(stadion, "cbVereinsGebaeude");
+			ComboBox[] stufen = Feld<ComboBox[]>(stadion, "cbVereinStufen");
+			ComboBox[] bereich = Feld<ComboBox[]>(stadion, "cbStadionGebaeude");
+			Func<string> zeige = () => string.Join("|", gelaende[0].Text, stufen[0].Text, gelaende[1].Text, stufen[1].Text,
+				gelaende[2].Text, bereich[0].Text, bereich[1].Text);
+			gelaende[1].Text = "Sportschule";
+			stufen[1].Text = "2";
+			gelaende[2].Text = "Ärztehaus";
+			gelaende[0].Text = "---";
+			bereich[1].Text = "Pizzeria";
+			bereich[0].Text = "Imbissbuden";
+
+			Assert.Equal("---|keine|Sportschule|2|Ärztehaus|Imbissbuden|Pizzeria", zeige());
+			Rufe(vereine, "SaveData");
+			vereine.iVerein_ID = 102;
+			Rufe(vereine, "LoadData");
+			Rufe(vereine, "SaveData");
+			vereine.iVerein_ID = 101;
+			Rufe(vereine, "LoadData");
+
+			// A save writes the filled rows in order, so the emptied first row is gone.
+			Assert.Equal("Sportschule|2|Ärztehaus|1|---|Imbissbuden|Pizzeria", zeige());
+			Assert.Equal("101/0/10/1 101/0/16/1 101/1/5/1 101/1/6/2", Wert("SELECT group_concat(verein_id || '/' || bereich || '/' "
+				+ "|| gebaeude_id || '/' || stufe, ' ') FROM (SELECT * FROM gelaende ORDER BY verein_id, bereich, gebaeude_id)"));
+		}
+
+		[Fact]
 		public void OkOfTheButtonBarClosesOptionenWithOk()
 		{
 			Optionen optionen = new Optionen();

@@ -102,15 +102,31 @@ namespace AnstossEditor.Codes
 			cb.Text = sText;
 		}
 		/// <summary>
-		/// ExcludeCBs
+		/// True while ExcludeCBs changes the lists of a group's other boxes. The index changes
+		/// this causes are no picks: ExcludeCBs ignores them, and a handler that would reset
+		/// another box on a pick (a building's level, a nationality's language) returns.
+		/// </summary>
+		public static bool bExcludeCB = false;
+
+		/// <summary>
+		/// ExcludeCBs. Each other box keeps the item it had selected: Mono moves its selection
+		/// when an item before it is removed or inserted, so the box is cleared while its list
+		/// changes and its item selected again after.
 		/// </summary>
 		public void ExcludeCBs(ComboBox[] cbs, ComboBox cbSelected, object ignore,object oldSelected)
 		{
+			if(bExcludeCB)
+			{
+				return;
+			}
+			bExcludeCB = true;
 			object selected = cbSelected.SelectedItem;
 			foreach(ComboBox cb in cbs)
 			{
 				if(cb != cbSelected)
 				{
+					object kept = cb.SelectedItem;
+					cb.SelectedIndex = -1;
 					if(selected != null && !selected.Equals(ignore))
 					{
 						cb.Items.Remove(selected);
@@ -119,8 +135,10 @@ namespace AnstossEditor.Codes
 					{
 						InsertSorted(cb.Items, oldSelected);
 					}
+					cb.SelectedItem = kept;
 				}
 			}
+			bExcludeCB = false;
 		}
 		public void ExcludeCBs(ComboBox[] cbs, ComboBox cbSelected, object oldSelected)
 		{

@@ -2481,11 +2481,6 @@ namespace AnstossEditor.Controls
 		/// </summary>
 		private void ExcludeCB(ComboBox cb, ref string s)
 		{
-			// Mono moves the selection of the other boxes while ExcludeCBs removes items from
-			// them; those index changes are no picks and must not exclude anything themselves.
-			if(bExcludeCB)
-				return;
-			bExcludeCB = true;
 			// Set the other "Land"s Selection in/active
 			cDBMisc.ExcludeCBs(cbWMAusrichter, cb, strNone, s);
 
@@ -2501,9 +2496,7 @@ namespace AnstossEditor.Controls
 			} else {
 				s = null;
 			}
-			bExcludeCB = false;
 		}
-		private bool bExcludeCB = false;
 		private void CheckCB(ComboBox cb, string s)
 		{
 			// The co-host box is usable only while a host is chosen. Disabling it also resets it

@@ -1245,6 +1245,9 @@ namespace AnstossEditor.Controls
 	
 		private void cbHerkunft1_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			// An index change that ExcludeCBs causes is no pick; the languages stay.
+			if (DBMisc.bExcludeCB)
+				return;
 			ExcludeCBHerkunft(cbHerkunft1, ref pairHerkunft1);
 
 			// Choosing a first nationality preselects that country's language as the first
@@ -1254,6 +1257,8 @@ namespace AnstossEditor.Controls
 
 		private void cbHerkunft2_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (DBMisc.bExcludeCB)
+				return;
 			ExcludeCBHerkunft(cbHerkunft2, ref pairHerkunft2);
 
 			// The second nationality drives the third language. "---" clears it back to 0.

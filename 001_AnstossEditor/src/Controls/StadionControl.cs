@@ -1240,6 +1240,9 @@ namespace AnstossEditor.Controls
 		#region SelectedIndexChanged EventHandler
 		private void cboxStadionGebaeude_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			// An index change that ExcludeCBs causes is no pick; the row keeps its level.
+			if (DBMisc.bExcludeCB)
+				return;
 			ComboBox cb = sender as ComboBox;
 
 			// Tag holds the zero-based row index set in the designer, for example "14" for the
@@ -1274,6 +1277,8 @@ namespace AnstossEditor.Controls
 
 		private void cboxVereinsGebaeude_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+			if (DBMisc.bExcludeCB)
+				return;
 			ComboBox cb = sender as ComboBox;
 
 			int tag=Convert.ToInt32(cb.Tag);
