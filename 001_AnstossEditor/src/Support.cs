@@ -11,19 +11,31 @@ namespace AnstossEditor
 		/// <summary>Neue Versionen werden im Forum des Editors bekanntgegeben.</summary>
 		public static void Update()
 		{
-			Process.Start("https://forum.example/betatestforum/viewforum.php?f=54");
+			Starte("https://forum.example/betatestforum/viewforum.php?f=54");
 		}
 
 		/// <summary>Startet das Fehlermeldeprogramm (wie ExceptionDialog).</summary>
 		public static void Fehler()
 		{
-			Process.Start("Pridenor.Exception.exe");
+			Starte("Pridenor.Exception.exe");
 		}
 
 		/// <summary>Öffnet die Readme-Datei, auf die die Hinweise des Editors verweisen.</summary>
 		public static void Manual()
 		{
-			Process.Start("Readme.txt");
+			Starte("Readme.txt");
+		}
+
+		/// <summary>Startet das Ziel; was sich nicht starten lässt, wird übergangen (wie in ExceptionDialog).</summary>
+		static void Starte(string strZiel)
+		{
+			try
+			{
+				Process.Start(strZiel);
+			}
+			catch
+			{
+			}
 		}
 	}
 }

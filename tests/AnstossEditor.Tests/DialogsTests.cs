@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using AnstossEditor.Codes;
 using AnstossEditor.Controls;
@@ -138,6 +137,20 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
+		public void HistoryWMClosedByItsButtonFreesTheEditorAndOpensAgain()
+		{
+			Int_Verbaende form = new Int_Verbaende();
+			form.Show();
+			for (int i = 0; i < 2; i++)
+			{
+				Antworte(f => Feld<Button>(f, "buttonWMHistoryClose").PerformClick());
+				Rufe(form, "buttonWmHistorie_Click", null, EventArgs.Empty);
+				Assert.True(form.Enabled);
+			}
+			form.Dispose();
+		}
+
+		[Fact]
 		public void VersionsFehlerShowsTheWrongVersion()
 		{
 			new DBTables().TabelleUpdate("MISC", "VERSION='1'", "");
@@ -216,8 +229,6 @@ namespace AnstossEditor.Tests
 			int iBilder = 0;
 			Antworte(f =>
 			{
-				// No window manager under Xvfb activates the dialog; it is activated by hand.
-				typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { EventArgs.Empty });
 				ListView lv = Feld<ListView>(f, "listView1");
 				iBilder = lv.Items.Count;
 				lv.Items[iBilder - 1].Selected = true;

@@ -47,9 +47,8 @@ namespace AnstossEditor.Controls
 		
 		private void button1_Click(object sender, EventArgs e)
 		{
-			// The form is hidden, not closed, so the same instance keeps its state and can be
-			// shown again.
-			this.Hide();
+			// Setting DialogResult ends ShowDialog; the form is hidden, not disposed.
+			this.DialogResult = DialogResult.OK;
 		}
 		
 		private void richTextBox3_TextChanged(object sender, System.EventArgs e)

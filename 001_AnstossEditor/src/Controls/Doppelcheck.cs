@@ -595,9 +595,9 @@ namespace AnstossEditor.Controls
 		#region buttonCheckClose_Click
 		private void buttonCheckClose_Click(object sender, System.EventArgs e)
 		{
-				// Hides instead of closing, so the instance and its results remain for a later
-				// Show.
-				this.Hide();
+				// Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so the
+				// instance and its results remain for a later Show.
+				this.DialogResult = DialogResult.Cancel;
 		}
 		#endregion buttonCheckClose_Click
 

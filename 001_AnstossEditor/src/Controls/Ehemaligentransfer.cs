@@ -299,8 +299,9 @@ namespace AnstossEditor.Controls
 
 		private void buttonETHolenCancel_Click(object sender, System.EventArgs e)
 		{
-			// Hide keeps the form alive, so the public comboboxes stay readable afterwards.
-			this.Hide();
+			// Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so the public
+			// comboboxes stay readable afterwards.
+			this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		}
 
 		private void buttonETHolenOK_Click(object sender, System.EventArgs e)

@@ -414,10 +414,10 @@ namespace AnstossEditor.Controls
 
     private void button5JahreClose_Click(object sender, System.EventArgs e)
     {
-      // The file is rewritten each time the dialog is closed with this button. Hide keeps the form
-      // instance, so it can be shown again.
+      // The file is rewritten each time the dialog is closed with this button. Setting DialogResult
+      // ends ShowDialog and keeps the form instance, so it can be shown again.
       ErstelleTxTFile();
-      this.Hide();
+      this.DialogResult = DialogResult.Cancel;
     }
 
     private void button5JahreAdd_Click(object sender, System.EventArgs e)

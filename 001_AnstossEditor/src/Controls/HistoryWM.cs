@@ -352,8 +352,9 @@ namespace AnstossEditor.Controls
 		// 
 		private void buttonWMHistoryClose_Click(object sender, System.EventArgs e)
 		{
-			// The form is only hidden, so this instance can be shown again.
-			this.Hide();
+			// Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so this
+			// instance can be shown again.
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 

@@ -282,9 +282,9 @@ namespace AnstossEditor.Controls
 				}
 				else
 				{
-					// First the value is tried as a file name relative to Path. Only if that
-					// cannot be read is it treated as an outside file to import.
-					string strAbsFilename = Path + "\\" + value;
+					// First the value is tried as a file name relative to Path, whose '\' Mono
+					// needs as '/'. Only if that cannot be read is it an outside file to import.
+					string strAbsFilename = Path.Replace('\\', '/') + "/" + value;
 					bmp = CFlipper.GetBitmap (strAbsFilename);
 					
 					if (bmp == null) 

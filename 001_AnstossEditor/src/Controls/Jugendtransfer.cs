@@ -291,7 +291,7 @@ namespace AnstossEditor.Controls
 
 		private void buttonJTHolenCancel_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void buttonJTHolenOK_Click(object sender, System.EventArgs e)
@@ -302,8 +302,8 @@ namespace AnstossEditor.Controls
 		}
 
 		/// <summary>
-		/// Load fires only on the first show. Because the buttons only hide the form, reopening it
-		/// keeps the previous lists.
+		/// Load fires only on the first show. Because the buttons hide the form, not dispose it,
+		/// reopening it keeps the previous lists.
 		/// </summary>
 		private void Jugendtransfer_Load(object sender, System.EventArgs e)
 		{

@@ -561,9 +561,9 @@ namespace AnstossEditor.Controls
 		}
 		private void buttonKKClose_Click(object sender, System.EventArgs e)
 		{
-			// The form is hidden, not closed, so the same instance can be shown again with its
-			// current region still selected.
-			this.Hide();
+			// Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so the same
+			// instance can be shown again with its current region still selected.
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void cbKulturkreis_SelectedIndexChanged(object sender, System.EventArgs e)

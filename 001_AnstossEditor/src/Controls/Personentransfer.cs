@@ -168,7 +168,7 @@ namespace AnstossEditor.Controls
 
 		private void buttonCancel_Click(object sender, System.EventArgs e)
 		{
-			this.Hide();
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		private void buttonOK_Click(object sender, System.EventArgs e)

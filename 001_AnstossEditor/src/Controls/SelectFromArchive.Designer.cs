@@ -99,7 +99,7 @@ namespace AnstossEditor.Controls
 			this.Name = "SelectFromArchive";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Aus Archiv wählen";
-			this.Activated += new System.EventHandler(this.SelectFromArchive_Activated);
+			this.Shown += new System.EventHandler(this.SelectFromArchive_Activated);
 			this.ResumeLayout(false);
 
 		}

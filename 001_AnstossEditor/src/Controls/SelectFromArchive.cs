@@ -44,8 +44,8 @@ namespace AnstossEditor.Controls
 		#region Misc
 		private void SelectFromArchive_Activated(object sender, System.EventArgs e)
 		{
-			// The list is rebuilt on every activation, and the image list keeps growing because it
-			// is never cleared.
+			// The list is rebuilt each time the dialog is shown, and the image list keeps growing
+			// because it is never cleared.
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			listView1.BeginUpdate();
 			listView1.Items.Clear();
@@ -111,9 +111,10 @@ namespace AnstossEditor.Controls
 			while ((s = archiv.GetNextFileName(p)) != null)
 				names.Add(s);
 			archiv.GetFileNameEnd(p);
-			string strOrdner = System.IO.Path.GetDirectoryName(strPrefix);
-			if (System.IO.Directory.Exists(strOrdner))
-				names.AddRange(System.IO.Directory.GetFiles(strOrdner));
+			// The folders on disk may differ in case from the prefix (DATA.A2006/EMBLEM/64X64), so
+			// the whole data folder is searched.
+			if (System.IO.Directory.Exists("Data.A2006"))
+				names.AddRange(System.IO.Directory.GetFiles("Data.A2006", "*", System.IO.SearchOption.AllDirectories));
 			foreach (string strName in names)
 			{
 				if (re.IsMatch(strName.Replace('\\', '/')))

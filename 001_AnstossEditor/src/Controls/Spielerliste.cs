@@ -323,9 +323,9 @@ namespace AnstossEditor.Controls
 
 		private void buttonSpielervergleichClose_Click(object sender, System.EventArgs e)
 		{
-			// Hidden rather than closed, so the instance stays usable for later ShowSpielerliste
-			// calls. With ControlBox off, this button is the only way out.
-			this.Hide();
+			// Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so the instance
+			// stays usable for later calls. With ControlBox off, this button is the only way out.
+			this.DialogResult = DialogResult.Cancel;
 		}//private void buttonSpielervergleichClose_Click(object sender, System.EventArgs e)
 
 		private void radioButtonFeldspieler_Click(object sender, System.EventArgs e)

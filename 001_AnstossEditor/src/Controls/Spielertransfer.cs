@@ -319,12 +319,12 @@ namespace AnstossEditor.Controls {
 			}
 		}
 		private void buttonSTHolenCancel_Click(object sender, System.EventArgs e) {
-		    Hide();
+		    DialogResult = DialogResult.Cancel;
 		}
 
         private void buttonSTHolenOK_Click(object sender, System.EventArgs e) {
-            // Cancel leaves DialogResult unchanged. The form is only hidden, so the caller can
-            // still read the public combo boxes.
+            // Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so the caller
+            // can still read the public combo boxes.
             DialogResult = DialogResult.OK;
             Hide();
         }

@@ -179,7 +179,7 @@ namespace AnstossEditor.Controls
 
 		private void buttonStartjahrCancel_Click(object sender, System.EventArgs e)
 		{
-			Hide();		
+			DialogResult = DialogResult.Cancel;
 		}
 
 		private void buttonStartjahrOk_Click(object sender, System.EventArgs e)
@@ -193,6 +193,7 @@ namespace AnstossEditor.Controls
 			DialogResult ret = MessageBox.Show(this, "Wollen Sie das Startjahr ändern?\n\n","Achtung! Durch diese Aktion werde die Daten dem neuen Startjahr angepasst.",MessageBoxButtons.YesNo);
 			if (ret == DialogResult.Yes)
 			{
+				DialogResult = DialogResult.OK;
 				Hide();
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 				StartjahrAendern(differenz);

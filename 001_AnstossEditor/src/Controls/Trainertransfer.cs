@@ -388,8 +388,9 @@ namespace AnstossEditor.Controls
 
     private void buttonNTHolenCancel_Click(object sender, System.EventArgs e)
     {
-      // Hide rather than Close keeps the form and its public boxes available to the caller.
-      Hide();
+      // Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so its public
+      // boxes stay available to the caller.
+      DialogResult = DialogResult.Cancel;
     }
 
     private void buttonNTHolenOK_Click(object sender, System.EventArgs e)

@@ -390,8 +390,9 @@ namespace AnstossEditor.Controls
 
 		private void buttonNTSwapCancel_Click(object sender, System.EventArgs e)
 		{
-			// Hiding rather than closing keeps the public combo boxes readable by the caller.
-			this.Hide();
+			// Setting DialogResult ends ShowDialog; the form is hidden, not disposed, so the public
+			// combo boxes stay readable by the caller.
+			this.DialogResult = DialogResult.Cancel;
 		}
 
 		// ------------
