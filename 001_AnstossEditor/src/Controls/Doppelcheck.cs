@@ -755,7 +755,7 @@ namespace AnstossEditor.Controls
 
 					// The file name is fixed, so every export goes to the same file in the chosen
 					// folder.
-					string strFilename	= strPath + "\\doppelte_spieler.txt";
+					string strFilename	= strPath + "/doppelte_spieler.txt";
 
 					AnstossEditor.Codes.DBConnection.BeginBusy();
 					cTextFile.WriteToFile(myDatasetSql, strFilename);
@@ -776,7 +776,10 @@ namespace AnstossEditor.Controls
 		{
 			//Ordner auswählen
 			FolderBrowserDialog dialog = new FolderBrowserDialog();
-			dialog.SelectedPath	=System.IO.Directory.GetCurrentDirectory() + "\\Data.A2006\\Transfer";
+			dialog.SelectedPath	=System.IO.Directory.GetCurrentDirectory() + "/Data.A2006/Transfer";
+			// The preset folder is made if missing, as the table exports make it; a missing one
+			// would be handed back on OK and the file could not be written.
+			System.IO.Directory.CreateDirectory(dialog.SelectedPath);
 			if( bExport == true )
 			{
 				dialog.Description	= "Bitte den Zielordner auswählen:";
