@@ -794,19 +794,21 @@ INSERT INTO LIGA (LIGA_ID, LAND, LIGA, STAFFEL, NAME, VERBAND_ID, HOEHERE_LIGA_I
 	(3, 56, 0, 0, 'Bundesliga', 0, 0, 2),
 	(4, 7, 0, 0, 'Primera División', 0, 0, 2),
 	(5, 30, 0, 0, 'Série A', 0, 0, 2),
-	(6, 40, 0, 0, 'J-League', 0, 0, 2);
+	(6, 40, 0, 0, 'J-League', 0, 0, 2),
+	(7, 3, 0, 0, 'Primera División', 0, 0, 1);
 INSERT INTO LIGATYP (LIGATYP_ID, LAND, LIGA, MODUS, TEAMS, PARALLEL, ABSTEIGER, RELEGATIONSPLAETZE) VALUES
 	(1, 12, 0, 1, 2, 1, 1, 0), (2, 12, 1, 1, 2, 1, 0, 0), (3, 56, 0, 1, 2, 1, 0, 0),
-	(4, 7, 0, 1, 2, 1, 0, 0), (5, 30, 0, 1, 2, 1, 0, 0), (6, 40, 0, 1, 2, 1, 0, 0);
+	(4, 7, 0, 1, 2, 1, 0, 0), (5, 30, 0, 1, 2, 1, 0, 0), (6, 40, 0, 1, 2, 1, 0, 0), (7, 3, 0, 1, 1, 1, 0, 0);
 
 INSERT INTO cities (id, stadtname, land_id, xkoordinate, ykoordinate, status, capital) VALUES
 	(1, 'Berlin', 12, 300, 120, 1, 1), (2, 'München', 12, 260, 330, 1, 0), (3, 'Wien', 56, 320, 140, 1, 1),
-	(4, 'Madrid', 7, 200, 200, 1, 1), (5, 'São Paulo', 30, 300, 400, 1, 0), (6, 'Tokio', 40, 350, 200, 1, 1);
+	(4, 'Madrid', 7, 200, 200, 1, 1), (5, 'São Paulo', 30, 300, 400, 1, 0), (6, 'Tokio', 40, 350, 200, 1, 1),
+	(7, 'Buenos Aires', 3, 280, 420, 1, 1);
 INSERT INTO STADION (STADION_ID, LAND_ID, NAME, ATMOSPHERE, FLUTLICHT, BLOCK_A, BLOCK_A_PLAETZE, HEIMBLOCK, GASTBLOCK, DACHTYP) VALUES
 	(1, 12, 'Spreestadion', 1, 1, 1, 20000, 0, 1, 0), (2, 12, 'Isarstadion', 1, 1, 1, 30000, 0, 1, 0),
 	(3, 12, 'Waldstadion', 1, 1, 1, 10000, 0, 1, 0), (4, 56, 'Praterstadion', 1, 1, 1, 25000, 0, 1, 0),
 	(5, 7, 'Estadio Central', 1, 1, 1, 40000, 0, 1, 0), (6, 30, 'Estádio Paulista', 1, 1, 1, 35000, 0, 1, 0),
-	(7, 40, 'Tokio Stadion', 1, 1, 1, 30000, 0, 1, 0);
+	(7, 40, 'Tokio Stadion', 1, 1, 1, 30000, 0, 1, 0), (8, 3, 'Estadio del Plata', 1, 1, 1, 30000, 0, 1, 0);
 INSERT INTO SPONSOR (SPONSOR_ID, LAND_ID, NAME, LOGO, BANDE, SPONSOR, GROESSE, Sparte, Engagement) VALUES
 	(1, 12, 'Autowerke Nord', 'corp_auto.aim', 1, 1, 1, 1, 1), (2, 12, 'Sportfernsehen', 'sport_tv.aim', 1, 2, 1, 2, 2),
 	(3, 56, 'Alpenbank', 'corp_bank.aim', 1, 1, 1, 1, 1), (4, 7, 'Solar S.A.', 'corp_solar.aim', 1, 1, 1, 1, 1),
@@ -836,11 +838,12 @@ INSERT INTO VEREIN (VEREIN_ID, LAND_ID, NAME, KURZFORM, KUERZEL, STADION, KONTIN
 	(108, 30, 'EC Paulista', 'Paulista', 'ECP', 6, 4, 0, 1, 109, 0, 0, 0, 2, 'São Paulo', 0, 'vom', 8000000, 5),
 	(109, 30, 'SC Litoral', 'Litoral', 'SCL', 6, 4, 0, 1, 110, 0, 0, 0, 1, 'São Paulo', 0, 'vom', 4000000, 5),
 	(110, 40, 'Tokio FC', 'Tokio', 'TFC', 7, 3, 0, 1, 111, 0, 0, 0, 2, 'Tokio', 0, 'vom', 9000000, 6),
-	(111, 40, 'Kanto United', 'Kanto', 'KAU', 7, 3, 0, 1, 113, 0, 0, 0, 1, 'Tokio', 0, 'vom', 6000000, 6);
+	(111, 40, 'Kanto United', 'Kanto', 'KAU', 7, 3, 0, 1, 113, 0, 0, 0, 1, 'Tokio', 0, 'vom', 6000000, 6),
+	(112, 3, 'CA Porteño', 'Porteño', 'CAP', 8, 4, 0, 1, 116, 0, 0, 0, 2, 'Buenos Aires', 0, 'vom', 7000000, 7);
 INSERT INTO TEAM (TEAM_ID, LAND, VEREIN, LIGA, STATUS) VALUES
 	(101, 12, 101, 1, 1), (102, 12, 101, 0, 0), (103, 12, 102, 1, 2), (104, 12, 103, 2, 1),
 	(105, 56, 104, 3, 1), (106, 56, 105, 3, 2), (107, 7, 106, 4, 1), (108, 7, 107, 4, 2),
-	(109, 30, 108, 5, 1), (110, 30, 109, 5, 2), (111, 40, 110, 6, 1), (113, 40, 111, 6, 2),
+	(109, 30, 108, 5, 1), (110, 30, 109, 5, 2), (111, 40, 110, 6, 1), (113, 40, 111, 6, 2), (116, 3, 112, 7, 1),
 	(112, 12, 12, 0, 0), (156, 56, 56, 0, 0), (114, 7, 7, 0, 0), (115, 3, 3, 0, 0), (130, 30, 30, 0, 0), (140, 40, 40, 0, 0);
 INSERT INTO gendata (TEAM_ID, NATIONALES_RENOMMEE, INTERNATIONALES_RENOMMEE, FINANZKRAFT, PREISKATEGORIE, TALENTKATEGORIE, LIGASTAERKE) VALUES
 	(101, 2, 2, 2, 2, 2, 1), (103, 3, 3, 3, 3, 3, 1);
