@@ -416,7 +416,7 @@ namespace AnstossEditor
 		}
 		private void open_forum_Click(object sender, System.EventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://forum.example/betatestforum/viewforum.php?f=54");
+			Support.Update();
 		}
 		private void open_wiki_Click(object sender, System.EventArgs e)
 		{
