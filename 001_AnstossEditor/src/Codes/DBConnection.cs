@@ -113,6 +113,7 @@ namespace AnstossEditor.Codes
 
 			if (DialogResult.OK == dlg.ShowDialog())
 			{
+				Save();
 				Connection   = null;
 				// The working file is deleted so the next Connection access copies it fresh from
 				// the newly opened file.
