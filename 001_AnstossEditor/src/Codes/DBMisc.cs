@@ -1254,9 +1254,9 @@ namespace AnstossEditor.Codes
 				return 0;
 			}
 			string sField = "SPIELER_ID";
-			// dStaerke.ToString() uses the current culture, so on a comma-decimal system 7.5
-			// becomes "7,5" in the SQL.
-			string where = "NomStaerke=" + dStaerke.ToString();
+			// dStaerke is written with the invariant culture, so on a comma-decimal system 7.5
+			// stays "7.5" in the SQL.
+			string where = "NomStaerke=" + dStaerke.ToString(System.Globalization.CultureInfo.InvariantCulture);
 			if(iLand > 0)
 			{
 				where += " AND LAND=" + iLand.ToString();
