@@ -1479,6 +1479,7 @@ namespace AnstossEditor.Controls
       if (!this.DeleteOrTransferPerson(this.personDirektor, "Sportdirektor"))
         return;
       this.ZeigeDirektorTransferDlg(-1, 63);
+      this.LeseSportdirektor();
     }
 
     private void buttonDirektorVerschieben_Click(object sender, EventArgs e)
