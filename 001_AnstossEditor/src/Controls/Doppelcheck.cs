@@ -81,7 +81,7 @@ namespace AnstossEditor.Controls
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			Sort[]	SortType	= new Sort[10] {Sort.String, Sort.String, Sort.String,
+			Sort[]	SortType	= new Sort[11] {Sort.Int, Sort.String, Sort.String, Sort.String,
 										Sort.String, Sort.String, Sort.String, Sort.Int,
 										Sort.Int, Sort.String, Sort.String};
 
