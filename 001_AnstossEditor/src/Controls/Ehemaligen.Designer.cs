@@ -446,7 +446,7 @@ namespace AnstossEditor.Controls
 
 				System.Data.OleDb.OleDbCommand cmd;
 				cmd = AnstossEditor.Codes.DBConnection.Connection.CreateCommand();
-				cmd.CommandText="SELECT * FROM EHEMALIGEPOOL WHERE " + sWhere;
+				cmd.CommandText="SELECT * FROM EHEMALIGEPOOL WHERE " + sWhere + " ORDER BY ehemaligen_id DESC";
 				cmd.Parameters.AddWithValue("nachname", (object)_Nachname ?? DBNull.Value);
 				cmd.Parameters.AddWithValue("vorname", (object)_Vorname ?? DBNull.Value);
 				using(System.Data.OleDb.OleDbDataReader dr=cmd.ExecuteReader())
