@@ -34,7 +34,7 @@ namespace AnstossEditor.Controls
 
 	//some max
 	private const int MAX_STADIONGEBAEUDE= 15;
-	private const int MAX_VEREINSGEBAEUDE= 8;
+	private const int MAX_VEREINSGEBAEUDE= 9;
 
 
 
@@ -921,8 +921,7 @@ namespace AnstossEditor.Controls
 																						this.cboxStadionStufe14,
 																						this.cboxStadionStufe15};
 
-			// Nine boxes exist here, one more than MAX_VEREINSGEBAEUDE, so loops that use the
-			// constant leave the last box out.
+			// Nine boxes exist here, one for each of the MAX_VEREINSGEBAEUDE club buildings.
 			cbVereinsGebaeude = new System.Windows.Forms.ComboBox[9]{	this.cboxVereinsGebaeude01, 
 																						this.cboxVereinsGebaeude02,
 																						this.cboxVereinsGebaeude03,
@@ -1057,8 +1056,7 @@ namespace AnstossEditor.Controls
 			dt=DS.Tables[0];
 
 			
-			// As above, but there are eight club rows, so a ninth club box is never filled from
-			// the database.
+			// As above, for the nine club rows.
 			for (int idxrow=0;idxrow < MAX_VEREINSGEBAEUDE ; idxrow ++)
 			{
 				String sText;
@@ -1285,9 +1283,8 @@ namespace AnstossEditor.Controls
 
 			SetzeStufen(cb.Text, cbVereinStufen[tag]);
 
-			// The club building boxes run to nine and carry tags 0 to 8, but sVereinsGebaeude
-			// holds only MAX_VEREINSGEBAEUDE (8) entries, so the ninth box still refreshes its
-			// levels but skips the exclusion step.
+			// The club building boxes run to nine and carry tags 0 to 8, and sVereinsGebaeude
+			// holds MAX_VEREINSGEBAEUDE (9) entries, one for each box.
 			if (tag<sVereinsGebaeude.Length)
 				ExcludeVereinsGebaeude (cb , ref sVereinsGebaeude[tag]);
 		}
