@@ -207,13 +207,12 @@ namespace AnstossEditor.Controls
 			this.composer.Haarfarbe = 4;
 			this.composer.Variante = 0;
 			this.composer.Typus = 0;
-			// A picture of its own is deleted from the data folder before the name is cleared. Any
-			// name that resolves under Path is removed here, including "pridenor.aim" when
-			// PridenorAim is set.
-			if(this.ImageName != null)
+			// A picture of its own is deleted from the data folder before the name is cleared. The
+			// shared "pridenor.aim" is never removed here.
+			if(this.filename != null)
 				if(this.Path != null)
 					if(this.Path.Length > 0)
-						if(this.ImageName.Length > 0)
+						if(this.filename.Length > 0)
 						{
 							string Path = System.IO.Path.Combine(this.Path, this.ImageName);
 							if(System.IO.File.Exists(Path))
@@ -678,12 +677,21 @@ namespace AnstossEditor.Controls
 
 		private void LoadImageFromFile (string strFilename)
 		{
+			bool bCorrectSize;
+			Bitmap bmp;
+			try
+			{
+				bmp = CreateBitmapFromFile (strFilename, out bCorrectSize);
+			}
+			catch (Exception e)
+			{
+				MessageBox.Show (e.Message,"Fehler beim Laden eines Bildes");
+				return;
+			}
+
 			// The picture now lives only in the image stream, so filename is cleared. That also
 			// stops UpdateCreated from replacing it with the composed face.
 			filename = null;
-
-			bool bCorrectSize;
-			Bitmap bmp = CreateBitmapFromFile (strFilename, out bCorrectSize);
 
 			imagestream = CreateImageStreamFromBitmap (ref bmp, strFilename, bCorrectSize);
 			pictureBox1.Image = bmp;
@@ -774,8 +782,8 @@ namespace AnstossEditor.Controls
 			if (fastmode == false) 
 			{
 				// The composed face is shown only when there is no picture of its own, no archive
-				// handler, and FastMode is off.
-				if (string.Empty == filename && sfa_handler == null) 
+				// handler, PridenorAim is off, and FastMode is off.
+				if (string.Empty == filename && PridenorAim == false && sfa_handler == null) 
 				{
 					pictureBox1.Image = composer.Image;
 				}
