@@ -9,12 +9,20 @@ namespace AnstossEditor.Controls
 
 	public partial class Int_Verbaende : System.Windows.Forms.Form
 	{
+		private bool bSpeichernFehlgeschlagen = false;
+
 		/// <summary>
 		/// Runs on every activation, so the fields are reread from the database each time the form
-		/// regains focus and any unsaved edits in the controls are replaced.
+		/// regains focus and any unsaved edits in the controls are replaced, except when the form
+		/// takes focus back after a failed save.
 		/// </summary>
 		private void Int_Verbaende_Activated(System.Object sender, System.EventArgs e)
 		{
+			if (bSpeichernFehlgeschlagen)
+			{
+				bSpeichernFehlgeschlagen = false;
+				return;
+			}
 			LoadData();
 		}
 
@@ -37,6 +45,7 @@ namespace AnstossEditor.Controls
 			// data saves.
 			if (SaveData() == false)
 			{
+				bSpeichernFehlgeschlagen = true;
 				this.Activate();
 				return;
 			}
