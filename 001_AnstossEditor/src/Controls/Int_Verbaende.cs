@@ -1952,8 +1952,8 @@ namespace AnstossEditor.Controls
 			{
 				// General
 				string SQLInhalt = "lfnr, kontinent_id, anrede, name, kuerzel";
-				// This matches on lfnr and kontinent_id together, while UpdateWeltWettDaten and
-				// UpdateSonstigeVerbandsdaten match on lfnr alone.
+				// This matches on lfnr and kontinent_id together, as do UpdateWeltWettDaten and
+				// UpdateSonstigeVerbandsdaten.
 				string SQLBedingung = "land_id=0 AND lfnr=" + ilfnr.ToString() + " AND kontinent_id= " + iKontinent.ToString();
 				string SQLOrderBy = "";
 				bool Konstante = false;
@@ -1984,8 +1984,14 @@ namespace AnstossEditor.Controls
 			{
 				string		SQLInhalt = "JAHR, VERBAND, LAND, CoVerband, CoLand";
 				string		SQLBedingung = "TURNIER_ID=" + iTurnier.ToString();
-				// ORDER BY JAHR makes iNext a position in year order: 0 is the earliest stored
-				// year and 1 is the next.
+				// When filling controls, only years from the next tournament on are read, so iNext
+				// counts from the first year that saving writes.
+				if (ausrichter != null)
+				{
+					SQLBedingung += " AND JAHR>=" + ((iTurnier == EM) ? cUtils.GetNaechstesEuroJahr(cDBMisc.GetStartJahr()) : cUtils.GetNaechstesWMJahr(cDBMisc.GetStartJahr()));
+				}
+				// ORDER BY JAHR makes iNext a position in year order: 0 is the earliest year
+				// read and 1 is the next.
 				string		SQLOrderBy = "ORDER BY JAHR";
 				bool		bIstUpdate = false;
 				DataSet		dsAusrichter;
@@ -2078,9 +2084,8 @@ namespace AnstossEditor.Controls
 			// earliest stored year and also sets iCoVerband_ID from that row, and
 			// UpdateAusrichterDaten writes that value whenever no co-host is chosen.
 			int		iVerband_ID = LeseAusrichter(iTurnier_ID, 0, null, null);
-			// Loading picks AUSRICHTER rows by position in year order, but saving picks them by
-			// computed year. Both refer to the same rows only when the two earliest stored years
-			// are these two.
+			// Loading picks AUSRICHTER rows by position in year order from the next tournament
+			// year on, and saving picks them by computed year.
 			iJahr				= cUtils.GetNaechstesWMJahr(cDBMisc.GetStartJahr());
 			iAusrichter			= cDBMisc.GetLandID(cbWmAusrichter.Text);
 			iCoAusrichter		= cDBMisc.GetLandID(cbWmCoAusrichter.Text);
@@ -2286,7 +2291,7 @@ namespace AnstossEditor.Controls
 					strKuerzel = "n/a";
 				}
 				string SQLWert = "anrede='" + cDBTables.NormalisiereString(strDdd1) + "', name='" + cDBTables.NormalisiereString(strVerbandText) + "', kuerzel='" + cDBTables.NormalisiereString(strKuerzel) + "'";
-				string SQLBedingung = "lfnr=" + iWettbewerb;
+				string SQLBedingung = "land_id=0 AND lfnr=" + iWettbewerb + " AND kontinent_id= " + iKontinent;
 				ret = cDBTables.TabelleUpdate("TURNIER", SQLWert, SQLBedingung);
 			}
 			return ret;
@@ -2347,7 +2352,7 @@ namespace AnstossEditor.Controls
 				ret = cDBTables.TabelleUpdate("VERBAND", SQLWert, SQLBedingung);
 
 				SQLWert = "anrede='" + cDBTables.NormalisiereString(strDdd2) + "', name='" + cDBTables.NormalisiereString(strWettText) + "'";
-				SQLBedingung = "lfnr=" + iWettbewerb;
+				SQLBedingung = "land_id=0 AND lfnr=" + iWettbewerb + " AND kontinent_id= " + iKontinent;
 				ret = cDBTables.TabelleUpdate("TURNIER", SQLWert, SQLBedingung);
 			}
 			return ret;
