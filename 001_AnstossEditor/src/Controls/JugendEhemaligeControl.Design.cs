@@ -1000,6 +1000,8 @@ namespace AnstossEditor.Controls
 		{
 			if (iLand_ID > 0)
 			{
+				bInitMode = true;
+
 				string ssSelect = "ehemaligen_id, land_id, vorname, nachname, kuenstlername, herkunft, mannschaftsteil, vereinid, facetextur, geburtstag, status, spiele_verein, tore_verein, spiele_nt, tore_nt";
 				string ssWhere = "vereinid=" + iVerein_ID.ToString();
 				string ssOrderBy = "ORDER BY mannschaftsteil";
@@ -1095,10 +1097,10 @@ namespace AnstossEditor.Controls
 					lvEhemalige.Items[0].Selected = true;
 				} 
 
-				// Ehemaligepool never sets bInitMode itself; this only clears it. The first-row
-				// selection above therefore runs the Before/After handlers if the flag was already
-				// false.
+				// bInitMode is set for the whole rebuild, so the first-row selection above does not
+				// run the save handler; the row is shown once the flag is cleared.
 				bInitMode = false;
+				ZeigeEhemaligen();
 			}
 		}
 		private void lvEhemalige_BeforeIndexChanged(object sender, int index)
