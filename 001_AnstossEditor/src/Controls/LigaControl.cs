@@ -660,7 +660,8 @@ namespace AnstossEditor.Controls
 			// The position lives in the low byte, so adding the index difference moves the team
 			// one place while the flag bits stay as they are. Moving from place 4 to place 3 turns
 			// 0x0104 into 0x0103.
-			usTeam1   += (UInt16) iPosDiff;
+			if (sTeam1 != "")
+				usTeam1   += (UInt16) iPosDiff;
 			UInt16   teamflag1 = cUtils.ErmittleTeamFlag(iLigaEbene, iIndex2a, usTeam1, iAnzahlTeams, iAnzahlAbgestiegen, iAnzahlAufgestiegen);
 
 			int      iIndex1b = iPlatz1;
@@ -669,7 +670,8 @@ namespace AnstossEditor.Controls
 			UInt16   usTeam2  = cDBMisc.GetTeamStatus(sTeam2);
 			// The second team moves the opposite way; this is unsigned arithmetic, so a status
 			// whose low byte is already 0 would borrow from the flag bits.
-			usTeam2   -= (UInt16) iPosDiff;
+			if (sTeam2 != "")
+				usTeam2   -= (UInt16) iPosDiff;
 			UInt16   teamflag2 = cUtils.ErmittleTeamFlag(iLigaEbene, iIndex1b, usTeam2, iAnzahlTeams, iAnzahlAbgestiegen, iAnzahlAufgestiegen);
 
 			// The cup indices follow the teams to their new rows; without this a later "remove
