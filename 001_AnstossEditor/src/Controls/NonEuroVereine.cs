@@ -583,7 +583,9 @@ namespace AnstossEditor.Controls
 			bInitMode = false;
 			// Set only after bInitMode is cleared, so the cascade from country to league to club
 			// runs and loads the first club of iLand_ID.
+			save_sema++;
 			cbLand.Text = cDBMisc.GetLandName(iLand_ID);
+			save_sema--;
 			DBConnection.EndBusy();
 		}
 		private void InitLigaDatas()
