@@ -58,7 +58,7 @@ namespace AnstossEditor.Controls
 		int      iLand_ID   = 12;
 		/// <summary>
 		/// This flag is shared by all three lists. It is set by create and delete and cleared by
-		/// the next BeforeIndexChanged of any list, or by LeseSponsoren.
+		/// the next BeforeIndexChanged of any list, or by the Lese readers.
 		/// </summary>
 		bool     bGeradeGeloeschtOderAngelegt = false;
 		/// <summary>
@@ -692,6 +692,7 @@ namespace AnstossEditor.Controls
 				ausruesterData.Enabled     = true;
 				lvSATAusruester.EndUpdate();
 			}
+			bGeradeGeloeschtOderAngelegt = false;
 		}
 
 		private void lvSATAusruester_BeforeIndexChanged(object sender, int index)
@@ -810,6 +811,7 @@ namespace AnstossEditor.Controls
 				tvsenderData.Enabled   = true;
 				lvSATSender.EndUpdate();
 			}
+			bGeradeGeloeschtOderAngelegt = false;
 		}
 
 		private void lvSATSender_BeforeIndexChanged(object sender, int index)
