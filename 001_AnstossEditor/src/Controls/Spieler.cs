@@ -671,6 +671,7 @@ namespace AnstossEditor.Controls
 		public static Spieler Create(string _Nachname, string _Vorname, int _Land, int _Sprache1, int _Verein, bool _Kader)
 		{
 			int nSpielerID = 0;
+			bool bInserted = false;
 
 			// New players get a random birth date for an age between 18 and 30.
 			DateTime birthday = Utils.GetRandomDateByAge(18, 30);
@@ -691,6 +692,7 @@ namespace AnstossEditor.Controls
 				cmd.Parameters.AddWithValue("VEREIN", _Verein);
 				cmd.Parameters.AddWithValue("KADER", _Kader);
 				cmd.ExecuteNonQuery();
+				bInserted = true;
 			}
 			catch (Exception ex)
 			{
@@ -698,15 +700,16 @@ namespace AnstossEditor.Controls
 			}
 
 			// lese die ID des neuen Spielers aus
+			if (bInserted)
 			try
 			{
 				// The new row is found again by its first and last name. If several players share
-				// both names, the first row returned wins.
+				// both names, the row with the highest ID wins.
 				string where;
 				where = "(NAME=? AND VORNAME=?)";
 
 				cmd = DBConnection.Connection.CreateCommand();
-				cmd.CommandText = "SELECT * FROM SPIELER WHERE " + where;
+				cmd.CommandText = "SELECT * FROM SPIELER WHERE " + where + " ORDER BY SPIELER_ID DESC";
 				cmd.Parameters.AddWithValue("NAME", _Nachname);
 				cmd.Parameters.AddWithValue("VORNAME", _Vorname);
 
