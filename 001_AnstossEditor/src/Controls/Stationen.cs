@@ -625,6 +625,7 @@ namespace AnstossEditor.Controls
 				" WHERE ((LAND_ID=" + iLand.ToString() + ") AND (NATIONALMANNSCHAFT=True))";
 			try
 			{
+				strLandKuerzel	 = cDBMisc.GetLandNameKuerzel(iLand);
 				DataSet ds = cDBTables.TabelleSelect(strCommandTrans); 
 				DataTable dt = ds.Tables[0];
 				if ( dt.Rows.Count > 0 ) 
@@ -760,7 +761,7 @@ namespace AnstossEditor.Controls
 			ListViewItem myli = new ListViewItem(strVon);
 			myli.SubItems.Add(strBis);
 			myli.SubItems.Add(textBoxStationTeam.Text);
-			// The country code comes from the last source list that had a national team, not from
+			// The country code comes from the country whose source list is shown, not from
 			// the team row picked.
 			myli.SubItems.Add(strLandKuerzel);
 			lvStationen.Items.Insert(index, myli);
