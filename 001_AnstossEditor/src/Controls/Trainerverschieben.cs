@@ -11,7 +11,7 @@ namespace AnstossEditor.Controls
 	/// <summary>
 	/// Zusammenfassung für Trainerverschieben.
 	/// </summary>
-	public class Trainerverschieben : Form
+	public partial class Trainerverschieben : Form
 	{
 
 		#region Deklarationen
