@@ -1729,11 +1729,11 @@ namespace AnstossEditor.Controls
 				", AUSWAERTSSTUTZENTYP=" + iAuswaertsstutzenTyp.ToString()+
 				", AUSWAERTSEIGENETEXTUR='" + cDBTables.NormalisiereString(strAuswaertseigenTextur) + "'"+
 				", SPONSOR=" + GetSponsorID(cbVereinSponsor.SelectedItem.ToString())+
-				", AUSRUESTER=" + GetSponsorID(cbVereinSponsor.SelectedItem.ToString())+
+				", AUSRUESTER=" + iAusruester.ToString()+
 				", ERZRIVALE=" + cDBMisc.GetVereinID(iLand_ID, cbFanRivalen1.SelectedItem.ToString())+
 				", FANFREUNDSCHAFT=" + cDBMisc.GetVereinID(iLand_ID,cbFanFreundschaft.SelectedItem.ToString())+
 				", LAUFZEITSPONSOR=" + cbVereinSponsorRestdauer.SelectedIndex.ToString()+
-				", LAUFZEITAUSRUESTER=" + cbVereinSponsorRestdauer.SelectedIndex.ToString()+
+				", LAUFZEITAUSRUESTER=" + iAusruesterRest.ToString()+
 				", AKTIENGESELLSCHAFT=" + checkBoxVereinAG.Checked.ToString()+
 				", FANAUFKOMMEN=" + cbFanAufkommen.SelectedIndex.ToString()+
 				", HAUPTFANCLUB='" + cDBTables.NormalisiereString(textBoxFanclub.Text) + "'"+
