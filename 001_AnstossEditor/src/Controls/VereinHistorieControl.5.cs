@@ -56,7 +56,7 @@ namespace AnstossEditor.Controls
             {
                 MessageBox.Show("Ein Team kann nicht in 2 Ligen zu gleicher Zeit gewesen sein. Bitte ändern.");
                 // Resetting SelectedIndex raises this handler again with the new index.
-                cbHistWannErsteLiga.SelectedIndex = 0;
+                cbHistWannErsteLiga.SelectedIndex = (cbHistWannZweiteLiga.SelectedIndex == 0) ? 1 : 0;
             }
         }
 
@@ -68,7 +68,7 @@ namespace AnstossEditor.Controls
                 cbHistWannErsteLiga.SelectedIndex == cbHistWannZweiteLiga.SelectedIndex)
             {
                 MessageBox.Show("Ein Team kann nicht in 2 Ligen zu gleicher Zeit gewesen sein. Bitte ändern.");
-                cbHistWannZweiteLiga.SelectedIndex = 0;
+                cbHistWannZweiteLiga.SelectedIndex = (cbHistWannErsteLiga.SelectedIndex == 0) ? 1 : 0;
             }
         }
 
