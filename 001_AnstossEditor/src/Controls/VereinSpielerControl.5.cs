@@ -90,7 +90,7 @@ namespace AnstossEditor.Controls
 
       // The current selections must be read before any Items.Clear() below, because clearing a
       // ComboBox resets its SelectedIndex to -1 and the player's chosen levels would be lost.
-      int iCreInp = cbASpielerKreativitaet.SelectedIndex;
+      int iCreInp = bTW ? 0 : cbASpielerKreativitaet.SelectedIndex;
       int iPraInp = cbASpielerPraesenz.SelectedIndex;
       int iInsInp = cbASpielerInstinkt.SelectedIndex;
 
@@ -303,7 +303,7 @@ namespace AnstossEditor.Controls
       SpielerBaseData.SqlUpdate();
       dBasisWertIP = cAutoGen.ErmittleNSTW(SpielerBaseData);
       SpielerBaseData.SqlSelect(); // ausnahmestufen nach unten korrigieren
-      AusnahmeStaerkePruefung(dBasisWertIP, false);
+      AusnahmeStaerkePruefung(dBasisWertIP, true);
       iSpielerAusnahmeStaerke = cAutoGen.ErmittleAusnahmeStaerke(dBasisWertIP, SpielerBaseData);
       dNominelleStaerkeIP = dBasisWertIP + iSpielerAusnahmeStaerke;
       SpielerBaseData["NS"] = dNominelleStaerkeIP;
