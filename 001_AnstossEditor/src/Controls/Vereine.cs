@@ -813,7 +813,9 @@ namespace AnstossEditor.Controls
 			// bInitMode is cleared first because cbVerein_SelectedIndexChanged loads nothing while
 			// it is set. If this changes the selection, the country, league and club chain then
 			// runs.
+				save_sema++;
 			cbLand.Text = cDBMisc.GetLandName(iLand_ID);
+				save_sema--;
 			Codes.DBConnection.EndBusy();
 
 		}
