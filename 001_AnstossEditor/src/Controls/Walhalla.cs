@@ -257,7 +257,8 @@ namespace AnstossEditor.Controls
 			if ((int) MouseButtons.Left == (int) e.Button)
 			{
 				// Records the press position as the start of the drag.
-				MakeVector(e.X, e.Y);
+				m_iLastMouseX = e.X;
+				m_iLastMouseY = e.Y;
 				m_bMousePressed = true;
 				Invalidate();
 			}
