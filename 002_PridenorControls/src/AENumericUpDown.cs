@@ -27,7 +27,7 @@ namespace Pridenor.Controls
                     // recursion stops after one pass.
                     this.Text = Minimum.ToString();
                 }
-                else if(Convert.ToDecimal(this.Text) < Minimum)
+                else if(!this.ContainsFocus && Convert.ToDecimal(this.Text) < Minimum)
                 {
                     this.Text = Minimum.ToString();
                 }
