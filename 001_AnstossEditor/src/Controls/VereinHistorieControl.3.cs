@@ -151,7 +151,8 @@ namespace AnstossEditor.Controls
         /// <summary>
         /// Enables the first-league dropdown only while its box is checked. When both leagues are
         /// checked and point to the same season index, the user is warned and the first-league
-        /// choice is reset to index 0, because a club cannot play in two leagues at once.
+        /// choice is reset to index 0, or to 1 where the other holds 0, because a club cannot play
+        /// in two leagues at once.
         /// </summary>
         private void checkBoxHistWarErsteLiga_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -163,14 +164,14 @@ namespace AnstossEditor.Controls
                 {
                     System.Windows.Forms.MessageBox.Show("Ein Team kann nicht in 2 Ligen zu gleicher Zeit gewesen " +
                         "sein. Bitte ändern.");
-                    this.cbHistWannErsteLiga.SelectedIndex = 0;
+                    this.cbHistWannErsteLiga.SelectedIndex = (this.cbHistWannZweiteLiga.SelectedIndex == 0) ? 1 : 0;
                 }
             }
         }
 
         /// <summary>
         /// Same rule as the first-league handler, but here the second-league choice is the one
-        /// reset to index 0.
+        /// reset.
         /// </summary>
         private void checkBoxHistWarZweiteLiga_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -182,7 +183,7 @@ namespace AnstossEditor.Controls
                 {
                     System.Windows.Forms.MessageBox.Show("Ein Team kann nicht in 2 Ligen zu gleicher Zeit gewesen " +
                         "sein. Bitte ändern.");
-                    this.cbHistWannZweiteLiga.SelectedIndex = 0;
+                    this.cbHistWannZweiteLiga.SelectedIndex = (this.cbHistWannErsteLiga.SelectedIndex == 0) ? 1 : 0;
                 }
             }
         }
