@@ -408,6 +408,7 @@ namespace AnstossEditor.Controls
 			AnstossEditor.Codes.DBTables cDBTables = new AnstossEditor.Codes.DBTables();
 			
 			int iID = 0;
+			bool bInserted = false;
 
 			// Random Birthday
 			System.DateTime time = AnstossEditor.Codes.Utils.GetRandomDateByAge(40, 70);
@@ -432,6 +433,7 @@ namespace AnstossEditor.Controls
                 cmd.Parameters.AddWithValue("facetextur", (object)sFace ?? DBNull.Value);
 
                 cmd.ExecuteNonQuery();
+                bInserted = true;
             }
 			catch(Exception ex)
 			{
@@ -440,6 +442,7 @@ namespace AnstossEditor.Controls
 
 
 			// get fresh ID
+			if (bInserted)
 			try
 			{
 				string		sWhere = "(nachname=? AND vorname=?)";

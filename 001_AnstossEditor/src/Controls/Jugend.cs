@@ -438,6 +438,7 @@ namespace AnstossEditor.Controls
 			// If the insert or the lookup fails, the ID stays 0 and the returned control loads the
 			// row with ID 0, if any.
 			int nID = 0;
+			bool bInserted = false;
 
 			OleDbCommand myCommand = DBConnection.Connection.CreateCommand();
 			try 
@@ -446,20 +447,21 @@ namespace AnstossEditor.Controls
 				myCommand.Parameters.AddWithValue("VORNAME", _Vorname == null ? (object)DBNull.Value : _Vorname);
 				myCommand.Parameters.AddWithValue("NACHNAME", _Nachname == null ? (object)DBNull.Value : _Nachname);
 				myCommand.ExecuteNonQuery();
-
+				bInserted = true;
 			}
 			catch(Exception err)
 			{
 				new ExceptionDialog(err);
 			}
 
+			if (bInserted)
 			try
 			{
 				// The new row is found again by first and last name; when several rows share both
-				// names, the first one read is taken, and GetValue(0) is taken as the ID column.
+				// names, the newest is taken, and GetValue(0) is taken as the ID column.
 				string where = "(NACHNAME=? AND VORNAME=?)";
 				myCommand = DBConnection.Connection.CreateCommand();
-				myCommand.CommandText = "SELECT * FROM JUGENDPOOL WHERE " + where; 
+				myCommand.CommandText = "SELECT * FROM JUGENDPOOL WHERE " + where + " ORDER BY JUGENDPOOL_ID DESC";
 				// Parameters are bound by position, so last name must come before first name here,
 				// unlike in the INSERT above.
 				myCommand.Parameters.AddWithValue("NACHNAME", _Nachname == null ? (object)DBNull.Value : _Nachname);

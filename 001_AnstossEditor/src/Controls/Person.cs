@@ -452,6 +452,7 @@ namespace AnstossEditor.Controls
 			// lets create a sql statement
 			Codes.DBTables ctrlDBTables	= new DBTables();
 			int PersonID				= 0;
+			bool bInserted				= false;
 			// New persons get a random birth date for an age between 30 and 60.
 			DateTime Geburtstag			= Utils.GetRandomDateByAge(30, 60);
 			string FaceImageName		= ImageComposer.GetPerson(_Berufsgruppe, -1);
@@ -474,6 +475,7 @@ namespace AnstossEditor.Controls
 				cmd.Parameters.Add("FACETEXTUR", (FaceImageName == null) ? (object)DBNull.Value : FaceImageName);
 
 				cmd.ExecuteNonQuery();
+				bInserted = true;
 			}
 			catch(Exception ex)
 			{
@@ -481,14 +483,15 @@ namespace AnstossEditor.Controls
 			}
 
 			// hole die generierte ID
+			if (bInserted)
 			try 
 			{
-				// The new id is read back by matching last and first name, so a duplicate name
-				// pair can return another person's row.
+				// The new id is read back by matching last and first name; of a duplicate name pair
+				// the newest row is taken.
 				string Where = "(NAME=? AND VORNAME=?)";
 
 				cmd = DBConnection.Connection.CreateCommand();
-				cmd.CommandText = "SELECT * FROM PERSON WHERE " + Where;
+				cmd.CommandText = "SELECT * FROM PERSON WHERE " + Where + " ORDER BY PERSON_ID DESC";
 				cmd.Parameters.Add("NAME", ctrlDBTables.NormalisiereString(_Nachname));
 				cmd.Parameters.Add("VORNAME", ctrlDBTables.NormalisiereString(_Vorname));
 				OleDbDataReader reader = null;

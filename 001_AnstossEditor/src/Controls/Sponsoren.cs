@@ -364,6 +364,7 @@ namespace AnstossEditor.Controls
 		}
 		public static Sponsoren Create(string _Name, int _Land, int _Art) {
 			int Id = 0;
+			bool bInserted = false;
 			OleDbCommand cmd = DBConnection.Connection.CreateCommand();
 			try {
 				cmd.CommandText = "INSERT INTO SPONSOR (LAND_ID, NAME, SPONSOR ) VALUES (?, ?, ?)";
@@ -371,17 +372,19 @@ namespace AnstossEditor.Controls
 				cmd.Parameters.AddWithValue("NAME", _Name == null ? (object)System.DBNull.Value : _Name);
 				cmd.Parameters.AddWithValue("SPONSOR", _Art);
 				cmd.ExecuteNonQuery();
+				bInserted = true;
 			} catch (Exception ex) {
 				new ExceptionDialog(ex);
 			}
 
 			// The new ID is found by selecting on the three inserted values; with duplicates the
-			// first row read wins, and if nothing matches Id stays 0.
+			// newest row wins, and if nothing matches Id stays 0.
+			if (bInserted)
 			try {
 				string sWhere = "(LAND_ID=? AND NAME=? AND SPONSOR=?)";
 
 				cmd = DBConnection.Connection.CreateCommand();
-				cmd.CommandText = "SELECT * FROM SPONSOR WHERE " + sWhere;
+				cmd.CommandText = "SELECT * FROM SPONSOR WHERE " + sWhere + " ORDER BY SPONSOR_ID DESC";
 				cmd.Parameters.AddWithValue("LAND_ID", _Land);
 				cmd.Parameters.AddWithValue("NAME", _Name == null ? (object)System.DBNull.Value : _Name);
 				cmd.Parameters.AddWithValue("SPONSOR", _Art);
