@@ -108,6 +108,10 @@ namespace AnstossEditor.Tests
 			Assert.Equal(101L, Convert.ToInt64(Spalte("VEREIN", id)));
 			Assert.Equal(0L, Convert.ToInt64(Spalte("KADER", id)));
 			Assert.InRange(Convert.ToDouble(Spalte("NS", id)), 5.0, 5.5);
+
+			// A new player of the same name as TW Müller is the new row, not Müller.
+			Spieler zweiter = Spieler.Create((string)Spalte("NAME", 1), (string)Spalte("VORNAME", 1), 12, 1, 101, false);
+			Assert.Equal(Convert.ToInt32(Wert("SELECT MAX(SPIELER_ID) FROM SPIELER")), zweiter.ID);
 		}
 
 		[Fact]

@@ -32,6 +32,12 @@ namespace AnstossEditor.Tests
 			Assert.Equal("Weltbund", Feld<TextBox>(form, "textBox_wwVerband").Text);
 			Assert.Equal(40L, Convert.ToInt64(Wert("SELECT CoLand FROM AUSRICHTER WHERE TURNIER_ID=2 AND JAHR=2006")));
 			Assert.Equal("Japan", Feld<ComboBox>(form, "cbWmCoAusrichter").Text);
+
+			// From start year 2007 the next world cup is the one of 2010.
+			Wert("UPDATE MISC SET STARTJAHR=2007");
+			form = new Int_Verbaende();
+			Rufe(form, "Int_Verbaende_Activated", null, EventArgs.Empty);
+			Assert.Equal("Brasilien", Feld<ComboBox>(form, "cbWmAusrichter").Text);
 		}
 
 		[Fact]

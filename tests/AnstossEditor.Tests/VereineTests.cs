@@ -42,6 +42,11 @@ namespace AnstossEditor.Tests
 			Assert.Equal("Spree 1900", ((TextBox)Feld(verein, "textBoxKurzname")).Text);
 			Assert.Equal(5m, ((NumericUpDown)Feld(historie, "numeric10JahrePlatz00")).Value);
 			Assert.Equal(5L, Convert.ToInt64(Wert("SELECT liga1platz FROM VEREIN_HIST10 WHERE verein_id=101 AND saison=-1")));
+
+			// A former player added beside Alt (300 games) starts with none, and Alt keeps his.
+			Rufe(jugend, "buttonEhemHinzufuegen_Click", null, EventArgs.Empty);
+			Assert.Equal(0L, Convert.ToInt64(Wert("SELECT spiele_verein FROM EHEMALIGEPOOL WHERE ehemaligen_id<>1")));
+			Assert.Equal(300L, Convert.ToInt64(Wert("SELECT spiele_verein FROM EHEMALIGEPOOL WHERE ehemaligen_id=1")));
 		}
 
 		[Fact]
@@ -83,6 +88,7 @@ namespace AnstossEditor.Tests
 				Assert.Empty(fenster.MdiChildren);
 				Assert.True(Feld<MenuItem>(fenster, "menuItemDateiLaden").Enabled);
 				Assert.Equal(strKnopf == "buttonOK" ? "Spree 1900" : "Spree Berlin", Wert("SELECT KURZFORM FROM VEREIN WHERE VEREIN_ID=101"));
+				Assert.Equal(5L, Convert.ToInt64(Wert("SELECT AUSRUESTER FROM VEREIN WHERE VEREIN_ID=101")));
 			}
 		}
 	}
