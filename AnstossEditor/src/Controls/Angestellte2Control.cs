@@ -1046,7 +1046,7 @@ namespace AnstossEditor.Controls
 
 		private void ZeigeMedTransferDlg (int _PersID, int _Beruf, bool bReload)
 		{
-			int[] ai = { 38, 33, 34 };
+			int[] ai = { Utils.VEREINSARZT, Utils.PHYSIOTHERAPEUT, Utils.PSYCHOLOGE };
 
 			if (ZeigeTransferDlg (_PersID, _Beruf, ai, personMed) || bReload)
 				LeseMedPers();
@@ -1308,7 +1308,7 @@ namespace AnstossEditor.Controls
     /// </summary>
     private void ZeigePRTransferDlg(int _PersID, int _Beruf, bool bReload)
     {
-      int[] ai = new int[2]{ 35, 36 };
+      int[] ai = new int[2]{ Utils.FANBEAUFTRAGTER, Utils.PRESSESPRECHER };
       if (!this.ZeigeTransferDlg(_PersID, _Beruf, ai, this.personPR) && !bReload)
         return;
       this.LesePR();
@@ -1384,7 +1384,7 @@ namespace AnstossEditor.Controls
     {
       if (this.iLand_ID <= 0)
         return;
-      DataTable table = this.cDBTables.TabelleSelect("PERSON", "PERSON_ID", "VEREIN=" + this.iVerein_ID.ToString() + " AND (BERUF=" + 63.ToString() + ")", "", false).Tables[0];
+      DataTable table = this.cDBTables.TabelleSelect("PERSON", "PERSON_ID", "VEREIN=" + this.iVerein_ID.ToString() + " AND (BERUF=" + Utils.SPORTDIREKTOR.ToString() + ")", "", false).Tables[0];
       if (table.Rows.Count > 0)
       {
         DataRow dataRow = table.Rows[0];
@@ -1458,7 +1458,7 @@ namespace AnstossEditor.Controls
 
       ArrayList pool = this.cDBMisc.GetVorZuNameAusPoolFuerPersonen(iKultur);
       int iTyp = 0;
-      Person newPerson = Person.Create(Convert.ToString(pool[0]), Convert.ToString(pool[1]), this.iLand_ID, this.iVerein_ID, 63, iTyp);
+      Person newPerson = Person.Create(Convert.ToString(pool[0]), Convert.ToString(pool[1]), this.iLand_ID, this.iVerein_ID, Utils.SPORTDIREKTOR, iTyp);
       if (newPerson.ID <= 0)
         return;
       this.personDirektor.ID = newPerson.ID;
@@ -1478,7 +1478,7 @@ namespace AnstossEditor.Controls
     {
       if (!this.DeleteOrTransferPerson(this.personDirektor, "Sportdirektor"))
         return;
-      this.ZeigeDirektorTransferDlg(-1, 63);
+      this.ZeigeDirektorTransferDlg(-1, Utils.SPORTDIREKTOR);
       this.LeseSportdirektor();
     }
 
@@ -1487,12 +1487,12 @@ namespace AnstossEditor.Controls
       int iID = this.personDirektor.ID;
       if (iID <= 0)
         return;
-      this.ZeigeDirektorTransferDlg(iID, 63);
+      this.ZeigeDirektorTransferDlg(iID, Utils.SPORTDIREKTOR);
     }
 
     private void ZeigeDirektorTransferDlg(int _PersID, int _Beruf)
     {
-      int[] ai = new int[1]{ 63 };
+      int[] ai = new int[1]{ Utils.SPORTDIREKTOR };
       if (!this.ZeigeTransferDlg(_PersID, _Beruf, ai, this.personDirektor))
         return;
       this.LeseSportdirektor();
