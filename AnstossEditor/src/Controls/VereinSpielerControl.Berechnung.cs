@@ -118,9 +118,9 @@ namespace AnstossEditor.Controls
           iCreMax = 2;
           iInsMax = 2;
           iPraMax = 2;
-          iCreMax = (int)Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
-          iInsMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
-          iPraMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
+          iCreMax = Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
+          iInsMax = Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
+          iPraMax = Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
           #endregion
         }
         else if (_dSchnittNomStaerke < 9.5)
@@ -130,9 +130,9 @@ namespace AnstossEditor.Controls
           iCreMax = 3;
           iInsMax = 3;
           iPraMax = 3;
-          iCreMax = (int)Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
-          iInsMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
-          iPraMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
+          iCreMax = Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
+          iInsMax = Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
+          iPraMax = Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
           #endregion
         }
         else if (_dSchnittNomStaerke < 10.5)
@@ -142,9 +142,9 @@ namespace AnstossEditor.Controls
           iCreMax = 4;
           iInsMax = 4;
           iPraMax = 4;
-          iCreMax = (int)Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
-          iInsMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
-          iPraMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
+          iCreMax = Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
+          iInsMax = Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
+          iPraMax = Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
           #endregion
         }
         else
@@ -157,25 +157,25 @@ namespace AnstossEditor.Controls
           iCreMax = 4;
           iInsMax = 4;
           iPraMax = 4;
-          iCreMax = (int)Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
-          iInsMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
-          iPraMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
+          iCreMax = Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), iCreMax);
+          iInsMax = Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), iInsMax);
+          iPraMax = Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), iPraMax);
           if (iCreInp > 3)
           {
-            iInsMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), 3);
-            iPraMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), 3);
+            iInsMax = Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), 3);
+            iPraMax = Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), 3);
           }
           // For a keeper (bTW) this rule and the instinct one below are skipped. Presence or
           // instinct at 4 then does not push the other levels down to 3.
           if (iPraInp > 3 && !bTW) // kein Diktator auf TW - wird hier geregelt.
           {
-            iCreMax = (int)Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), 3);
-            iInsMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), 3);
+            iCreMax = Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), 3);
+            iInsMax = Math.Min(iMaxAEAusnahme - (iCreInp + iPraInp), 3);
           }
           if (iInsInp > 3 && !bTW) // kein Diktator auf TW - wird hier geregelt.
           {
-            iCreMax = (int)Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), 3);
-            iPraMax = (int)Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), 3);
+            iCreMax = Math.Min(iMaxAEAusnahme - (iInsInp + iPraInp), 3);
+            iPraMax = Math.Min(iMaxAEAusnahme - (iCreInp + iInsInp), 3);
           }
           #endregion
         }
