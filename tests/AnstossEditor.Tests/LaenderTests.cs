@@ -65,6 +65,33 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
+		public void SepListsSaveTheEditOfTheRowLeftAfterADelete()
+		{
+			EditorMain main = Hauptfenster();
+			object sep = Feld(Oeffne(main, "menuItemLand_Click", "ctrlEuroLaender", "TabEuro"), "sepControl");
+			ListView berater = Feld<ListView>(sep, "lvSEPBerater");
+			ListView experten = Feld<ListView>(sep, "lvSEPExperten");
+			Rufe(sep, "buttonSEPBeraterNeu_Click", null, EventArgs.Empty);
+			Rufe(sep, "buttonSEPBeraterNeu_Click", null, EventArgs.Empty);
+			// The reread after deleting selects the first agent anew.
+			Rufe(sep, "buttonSEPBeraterLoeschen_Click", null, EventArgs.Empty);
+			string strBerater = berater.Items[0].SubItems[5].Text;
+			Feld<TextBox>(Feld(sep, "personSpielerberater"), "tbName").Text = "Bergmann";
+			berater.Items[1].Selected = true;
+
+			Assert.Equal("Bergmann", Wert("SELECT NAME FROM PERSON WHERE PERSON_ID=" + strBerater));
+
+			// Deleting the only celebrity leaves its list empty; the expert edited next is saved.
+			Rufe(sep, "buttonSEPExpertenNeu_Click", null, EventArgs.Empty);
+			Rufe(sep, "buttonSEPProminenteLoeschen_Click", null, EventArgs.Empty);
+			string strExperte = experten.Items[1].SubItems[5].Text;
+			Feld<TextBox>(Feld(sep, "personExperte"), "tbName").Text = "Vogt";
+			experten.Items[0].Selected = true;
+
+			Assert.Equal("Vogt", Wert("SELECT NAME FROM PERSON WHERE PERSON_ID=" + strExperte));
+		}
+
+		[Fact]
 		public void NonEuroLaenderSavesTheLeagueOrderOnACountrySwitch()
 		{
 			EditorMain main = Hauptfenster();

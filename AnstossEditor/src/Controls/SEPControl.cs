@@ -572,13 +572,13 @@ namespace AnstossEditor.Controls
             {
                 // Right after a create or delete, the panel no longer matches the row being left,
                 // so that one save is skipped. The flag is shared by all three lists and is reset
-                // by whichever list fires next.
+                // by whichever list fires next, also when no row was selected before.
                 if (bGeradeGeloeschtOderAngelegt == false)
                 {
                     SpeicherSEPSpielerberater(index);
                 }
-                bGeradeGeloeschtOderAngelegt = false;
             }
+            bGeradeGeloeschtOderAngelegt = false;
         }
 		#endregion
         #region SpielerberaterEvent
@@ -648,6 +648,8 @@ namespace AnstossEditor.Controls
                 personSpielerberater.SqlDelete();
                 bGeradeGeloeschtOderAngelegt = true;
                 LeseBerater();
+                // With no row left, no selection follows that would reset the flag.
+                if (lvSEPBerater.Items.Count == 0) bGeradeGeloeschtOderAngelegt = false;
             }
         }
 #endregion
@@ -772,8 +774,8 @@ namespace AnstossEditor.Controls
                 {
                     SpeicherSEPExperte(index);
                 }
-                bGeradeGeloeschtOderAngelegt = false;
             }
+            bGeradeGeloeschtOderAngelegt = false;
         }
 #endregion
 #region ExperteEvent
@@ -824,6 +826,7 @@ namespace AnstossEditor.Controls
                 personExperte.SqlDelete();
                 bGeradeGeloeschtOderAngelegt = true;
                 LeseExperten();
+                if (lvSEPExperten.Items.Count == 0) bGeradeGeloeschtOderAngelegt = false;
             }
         }
 #endregion
@@ -894,8 +897,8 @@ namespace AnstossEditor.Controls
                 {
                     SpeicherSEPProminenter(index);
                 }
-                bGeradeGeloeschtOderAngelegt = false;
             }
+            bGeradeGeloeschtOderAngelegt = false;
         }
 #endregion
 #region ProminenteEvent
@@ -943,6 +946,7 @@ namespace AnstossEditor.Controls
                 personPromi.SqlDelete();
                 bGeradeGeloeschtOderAngelegt = true;
                 LeseProminente();
+                if (lvSEPProminente.Items.Count == 0) bGeradeGeloeschtOderAngelegt = false;
             }
         }
 #endregion
