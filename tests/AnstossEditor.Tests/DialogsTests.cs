@@ -242,9 +242,12 @@ namespace AnstossEditor.Tests
 			Directory.CreateDirectory("Data.A2006/Faces");
 			foreach (string strName in new string[] { "jugend_1.aim", "jugend_2.aim", "arzt_1.aim" })
 				new Bitmap(8, 8).Save("Data.A2006/Faces/" + strName, System.Drawing.Imaging.ImageFormat.Png);
-			int iBilder = 0;
+			int iBilder = 0, iListenbilder = 0;
 			Antworte(f =>
 			{
+				// Activated again, as when the user comes back to the dialog.
+				Rufe(f, "SelectFromArchive_Activated", f, EventArgs.Empty);
+				iListenbilder = Feld<ImageList>(f, "imageList1").Images.Count;
 				ListView lv = Feld<ListView>(f, "listView1");
 				iBilder = lv.Items.Count;
 				lv.Items[iBilder - 1].Selected = true;
@@ -253,6 +256,7 @@ namespace AnstossEditor.Tests
 
 			Assert.Equal("jugend_2.aim", new SelectFromArchive().Select(null, new Size(32, 32), "Data.A2006\\Faces\\jugend_"));
 			Assert.Equal(2, iBilder);
+			Assert.Equal(2, iListenbilder);
 		}
 	}
 }

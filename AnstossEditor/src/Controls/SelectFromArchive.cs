@@ -44,11 +44,11 @@ namespace AnstossEditor.Controls
 		#region Misc
 		private void SelectFromArchive_Activated(object sender, System.EventArgs e)
 		{
-			// The list is rebuilt each time the dialog is shown, and the image list keeps growing
-			// because it is never cleared.
+			// The list and its images are rebuilt each time the dialog is activated.
 			this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 			listView1.BeginUpdate();
 			listView1.Items.Clear();
+			imageList1.Images.Clear();
 
 			progressBar1.Minimum = 0;
 			// The maximum is one higher than the number of entries, so the bar never reaches its
