@@ -69,6 +69,32 @@ namespace AnstossEditor.Tests
 		}
 
 		[Fact]
+		public void ImportMergesAClubOfAKnownNameAndInsertsTheRowsAfterIt()
+		{
+			Bestaetige(1);
+			Klicke("Datei", "Export", "TXT", "VEREIN");
+			string strDatei = "Data.A2006/Transfer/VEREIN.txt";
+			string[] zeilen = File.ReadAllText(strDatei).TrimEnd('\r', '\n').Split('\n');
+			string[] verein = zeilen.First(z => z.StartsWith("103\t")).Split('\t');
+			// The club ID 103 comes again under the name of club 102: it is merged into 102.
+			verein[2] = "SV Isar München";
+			string strZusammen = string.Join("\t", verein);
+			verein[0] = "900";
+			verein[2] = "Neuer Klub";
+			string strNeu = string.Join("\t", verein);
+			verein[0] = "901";
+			verein[2] = "Leerer Klub";
+			verein[8] = "";	// INVESTITIONSBEREITSCHAFT
+			File.WriteAllText(strDatei, string.Join("\n", zeilen.Concat(new[] { strZusammen, strNeu, string.Join("\t", verein) })) + "\n\n");
+			Bestaetige(1);
+			Klicke("Datei", "Import", "TXT", "VEREIN");
+
+			Assert.Equal(102, Wert("SELECT VEREIN FROM TEAM WHERE TEAM_ID=104"));
+			Assert.Equal("Neuer Klub", Wert("SELECT NAME FROM VEREIN WHERE VEREIN_ID=900"));
+			Assert.Equal(DBNull.Value, Wert("SELECT INVESTITIONSBEREITSCHAFT FROM VEREIN WHERE NAME='Leerer Klub'"));
+		}
+
+		[Fact]
 		public void UndoSaveAndFactoryStateWorkOnTheDatabaseFile()
 		{
 			new DBTables().TabelleUpdate("LAND", "LAND_NAME='Germania'", "LAND_ID=12");

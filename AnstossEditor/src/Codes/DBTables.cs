@@ -266,7 +266,7 @@ namespace AnstossEditor.Codes
    string strWhere, string strSort, bool bDistinct)
   {
    // The target table is dropped first. An error when it does not exist is ignored.
-   string strCommandSql = "DROP ";
+   string strCommandSql = "DROP TABLE ";
    strCommandSql += strInsertTabelle;
    OleDbCommand cmd = DBConnection.Connection.CreateCommand();
    cmd.CommandText = strCommandSql;
@@ -500,17 +500,19 @@ namespace AnstossEditor.Codes
   {
    object wert = row[column];
    Type type = column.DataType;
-   // Columns of type object are typed by their actual value. A DBNull value gives an empty literal
-   // here.
+   // Columns of type object are typed by their actual value.
    if (type == typeof(object))
     type = wert.GetType();
    if (type == typeof(string) || type == typeof(char))
     return "'" + NormalisiereString(wert.ToString()) + "'";
+   // A missing value of any other column is written as NULL.
+   if (wert is DBNull)
+    return "NULL";
    // Dates and floating-point values are quoted in the text form of the current culture.
    if (type == typeof(DateTime) || type == typeof(double) || type == typeof(float))
     return "'" + wert.ToString() + "'";
-   // Numbers and DBNull are written without quotes.
-   if (type.IsPrimitive || type == typeof(decimal) || type == typeof(byte[]) || wert is DBNull)
+   // Numbers are written without quotes.
+   if (type.IsPrimitive || type == typeof(decimal) || type == typeof(byte[]))
     return wert.ToString();
    return "'" + NormalisiereString(wert.ToString()) + "'";
   }
@@ -553,6 +555,9 @@ namespace AnstossEditor.Codes
     DataRow row = table.Rows[iDSIdx];
 
     strFelder = tempFelder;
+    // Each row starts as an insert without an old key of its own.
+    bInsertStatement = true;
+    iAlterKey = 0;
 
     // Rows whose first column is DBNull are skipped, but they still advance the progress bar.
     if (row[0] != System.DBNull.Value)
@@ -633,10 +638,12 @@ namespace AnstossEditor.Codes
 
       if (bInsertStatement)
       {
-       TabelleInsert(strTabelle, strFelder, strWerte);
        // @@IDENTITY gives the last autonumber produced on this connection. It must be read right
-       // after the insert, before any other INSERT runs on the connection.
-       iNeuerKey = TabelleSelectId();
+       // after the insert, before any other INSERT runs on the connection, and only when the insert
+       // succeeded; a failed one leaves the key of an earlier row there.
+       iNeuerKey = 0;
+       if (TabelleInsert(strTabelle, strFelder, strWerte) > 0)
+        iNeuerKey = TabelleSelectId();
       }
 
       // OldId / NewId Migration Liste aufbauen
@@ -1820,18 +1827,19 @@ namespace AnstossEditor.Codes
    string strTableName = "VEREIN";
    string strFields = "LAND_ID, NAME";
    string strValues = iLandID.ToString() + ", '" + NormalisiereString(strNeuVereinsname) + "'";
-   TabelleInsert(strTableName, strFields, strValues);
-   // If the club insert fails, TabelleSelectId can still return an earlier identity. Only a value
-   // above 0 continues.
-   int iMaxVereinsID = TabelleSelectId();
+   // The identity is read only after a successful insert, as a failed one leaves an earlier
+   // identity there. Only a value above 0 continues.
+   int iMaxVereinsID = -1;
+   if (TabelleInsert(strTableName, strFields, strValues) > 0)
+    iMaxVereinsID = TabelleSelectId();
 
    if (iMaxVereinsID > 0)
    {
     strTableName = "TEAM";
     strFields = "LAND, VEREIN";
     strValues = iLandID.ToString() + ", " + iMaxVereinsID.ToString();
-    TabelleInsert(strTableName, strFields, strValues);
-    iMaxTeamID1 = TabelleSelectId();
+    if (TabelleInsert(strTableName, strFields, strValues) > 0)
+     iMaxTeamID1 = TabelleSelectId();
 
     if (iMaxTeamID1 > 0)
     {
@@ -1846,8 +1854,8 @@ namespace AnstossEditor.Codes
        strTableName = "TEAM";
        strFields = "LAND, VEREIN";
        strValues = iLandID.ToString() + ", " + iMaxVereinsID.ToString();
-       TabelleInsert(strTableName, strFields, strValues);
-       iMaxTeamID2 = TabelleSelectId();
+       if (TabelleInsert(strTableName, strFields, strValues) > 0)
+        iMaxTeamID2 = TabelleSelectId();
        break;
      }
      strTableName = "VEREIN";
